@@ -1,0 +1,9 @@
+namespace IODD_Generator
+{
+	public enum E_Sensortype
+	{
+		Binary,
+		Analog,
+		AnalogBinary,
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace IODD_Generator
+{
+    public partial class Form1 : Form
+    {
+        private void iODDV11ToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            openIODDSpecification(1);
+        }
+    }
+}
