@@ -633,7 +633,7 @@ namespace IODD_Generator
 
             bool SaveFile = false;
             string SaveFileName = null;
-            if (saving_level != SAVE_LEVEL_t.SAVE_LEVEL_NONE)
+            if (saving_level != SAVE_LEVEL_t.SAVE_LEVEL_0)
             {
                 DialogResult result = DialogResult.Yes;
                 if (tabControl1.SelectedTab != EndTab)
@@ -744,7 +744,7 @@ namespace IODD_Generator
             }
             else
             {
-                if (saving_level != SAVE_LEVEL_t.SAVE_LEVEL_NONE)
+                if (saving_level != SAVE_LEVEL_t.SAVE_LEVEL_0)
                 {
                     MsequenceParameter_t msp = new MsequenceParameter_t(ISDUcomboBox.SelectedIndex, OperateTypecomboBox.SelectedIndex, PreOperateTypecomboBox.SelectedIndex, Convert.ToInt16(mscBox.Text));
                     if (saving_level == SAVE_LEVEL_t.SAVE_LEVEL_1)

@@ -567,7 +567,7 @@ namespace IODD_Generator
                                     name.Attributes.Append(nameid);
                                     recordItem.AppendChild(name);
                                 }
-                                if (version == Version.V1 && recordt.record_items[i].description != null)
+                                if (version == IODD_VERSION_t.IODD_VERSION_11 && recordt.record_items[i].description != null)
                                 {
                                     XmlNode description = xDoc.CreateNode(XmlNodeType.Element, "Description", _nameSpaceUri);
                                     XmlAttribute descid = xDoc.CreateAttribute("textId");

@@ -305,7 +305,7 @@ namespace IODD_Generator
             string bitLengthError = "";
             if (_pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_OPERATE_MODE_3
                 && _pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_OPERATE_MODE_4
-                && _pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_OPERATE_MODE_RESERVED
+                && _pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_OPERATE_MODE_71
                 && _pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_TYPE_1_2
                 && _pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_TYPE_1_V_32OD
                 && _pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_TYPE_1_V_8OD)
@@ -485,7 +485,7 @@ namespace IODD_Generator
             {
                 if (_pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_OPERATE_MODE_1
                 && _pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_OPERATE_MODE_2
-                && _pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_OPERATE_MODE_RESERVED
+                && _pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_OPERATE_MODE_71
                 && _pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_TYPE_1_2
                 && _pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_TYPE_1_V_32OD
                 && _pdoperate_type != OPERATE_MODE_t.OPERATE_MODE_TYPE_1_V_8OD)

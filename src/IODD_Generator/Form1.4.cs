@@ -142,7 +142,7 @@ namespace IODD_Generator
                             _variableref.offset = null;
                             _variableref.unitCode = null;
                             _variableref.displayFormat = "default";
-                            _variableref.button = this.Clone(button);
+                            _variableref.button = Clone(button);
 
 
                         }

@@ -426,6 +426,17 @@ namespace IODD_Generator
     }
 
     [Serializable]
+    public class RecordItemInfos_t
+    {
+        public List<RecordItemInfo_t> items;
+
+        public RecordItemInfos_t()
+        {
+            items = new List<RecordItemInfo_t>();
+        }
+    }
+
+    [Serializable]
     public class ExternalTextCollection_t
     {
         public List<External_Text_Collection_t> externaltexts;

@@ -58,7 +58,7 @@ namespace IODD_Generator
 
                 switch (smart_sensor.SensorType)
                 {
-                    case E_Sensortype.Binary_Switching_Device:
+                    case E_Sensortype.Binary:
                         if (VariablesTreeView.Nodes[1].Nodes[0].Nodes[0].Nodes.Count == 0)
                             error_string += "At least one BDC required for binary sensor.\n";
                         break;

@@ -30,7 +30,7 @@ namespace IODD_Generator
                     
                     if(UInt32.TryParse(defValue, out tempui))
                     {
-                        ulong upperunit= MakeNewDataType.PowerOfNUinteger(Convert.ToInt32(((UIntegerT_t)data).bitlength))-1;
+                        ulong upperunit= PowerOfNUinteger(Convert.ToInt32(((UIntegerT_t)data).bitlength))-1;
                         if (!(ulong.TryParse(defValue,out tempUint) && !(tempUint<0 || tempUint >upperunit))){
                             ret = "This record item is Uinteger type with bitlength: " + ((UIntegerT_t)data).bitlength + ", the default value must be in range: 0.." + upperunit.ToString(); 
                         }
@@ -42,7 +42,7 @@ namespace IODD_Generator
                 case E_DATA_TYPE_t.E_DATA_TYPE_INTEGERT:
                     if (Int32.TryParse(defValue, out tempi))
                     {
-                        long upper = (MakeNewDataType.PowerOfNInteger(Convert.ToInt32(((IntegerT_t)data).bitlength)-1) - 1);
+                        long upper = (PowerOfNInteger(Convert.ToInt32(((IntegerT_t)data).bitlength)-1) - 1);
                         long lower = (upper + 1) * -1;
                         if (!(long.TryParse(defValue, out tempInt) && !(tempInt < lower || tempInt > upper)))
                         {
@@ -536,7 +536,7 @@ namespace IODD_Generator
                         _single = new SingleValue_t();
                         _single.value = RecordItemSVv.Text;
                         ulong _num;
-                        ulong _upper = MakeNewDataType.PowerOfNUinteger(Convert.ToInt32(((UIntegerT_t)_recorditem.data).bitlength)) - 1;
+                        ulong _upper = PowerOfNUinteger(Convert.ToInt32(((UIntegerT_t)_recorditem.data).bitlength)) - 1;
                         if (ulong.TryParse(RecordItemSVv.Text, out _num))
                         {
                             if (_num >= 0 && _num<=_upper)
@@ -573,7 +573,7 @@ namespace IODD_Generator
                         _single = new SingleValue_t();
                         _single.value = RecordItemSVv.Text;
                         long _numInt;
-                        long _upperInt = MakeNewDataType.PowerOfNInteger(Convert.ToInt32(((IntegerT_t)_recorditem.data).bitlength) - 1) - 1;
+                        long _upperInt = PowerOfNInteger(Convert.ToInt32(((IntegerT_t)_recorditem.data).bitlength) - 1) - 1;
                         long _lowerInt = -1 * (_upperInt + 1);
                         if (long.TryParse(RecordItemSVv.Text, out _numInt))
                         {

@@ -3540,6 +3540,13 @@ namespace IODD_Generator
         #region Constructor
 
         /// <summary>
+        /// Empty reader, until an IODD document is opened.
+        /// </summary>
+        public XML_Reader()
+        {
+        }
+
+        /// <summary>
         /// Read the IODD document and fill all parts of it.
         /// </summary>
         /// <param name="xDoc"> The IODD file (file in XmlDocument).</param>
