@@ -32,14 +32,62 @@ namespace IODD_Generator
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.saveProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
+            this.minimizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.maximizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.iODDV11ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.iODDVersion101ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.smartSensorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.SavedLevelText = new System.Windows.Forms.ToolStripStatusLabel();
+            this.SavingLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
+            this.txtStatusDeviceName = new System.Windows.Forms.ToolStripStatusLabel();
+            this.errorStatusStrip = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tlpnlMain = new System.Windows.Forms.TableLayoutPanel();
+            this.tabControl4 = new System.Windows.Forms.TabControl();
+            this.tabPage10 = new System.Windows.Forms.TabPage();
+            this.InfoRTB = new System.Windows.Forms.RichTextBox();
+            this.tabPage11 = new System.Windows.Forms.TabPage();
+            this.errorRTB = new System.Windows.Forms.RichTextBox();
             this.tabControl1 = new System.Windows.Forms.TabControl();
-            this.device = new System.Windows.Forms.TabPage();
+            this.start = new System.Windows.Forms.TabPage();
+            this.IOLINKpichtire = new System.Windows.Forms.PictureBox();
+            this.label20 = new System.Windows.Forms.Label();
+            this.button1 = new System.Windows.Forms.Button();
+            this.button11 = new System.Windows.Forms.Button();
+            this.ImportProjectButton = new System.Windows.Forms.Button();
+            this.label27 = new System.Windows.Forms.Label();
+            this.button13 = new System.Windows.Forms.Button();
+            this.button14 = new System.Windows.Forms.Button();
+            this.ExitApplicationButton = new System.Windows.Forms.Button();
             this.basicinfo = new System.Windows.Forms.TabPage();
+            this.device = new System.Windows.Forms.TabPage();
+            this.devicefunction = new System.Windows.Forms.TabPage();
+            this.CommunicatonTabControl = new System.Windows.Forms.TabPage();
+            this.userint = new System.Windows.Forms.TabPage();
+            this.ExternalTextCollection = new System.Windows.Forms.TabPage();
+            this.EndTab = new System.Windows.Forms.TabPage();
+            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
+            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
+            this.profileHeader = new System.Windows.Forms.ToolTip(this.components);
+            this.imageListWarning = new System.Windows.Forms.ImageList(this.components);
+            this.infoNotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.DeviceVariantProductText = new System.Windows.Forms.TextBox();
             this.DeviceVariantProductName = new System.Windows.Forms.TextBox();
             this.label15 = new System.Windows.Forms.Label();
@@ -59,11 +107,6 @@ namespace IODD_Generator
             this.vendorTextBox = new System.Windows.Forms.TextBox();
             this.vendorNameBox = new System.Windows.Forms.TextBox();
             this.vendorIdBox = new System.Windows.Forms.TextBox();
-            this.devicefunction = new System.Windows.Forms.TabPage();
-            this.CommunicatonTabControl = new System.Windows.Forms.TabPage();
-            this.ExternalTextCollection = new System.Windows.Forms.TabPage();
-            this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
-            this.label20 = new System.Windows.Forms.Label();
             this.label19 = new System.Windows.Forms.Label();
             this.mctBox = new System.Windows.Forms.TextBox();
             this.label18 = new System.Windows.Forms.Label();
@@ -85,13 +128,8 @@ namespace IODD_Generator
             this.label30 = new System.Windows.Forms.Label();
             this.label29 = new System.Windows.Forms.Label();
             this.textBox21 = new System.Windows.Forms.TextBox();
-            this.label27 = new System.Windows.Forms.Label();
             this.deviceUrlBox = new System.Windows.Forms.TextBox();
             this.label35 = new System.Windows.Forms.Label();
-            this.tabControl4 = new System.Windows.Forms.TabControl();
-            this.tabPage10 = new System.Windows.Forms.TabPage();
-            this.tabPage11 = new System.Windows.Forms.TabPage();
-            this.errorRTB = new System.Windows.Forms.RichTextBox();
             this.StandardVariablesGridView = new System.Windows.Forms.DataGridView();
             this.std_fix = new System.Windows.Forms.TextBox();
             this.std_def = new System.Windows.Forms.TextBox();
@@ -118,8 +156,6 @@ namespace IODD_Generator
             this.label95 = new System.Windows.Forms.Label();
             this.label94 = new System.Windows.Forms.Label();
             this.AddedEvents = new System.Windows.Forms.DataGridView();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
             this.externaltextdatagridview = new System.Windows.Forms.DataGridView();
             this.Config7groupBox = new System.Windows.Forms.GroupBox();
             this.addConfig7 = new System.Windows.Forms.Button();
@@ -305,7 +341,6 @@ namespace IODD_Generator
             this.copyrightBox = new System.Windows.Forms.TextBox();
             this.ApplyDocumentInfo = new System.Windows.Forms.Button();
             this.UnLockDocumentInfo = new System.Windows.Forms.Button();
-            this.profileHeader = new System.Windows.Forms.ToolTip(this.components);
             this.tableLayoutPanel4 = new System.Windows.Forms.TableLayoutPanel();
             this.label63 = new System.Windows.Forms.Label();
             this.label64 = new System.Windows.Forms.Label();
@@ -364,7 +399,6 @@ namespace IODD_Generator
             this.DPOwrite = new System.Windows.Forms.CheckBox();
             this.DPOid = new System.Windows.Forms.TextBox();
             this.DPOApply = new System.Windows.Forms.Button();
-            this.userint = new System.Windows.Forms.TabPage();
             this.ProcessDataRefCollection = new System.Windows.Forms.GroupBox();
             this.DeletProcessDataRef = new System.Windows.Forms.Button();
             this.ProcessDataRefsGridView = new System.Windows.Forms.DataGridView();
@@ -567,11 +601,8 @@ namespace IODD_Generator
             this.MenureferenceVariableId = new System.Windows.Forms.ComboBox();
             this.MenuRefStep1Back = new System.Windows.Forms.Button();
             this.MenuRefStep1Next = new System.Windows.Forms.Button();
-            this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             this.DeletReference = new System.Windows.Forms.Button();
             this.SaveMenu = new System.Windows.Forms.Button();
-            this.InfoRTB = new System.Windows.Forms.RichTextBox();
-            this.iODDV11ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.EditDatatypeD = new System.Windows.Forms.LinkLabel();
             this.ClearDatatype = new System.Windows.Forms.LinkLabel();
             this.label140 = new System.Windows.Forms.Label();
@@ -600,8 +631,6 @@ namespace IODD_Generator
             this.indexConfig2 = new System.Windows.Forms.ComboBox();
             this.indexConfig1 = new System.Windows.Forms.ComboBox();
             this.indexConfig7 = new System.Windows.Forms.ComboBox();
-            this.start = new System.Windows.Forms.TabPage();
-            this.button1 = new System.Windows.Forms.Button();
             this.button3 = new System.Windows.Forms.Button();
             this.button6 = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
@@ -642,7 +671,6 @@ namespace IODD_Generator
             this.UserINterfacePreviousButton = new System.Windows.Forms.Button();
             this.ExternalTextPreviouesTabPage = new System.Windows.Forms.Button();
             this.ExtarnalTextNextTabPage = new System.Windows.Forms.Button();
-            this.EndTab = new System.Windows.Forms.TabPage();
             this.button5 = new System.Windows.Forms.Button();
             this.Generatev11button = new System.Windows.Forms.Button();
             this.button9 = new System.Windows.Forms.Button();
@@ -721,12 +749,7 @@ namespace IODD_Generator
             this.dataGridViewTextBoxColumn16 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn17 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.newValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.button11 = new System.Windows.Forms.Button();
             this.button12 = new System.Windows.Forms.Button();
-            this.iODDVersion101ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.button14 = new System.Windows.Forms.Button();
-            this.button13 = new System.Windows.Forms.Button();
-            this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.linkLabel1 = new System.Windows.Forms.LinkLabel();
             this.DPOMakeDatatype = new System.Windows.Forms.LinkLabel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
@@ -735,18 +758,11 @@ namespace IODD_Generator
             this.CopyPrimaryLanguageTextButton = new System.Windows.Forms.Button();
             this.AddErrorButton = new System.Windows.Forms.Button();
             this.AddStdEventButton = new System.Windows.Forms.Button();
-            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            this.SavingLabel = new System.Windows.Forms.ToolStripStatusLabel();
-            this.SavedLevelText = new System.Windows.Forms.ToolStripStatusLabel();
             this.CancelEditDatatypeButton = new System.Windows.Forms.Button();
             this.CancelVariableEditingButton = new System.Windows.Forms.Button();
             this.CancelEditingProcessDataButton = new System.Windows.Forms.Button();
             this.CancelStdVarEditing = new System.Windows.Forms.Button();
-            this.openProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.saveProjectToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.IODDcheckerV101 = new System.Windows.Forms.Button();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
             this.VariableRefParametersGroupBox = new System.Windows.Forms.GroupBox();
             this.dataGridViewTextBoxColumn61 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -779,8 +795,6 @@ namespace IODD_Generator
             this.GenerateBothIODDbutton = new System.Windows.Forms.Button();
             this.CompatibleWithComboBox = new System.Windows.Forms.ComboBox();
             this.tableLayoutPanel14 = new System.Windows.Forms.TableLayoutPanel();
-            this.ImportProjectButton = new System.Windows.Forms.Button();
-            this.ExitApplicationButton = new System.Windows.Forms.Button();
             this.tableLayoutPanel15 = new System.Windows.Forms.TableLayoutPanel();
             this.label181 = new System.Windows.Forms.Label();
             this.label182 = new System.Windows.Forms.Label();
@@ -845,7 +859,6 @@ namespace IODD_Generator
             this.label272 = new System.Windows.Forms.Label();
             this.label267 = new System.Windows.Forms.Label();
             this.label271 = new System.Windows.Forms.Label();
-            this.IOLINKpichtire = new System.Windows.Forms.PictureBox();
             this.rdlabel = new System.Windows.Forms.Label();
             this.label268 = new System.Windows.Forms.Label();
             this.EventCommentTextBox = new System.Windows.Forms.TextBox();
@@ -872,17 +885,12 @@ namespace IODD_Generator
             this.panel13 = new System.Windows.Forms.Panel();
             this.panel12 = new System.Windows.Forms.Panel();
             this.panel14 = new System.Windows.Forms.Panel();
-            this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
             this.tbVariableRefComment = new System.Windows.Forms.TextBox();
             this.tbRecordItemRefComment = new System.Windows.Forms.TextBox();
             this.tbMenuRefComment = new System.Windows.Forms.TextBox();
             this.llShowUnitCodes = new System.Windows.Forms.LinkLabel();
             this.llShowUnitcodesRecordItem = new System.Windows.Forms.LinkLabel();
             this.label139 = new System.Windows.Forms.Label();
-            this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.txtStatusDeviceName = new System.Windows.Forms.ToolStripStatusLabel();
-            this.infoNotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
             this.addedProductIdsDGV = new System.Windows.Forms.DataGridView();
             this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.label304 = new System.Windows.Forms.Label();
@@ -1046,13 +1054,7 @@ namespace IODD_Generator
             this.StdSingleVAlueView = new System.Windows.Forms.DataGridView();
             this.dataGridViewTextBoxColumn21 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn22 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.tlpnlMain = new System.Windows.Forms.TableLayoutPanel();
             this.panel54 = new System.Windows.Forms.Panel();
-            this.toolStripStatusLabel2 = new System.Windows.Forms.ToolStripStatusLabel();
-            this.errorStatusStrip = new System.Windows.Forms.ToolStripStatusLabel();
-            this.toolStripMenuItem5 = new System.Windows.Forms.ToolStripMenuItem();
-            this.minimizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.maximizeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.llResetPDCondition = new System.Windows.Forms.LinkLabel();
             this.pnlVariableInfo = new System.Windows.Forms.Panel();
             this.panel57 = new System.Windows.Forms.Panel();
@@ -1084,7 +1086,6 @@ namespace IODD_Generator
             this.lblInfoVarRights = new System.Windows.Forms.Label();
             this.lblInfoVarIndex = new System.Windows.Forms.Label();
             this.lblInfoVarId = new System.Windows.Forms.Label();
-            this.imageListWarning = new System.Windows.Forms.ImageList(this.components);
             this.pnlAddedReferences = new System.Windows.Forms.Panel();
             this.dgvAddedReferences = new System.Windows.Forms.DataGridView();
             this.dataGridViewTextBoxColumn23 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1106,7 +1107,6 @@ namespace IODD_Generator
             this.rbAnalog = new System.Windows.Forms.RadioButton();
             this.btnReferenceDown = new System.Windows.Forms.Button();
             this.btnReferenceUp = new System.Windows.Forms.Button();
-            this.smartSensorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.llPDRREFunitcodes = new System.Windows.Forms.LinkLabel();
             this.pdrUnitCodes = new System.Windows.Forms.LinkLabel();
             this.dataGridViewTextBoxColumn62 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1140,6 +1140,490 @@ namespace IODD_Generator
             this.tableLayoutPanel23 = new System.Windows.Forms.TableLayoutPanel();
             this.panel59 = new System.Windows.Forms.Panel();
             this.tableLayoutPanel24 = new System.Windows.Forms.TableLayoutPanel();
+            this.menuStrip1.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.tlpnlMain.SuspendLayout();
+            this.tabControl4.SuspendLayout();
+            this.tabPage10.SuspendLayout();
+            this.tabPage11.SuspendLayout();
+            this.tabControl1.SuspendLayout();
+            this.start.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.IOLINKpichtire)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.fileToolStripMenuItem,
+            this.toolStripMenuItem5,
+            this.toolStripMenuItem1});
+            this.menuStrip1.Location = new System.Drawing.Point(0, 0);
+            this.menuStrip1.Name = "menuStrip1";
+            this.menuStrip1.Size = new System.Drawing.Size(1250, 24);
+            this.menuStrip1.TabIndex = 0;
+            this.menuStrip1.Text = "menuStrip1";
+            // 
+            // fileToolStripMenuItem
+            // 
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.newToolStripMenuItem,
+            this.openProjectToolStripMenuItem,
+            this.saveAllToolStripMenuItem,
+            this.toolStripSeparator1,
+            this.toolStripMenuItem2,
+            this.saveProjectToolStripMenuItem,
+            this.toolStripSeparator2,
+            this.toolStripMenuItem4,
+            this.toolStripSeparator3,
+            this.exitToolStripMenuItem});
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
+            this.fileToolStripMenuItem.Text = "File";
+            // 
+            // newToolStripMenuItem
+            // 
+            this.newToolStripMenuItem.Image = global::IODD_Generator.Properties.Resources._1404826279_common_new_edit_compose_;
+            this.newToolStripMenuItem.Name = "newToolStripMenuItem";
+            this.newToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.newToolStripMenuItem.Text = "New IODD";
+            this.newToolStripMenuItem.Click += new System.EventHandler(this.newToolStripMenuItem_Click);
+            // 
+            // openProjectToolStripMenuItem
+            // 
+            this.openProjectToolStripMenuItem.Image = global::IODD_Generator.Properties.Resources._1404826797_common_bookmark_book_open_;
+            this.openProjectToolStripMenuItem.Name = "openProjectToolStripMenuItem";
+            this.openProjectToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.openProjectToolStripMenuItem.Text = "Open project";
+            this.openProjectToolStripMenuItem.Click += new System.EventHandler(this.openProjectToolStripMenuItem_Click);
+            // 
+            // saveAllToolStripMenuItem
+            // 
+            this.saveAllToolStripMenuItem.Image = global::IODD_Generator.Properties.Resources._1404828578_doc_import;
+            this.saveAllToolStripMenuItem.Name = "saveAllToolStripMenuItem";
+            this.saveAllToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.saveAllToolStripMenuItem.Text = "Import IODD";
+            this.saveAllToolStripMenuItem.Click += new System.EventHandler(this.saveAllToolStripMenuItem_Click_1);
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(177, 6);
+            // 
+            // toolStripMenuItem2
+            // 
+            this.toolStripMenuItem2.Image = global::IODD_Generator.Properties.Resources._1404825705_floppy_disk_save;
+            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
+            this.toolStripMenuItem2.Size = new System.Drawing.Size(180, 22);
+            this.toolStripMenuItem2.Text = "Save project";
+            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            // 
+            // saveProjectToolStripMenuItem
+            // 
+            this.saveProjectToolStripMenuItem.Name = "saveProjectToolStripMenuItem";
+            this.saveProjectToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.saveProjectToolStripMenuItem.Text = "Save project as...";
+            this.saveProjectToolStripMenuItem.Click += new System.EventHandler(this.saveProjectToolStripMenuItem_Click);
+            // 
+            // toolStripSeparator2
+            // 
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            this.toolStripSeparator2.Size = new System.Drawing.Size(177, 6);
+            // 
+            // toolStripMenuItem4
+            // 
+            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
+            this.toolStripMenuItem4.Size = new System.Drawing.Size(180, 22);
+            this.toolStripMenuItem4.Text = "XML comments";
+            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click_1);
+            // 
+            // toolStripSeparator3
+            // 
+            this.toolStripSeparator3.Name = "toolStripSeparator3";
+            this.toolStripSeparator3.Size = new System.Drawing.Size(177, 6);
+            // 
+            // exitToolStripMenuItem
+            // 
+            this.exitToolStripMenuItem.Image = global::IODD_Generator.Properties.Resources._1404830889_common_logout_signout_exit_;
+            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            this.exitToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.exitToolStripMenuItem.Text = "Exit";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.ExitApplicationButton_Click);
+            // 
+            // toolStripMenuItem5
+            // 
+            this.toolStripMenuItem5.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.minimizeToolStripMenuItem,
+            this.maximizeToolStripMenuItem});
+            this.toolStripMenuItem5.Name = "toolStripMenuItem5";
+            this.toolStripMenuItem5.Size = new System.Drawing.Size(44, 20);
+            this.toolStripMenuItem5.Text = "View";
+            // 
+            // minimizeToolStripMenuItem
+            // 
+            this.minimizeToolStripMenuItem.Name = "minimizeToolStripMenuItem";
+            this.minimizeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.minimizeToolStripMenuItem.Text = "Minimize";
+            this.minimizeToolStripMenuItem.Click += new System.EventHandler(this.minimizeToolStripMenuItem_Click);
+            // 
+            // maximizeToolStripMenuItem
+            // 
+            this.maximizeToolStripMenuItem.Enabled = false;
+            this.maximizeToolStripMenuItem.Name = "maximizeToolStripMenuItem";
+            this.maximizeToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.maximizeToolStripMenuItem.Text = "Maximize";
+            this.maximizeToolStripMenuItem.Click += new System.EventHandler(this.maximizeToolStripMenuItem_Click);
+            // 
+            // toolStripMenuItem1
+            // 
+            this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItem3,
+            this.aboutToolStripMenuItem});
+            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
+            this.toolStripMenuItem1.Size = new System.Drawing.Size(44, 20);
+            this.toolStripMenuItem1.Text = "Help";
+            // 
+            // toolStripMenuItem3
+            // 
+            this.toolStripMenuItem3.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.iODDV11ToolStripMenuItem1,
+            this.iODDVersion101ToolStripMenuItem,
+            this.smartSensorToolStripMenuItem});
+            this.toolStripMenuItem3.Image = global::IODD_Generator.Properties.Resources._1404843902_519609_108_Bookmark;
+            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
+            this.toolStripMenuItem3.Size = new System.Drawing.Size(180, 22);
+            this.toolStripMenuItem3.Text = "Specifications";
+            // 
+            // iODDV11ToolStripMenuItem1
+            // 
+            this.iODDV11ToolStripMenuItem1.Name = "iODDV11ToolStripMenuItem1";
+            this.iODDV11ToolStripMenuItem1.Size = new System.Drawing.Size(200, 22);
+            this.iODDV11ToolStripMenuItem1.Text = "IODD V1.1";
+            this.iODDV11ToolStripMenuItem1.Click += new System.EventHandler(this.iODDV11ToolStripMenuItem1_Click);
+            // 
+            // iODDVersion101ToolStripMenuItem
+            // 
+            this.iODDVersion101ToolStripMenuItem.Name = "iODDVersion101ToolStripMenuItem";
+            this.iODDVersion101ToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.iODDVersion101ToolStripMenuItem.Text = "IODD V1.0.1";
+            this.iODDVersion101ToolStripMenuItem.Click += new System.EventHandler(this.iODDVersion101ToolStripMenuItem_Click);
+            // 
+            // smartSensorToolStripMenuItem
+            // 
+            this.smartSensorToolStripMenuItem.Name = "smartSensorToolStripMenuItem";
+            this.smartSensorToolStripMenuItem.Size = new System.Drawing.Size(200, 22);
+            this.smartSensorToolStripMenuItem.Text = "Smart Sensor Profile";
+            this.smartSensorToolStripMenuItem.Click += new System.EventHandler(this.smartSensorToolStripMenuItem_Click);
+            // 
+            // aboutToolStripMenuItem
+            // 
+            this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
+            this.aboutToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.aboutToolStripMenuItem.Text = "About";
+            this.aboutToolStripMenuItem.Click += new System.EventHandler(this.aboutToolStripMenuItem_Click);
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripStatusLabel1,
+            this.SavedLevelText,
+            this.SavingLabel,
+            this.toolStripStatusLabel2,
+            this.txtStatusDeviceName,
+            this.errorStatusStrip});
+            this.statusStrip1.Location = new System.Drawing.Point(0, 738);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Size = new System.Drawing.Size(1250, 22);
+            this.statusStrip1.TabIndex = 2;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // toolStripStatusLabel1
+            // 
+            this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
+            this.toolStripStatusLabel1.Size = new System.Drawing.Size(47, 17);
+            this.toolStripStatusLabel1.Text = "Project:";
+            // 
+            // SavedLevelText
+            // 
+            this.SavedLevelText.Name = "SavedLevelText";
+            this.SavedLevelText.Size = new System.Drawing.Size(56, 17);
+            this.SavedLevelText.Text = "unknown";
+            // 
+            // SavingLabel
+            // 
+            this.SavingLabel.Name = "SavingLabel";
+            this.SavingLabel.Size = new System.Drawing.Size(0, 17);
+            // 
+            // toolStripStatusLabel2
+            // 
+            this.toolStripStatusLabel2.Name = "toolStripStatusLabel2";
+            this.toolStripStatusLabel2.Size = new System.Drawing.Size(45, 17);
+            this.toolStripStatusLabel2.Text = "Device:";
+            // 
+            // txtStatusDeviceName
+            // 
+            this.txtStatusDeviceName.Name = "txtStatusDeviceName";
+            this.txtStatusDeviceName.Size = new System.Drawing.Size(0, 17);
+            // 
+            // errorStatusStrip
+            // 
+            this.errorStatusStrip.ForeColor = System.Drawing.Color.Red;
+            this.errorStatusStrip.IsLink = true;
+            this.errorStatusStrip.Name = "errorStatusStrip";
+            this.errorStatusStrip.Size = new System.Drawing.Size(70, 17);
+            this.errorStatusStrip.Text = "Show errors";
+            this.errorStatusStrip.Visible = false;
+            this.errorStatusStrip.Click += new System.EventHandler(this.errorStatusStrip_Click);
+            // 
+            // tlpnlMain
+            // 
+            this.tlpnlMain.ColumnCount = 2;
+            this.tlpnlMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 255F));
+            this.tlpnlMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpnlMain.Controls.Add(this.tabControl4, 0, 0);
+            this.tlpnlMain.Controls.Add(this.tabControl1, 1, 0);
+            this.tlpnlMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tlpnlMain.Location = new System.Drawing.Point(0, 24);
+            this.tlpnlMain.Name = "tlpnlMain";
+            this.tlpnlMain.RowCount = 1;
+            this.tlpnlMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpnlMain.Size = new System.Drawing.Size(1250, 714);
+            this.tlpnlMain.TabIndex = 1;
+            // 
+            // tabControl4
+            // 
+            this.tabControl4.Controls.Add(this.tabPage10);
+            this.tabControl4.Controls.Add(this.tabPage11);
+            this.tabControl4.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl4.Location = new System.Drawing.Point(3, 3);
+            this.tabControl4.Name = "tabControl4";
+            this.tabControl4.SelectedIndex = 0;
+            this.tabControl4.Size = new System.Drawing.Size(249, 708);
+            this.tabControl4.TabIndex = 0;
+            // 
+            // tabPage10
+            // 
+            this.tabPage10.Controls.Add(this.InfoRTB);
+            this.tabPage10.Location = new System.Drawing.Point(4, 22);
+            this.tabPage10.Name = "tabPage10";
+            this.tabPage10.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage10.Size = new System.Drawing.Size(241, 682);
+            this.tabPage10.TabIndex = 0;
+            this.tabPage10.Text = "Field information";
+            this.tabPage10.UseVisualStyleBackColor = true;
+            // 
+            // InfoRTB
+            // 
+            this.InfoRTB.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.InfoRTB.Location = new System.Drawing.Point(3, 3);
+            this.InfoRTB.Name = "InfoRTB";
+            this.InfoRTB.ReadOnly = true;
+            this.InfoRTB.Size = new System.Drawing.Size(235, 676);
+            this.InfoRTB.TabIndex = 0;
+            this.InfoRTB.Text = "";
+            // 
+            // tabPage11
+            // 
+            this.tabPage11.Controls.Add(this.errorRTB);
+            this.tabPage11.Location = new System.Drawing.Point(4, 22);
+            this.tabPage11.Name = "tabPage11";
+            this.tabPage11.Padding = new System.Windows.Forms.Padding(3);
+            this.tabPage11.Size = new System.Drawing.Size(241, 682);
+            this.tabPage11.TabIndex = 1;
+            this.tabPage11.Text = "Errors";
+            this.tabPage11.UseVisualStyleBackColor = true;
+            // 
+            // errorRTB
+            // 
+            this.errorRTB.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.errorRTB.ForeColor = System.Drawing.Color.Red;
+            this.errorRTB.Location = new System.Drawing.Point(3, 3);
+            this.errorRTB.Name = "errorRTB";
+            this.errorRTB.ReadOnly = true;
+            this.errorRTB.Size = new System.Drawing.Size(235, 676);
+            this.errorRTB.TabIndex = 0;
+            this.errorRTB.Text = "";
+            // 
+            // tabControl1
+            // 
+            this.tabControl1.Controls.Add(this.start);
+            this.tabControl1.Controls.Add(this.basicinfo);
+            this.tabControl1.Controls.Add(this.device);
+            this.tabControl1.Controls.Add(this.devicefunction);
+            this.tabControl1.Controls.Add(this.CommunicatonTabControl);
+            this.tabControl1.Controls.Add(this.userint);
+            this.tabControl1.Controls.Add(this.ExternalTextCollection);
+            this.tabControl1.Controls.Add(this.EndTab);
+            this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControl1.Location = new System.Drawing.Point(258, 3);
+            this.tabControl1.Name = "tabControl1";
+            this.tabControl1.SelectedIndex = 0;
+            this.tabControl1.Size = new System.Drawing.Size(989, 708);
+            this.tabControl1.TabIndex = 1;
+            this.tabControl1.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            // 
+            // start
+            // 
+            this.start.Controls.Add(this.IOLINKpichtire);
+            this.start.Controls.Add(this.label20);
+            this.start.Controls.Add(this.button1);
+            this.start.Controls.Add(this.button11);
+            this.start.Controls.Add(this.ImportProjectButton);
+            this.start.Controls.Add(this.label27);
+            this.start.Controls.Add(this.button13);
+            this.start.Controls.Add(this.button14);
+            this.start.Controls.Add(this.ExitApplicationButton);
+            this.start.Location = new System.Drawing.Point(4, 22);
+            this.start.Name = "start";
+            this.start.Padding = new System.Windows.Forms.Padding(3);
+            this.start.Size = new System.Drawing.Size(981, 682);
+            this.start.TabIndex = 0;
+            this.start.Text = "Start";
+            this.start.UseVisualStyleBackColor = true;
+            // 
+            // IOLINKpichtire
+            // 
+            this.IOLINKpichtire.Image = global::IODD_Generator.Properties.Resources.banner;
+            this.IOLINKpichtire.Location = new System.Drawing.Point(40, 30);
+            this.IOLINKpichtire.Name = "IOLINKpichtire";
+            this.IOLINKpichtire.Size = new System.Drawing.Size(900, 120);
+            this.IOLINKpichtire.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.IOLINKpichtire.TabIndex = 0;
+            this.IOLINKpichtire.TabStop = false;
+            // 
+            // label20
+            // 
+            this.label20.AutoSize = true;
+            this.label20.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
+            this.label20.Location = new System.Drawing.Point(40, 170);
+            this.label20.Name = "label20";
+            this.label20.Size = new System.Drawing.Size(235, 20);
+            this.label20.TabIndex = 1;
+            this.label20.Text = "What would you like to do?";
+            // 
+            // button1
+            // 
+            this.button1.Image = global::IODD_Generator.Properties.Resources.file_48;
+            this.button1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.button1.Location = new System.Drawing.Point(40, 210);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(300, 60);
+            this.button1.TabIndex = 2;
+            this.button1.Text = "New IODD";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            // 
+            // button11
+            // 
+            this.button11.Image = global::IODD_Generator.Properties.Resources._1404826947_Import;
+            this.button11.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.button11.Location = new System.Drawing.Point(40, 280);
+            this.button11.Name = "button11";
+            this.button11.Size = new System.Drawing.Size(300, 60);
+            this.button11.TabIndex = 3;
+            this.button11.Text = "Import IODD";
+            this.button11.UseVisualStyleBackColor = true;
+            this.button11.Click += new System.EventHandler(this.button11_Click);
+            // 
+            // ImportProjectButton
+            // 
+            this.ImportProjectButton.Image = global::IODD_Generator.Properties.Resources._1404826797_common_bookmark_book_open_;
+            this.ImportProjectButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.ImportProjectButton.Location = new System.Drawing.Point(40, 350);
+            this.ImportProjectButton.Name = "ImportProjectButton";
+            this.ImportProjectButton.Size = new System.Drawing.Size(300, 60);
+            this.ImportProjectButton.TabIndex = 4;
+            this.ImportProjectButton.Text = "Open project";
+            this.ImportProjectButton.UseVisualStyleBackColor = true;
+            this.ImportProjectButton.Click += new System.EventHandler(this.ImportProjectButton_Click);
+            // 
+            // label27
+            // 
+            this.label27.AutoSize = true;
+            this.label27.Location = new System.Drawing.Point(400, 215);
+            this.label27.Name = "label27";
+            this.label27.Size = new System.Drawing.Size(110, 13);
+            this.label27.TabIndex = 5;
+            this.label27.Text = "Specifications:";
+            // 
+            // button13
+            // 
+            this.button13.Location = new System.Drawing.Point(400, 240);
+            this.button13.Name = "button13";
+            this.button13.Size = new System.Drawing.Size(220, 30);
+            this.button13.TabIndex = 6;
+            this.button13.Text = "IODD specification V1.1";
+            this.button13.UseVisualStyleBackColor = true;
+            this.button13.Click += new System.EventHandler(this.button13_Click);
+            // 
+            // button14
+            // 
+            this.button14.Location = new System.Drawing.Point(400, 280);
+            this.button14.Name = "button14";
+            this.button14.Size = new System.Drawing.Size(220, 30);
+            this.button14.TabIndex = 7;
+            this.button14.Text = "IODD specification V1.0.1";
+            this.button14.UseVisualStyleBackColor = true;
+            this.button14.Click += new System.EventHandler(this.button14_Click);
+            // 
+            // ExitApplicationButton
+            // 
+            this.ExitApplicationButton.Image = global::IODD_Generator.Properties.Resources._1404830889_common_logout_signout_exit_;
+            this.ExitApplicationButton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.ExitApplicationButton.Location = new System.Drawing.Point(40, 420);
+            this.ExitApplicationButton.Name = "ExitApplicationButton";
+            this.ExitApplicationButton.Size = new System.Drawing.Size(300, 60);
+            this.ExitApplicationButton.TabIndex = 8;
+            this.ExitApplicationButton.Text = "Exit";
+            this.ExitApplicationButton.UseVisualStyleBackColor = true;
+            this.ExitApplicationButton.Click += new System.EventHandler(this.ExitApplicationButton_Click);
+            // 
+            // openFileDialog1
+            // 
+            this.openFileDialog1.FileName = "openFileDialog1";
+            // 
+            // imageListWarning
+            // 
+            this.imageListWarning.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.imageListWarning.ImageSize = new System.Drawing.Size(16, 16);
+            this.imageListWarning.TransparentColor = System.Drawing.Color.Transparent;
+            this.imageListWarning.Images.Add(global::IODD_Generator.Properties.Resources._1405358575_f_check_256);
+            this.imageListWarning.Images.Add(global::IODD_Generator.Properties.Resources.attention);
+            // 
+            // infoNotifyIcon
+            // 
+            this.infoNotifyIcon.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
+            this.infoNotifyIcon.Text = "IODD Generator";
+            this.infoNotifyIcon.BalloonTipClicked += new System.EventHandler(this.infoNotifyIcon_BalloonTipClicked);
+            this.infoNotifyIcon.BalloonTipClosed += new System.EventHandler(this.infoNotifyIcon_BalloonTipClosed);
+            // 
+            // Form1
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1250, 760);
+            this.Controls.Add(this.tlpnlMain);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.menuStrip1);
+            this.Icon = global::IODD_Generator.Properties.Resources.v12;
+            this.MainMenuStrip = this.menuStrip1;
+            this.Name = "Form1";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "IO-Link IODD Designer";
+            this.Load += new System.EventHandler(this.Form1_Load);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
+            this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
+            this.tlpnlMain.ResumeLayout(false);
+            this.tabControl4.ResumeLayout(false);
+            this.tabPage10.ResumeLayout(false);
+            this.tabPage11.ResumeLayout(false);
+            this.tabControl1.ResumeLayout(false);
+            this.start.ResumeLayout(false);
+            this.start.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.IOLINKpichtire)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         #endregion

@@ -9,5 +9,10 @@ namespace IODD_Generator
         {
             openIODDSpecification(1);
         }
+
+        private void smartSensorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            openIODDSpecification(3);
+        }
     }
 }
