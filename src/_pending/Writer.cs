@@ -9,14 +9,6 @@ namespace IODD_Generator
         public void makeXML(string fullFileName, string fileNameVendor, bool makeChecker) { throw new NotImplementedException(); }
     }
 
-    public class FileOptionsForm : Form
-    {
-        public FileOptionsForm(string vendor, string deviceName, IODD_VERSION_t version) { throw new NotImplementedException(); }
-        public bool IsReady;
-        public string CreateDate;
-        public string FullFileName, FullFileNameV10, FileNameVendor;
-    }
-
     public class LanguageHelper
     {
         public LanguageHelper() { }
