@@ -58,6 +58,25 @@ namespace IODD_Generator
             this.txtStatusDeviceName = new System.Windows.Forms.ToolStripStatusLabel();
             this.errorStatusStrip = new System.Windows.Forms.ToolStripStatusLabel();
             this.tlpnlMain = new System.Windows.Forms.TableLayoutPanel();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.label288 = new System.Windows.Forms.Label();
+            this.ProfileHeaderStatus = new System.Windows.Forms.PictureBox();
+            this.panel7 = new System.Windows.Forms.Panel();
+            this.label289 = new System.Windows.Forms.Label();
+            this.DeviceIdetityStatus = new System.Windows.Forms.PictureBox();
+            this.panel8 = new System.Windows.Forms.Panel();
+            this.label290 = new System.Windows.Forms.Label();
+            this.DeviceFunctionStatus = new System.Windows.Forms.PictureBox();
+            this.panel9 = new System.Windows.Forms.Panel();
+            this.label291 = new System.Windows.Forms.Label();
+            this.CommunicationStatus = new System.Windows.Forms.PictureBox();
+            this.panel10 = new System.Windows.Forms.Panel();
+            this.label292 = new System.Windows.Forms.Label();
+            this.userInterfaceStatus = new System.Windows.Forms.PictureBox();
+            this.panel11 = new System.Windows.Forms.Panel();
+            this.label293 = new System.Windows.Forms.Label();
+            this.ExternalTextCollectionStatus = new System.Windows.Forms.PictureBox();
             this.tabControl4 = new System.Windows.Forms.TabControl();
             this.tabPage10 = new System.Windows.Forms.TabPage();
             this.InfoRTB = new System.Windows.Forms.RichTextBox();
@@ -87,6 +106,70 @@ namespace IODD_Generator
             this.profileHeader = new System.Windows.Forms.ToolTip(this.components);
             this.imageListWarning = new System.Windows.Forms.ImageList(this.components);
             this.infoNotifyIcon = new System.Windows.Forms.NotifyIcon(this.components);
+            this.label5 = new System.Windows.Forms.Label();
+            this.LanguageComboBox = new System.Windows.Forms.ComboBox();
+            this.SaveNewLanguage = new System.Windows.Forms.Button();
+            this.externaltextdatagridview = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn16 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.label30 = new System.Windows.Forms.Label();
+            this.TextEnglish = new System.Windows.Forms.TextBox();
+            this.CopyPrimaryLanguageTextButton = new System.Windows.Forms.Button();
+            this.label71 = new System.Windows.Forms.Label();
+            this.TextNewLanguageTextBox = new System.Windows.Forms.TextBox();
+            this.SaveDefinedText = new System.Windows.Forms.Button();
+            this.label110 = new System.Windows.Forms.Label();
+            this.AddedLanguagesGridView = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn57 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.EditAddedLanguage = new System.Windows.Forms.Button();
+            this.RemoveLanguage = new System.Windows.Forms.Button();
+            this.btnCancelLanguageEdit = new System.Windows.Forms.Button();
+            this.ExternalTextPreviouesTabPage = new System.Windows.Forms.Button();
+            this.ExtarnalTextNextTabPage = new System.Windows.Forms.Button();
+            this.tableLayoutPanel12 = new System.Windows.Forms.TableLayoutPanel();
+            this.label4 = new System.Windows.Forms.Label();
+            this.vIDlabel = new System.Windows.Forms.Label();
+            this.label29 = new System.Windows.Forms.Label();
+            this.Vnlabel = new System.Windows.Forms.Label();
+            this.label97 = new System.Windows.Forms.Label();
+            this.dIDlabel = new System.Windows.Forms.Label();
+            this.label108 = new System.Windows.Forms.Label();
+            this.dNamelabel = new System.Windows.Forms.Label();
+            this.label229 = new System.Windows.Forms.Label();
+            this.Dfamilylabel = new System.Windows.Forms.Label();
+            this.label256 = new System.Windows.Forms.Label();
+            this.Vlabel = new System.Windows.Forms.Label();
+            this.label236 = new System.Windows.Forms.Label();
+            this.dvClabel = new System.Windows.Forms.Label();
+            this.label259 = new System.Windows.Forms.Label();
+            this.isdulabel = new System.Windows.Forms.Label();
+            this.label118 = new System.Windows.Forms.Label();
+            this.OTlabel = new System.Windows.Forms.Label();
+            this.label58 = new System.Windows.Forms.Label();
+            this.ptlabel = new System.Windows.Forms.Label();
+            this.label76 = new System.Windows.Forms.Label();
+            this.bitlabel = new System.Windows.Forms.Label();
+            this.label194 = new System.Windows.Forms.Label();
+            this.siolabel = new System.Windows.Forms.Label();
+            this.label85 = new System.Windows.Forms.Label();
+            this.DSlabel = new System.Windows.Forms.Label();
+            this.label207 = new System.Windows.Forms.Label();
+            this.bplabel = new System.Windows.Forms.Label();
+            this.label216 = new System.Windows.Forms.Label();
+            this.CWlabel = new System.Windows.Forms.Label();
+            this.label131 = new System.Windows.Forms.Label();
+            this.mseqlabel = new System.Windows.Forms.Label();
+            this.label137 = new System.Windows.Forms.Label();
+            this.rdlabel = new System.Windows.Forms.Label();
+            this.radioButton1 = new System.Windows.Forms.RadioButton();
+            this.radioButton2 = new System.Windows.Forms.RadioButton();
+            this.Generatev11button = new System.Windows.Forms.Button();
+            this.button12 = new System.Windows.Forms.Button();
+            this.GenerateBothIODDbutton = new System.Windows.Forms.Button();
+            this.IODDchecker = new System.Windows.Forms.Button();
+            this.IODDcheckerV101 = new System.Windows.Forms.Button();
+            this.button5 = new System.Windows.Forms.Button();
+            this.button9 = new System.Windows.Forms.Button();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.DeviceVariantProductText = new System.Windows.Forms.TextBox();
             this.DeviceVariantProductName = new System.Windows.Forms.TextBox();
@@ -101,8 +184,6 @@ namespace IODD_Generator
             this.label9 = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
-            this.label5 = new System.Windows.Forms.Label();
-            this.label4 = new System.Windows.Forms.Label();
             this.deviceIdBox = new System.Windows.Forms.TextBox();
             this.vendorTextBox = new System.Windows.Forms.TextBox();
             this.vendorNameBox = new System.Windows.Forms.TextBox();
@@ -125,8 +206,6 @@ namespace IODD_Generator
             this.label28 = new System.Windows.Forms.Label();
             this.label32 = new System.Windows.Forms.Label();
             this.label31 = new System.Windows.Forms.Label();
-            this.label30 = new System.Windows.Forms.Label();
-            this.label29 = new System.Windows.Forms.Label();
             this.textBox21 = new System.Windows.Forms.TextBox();
             this.deviceUrlBox = new System.Windows.Forms.TextBox();
             this.label35 = new System.Windows.Forms.Label();
@@ -143,7 +222,6 @@ namespace IODD_Generator
             this.label70 = new System.Windows.Forms.Label();
             this.PDCValue = new System.Windows.Forms.TextBox();
             this.label72 = new System.Windows.Forms.Label();
-            this.label71 = new System.Windows.Forms.Label();
             this.EventCollection = new System.Windows.Forms.TabPage();
             this.eventCollectionGB = new System.Windows.Forms.GroupBox();
             this.addNewEventButton = new System.Windows.Forms.Button();
@@ -151,12 +229,10 @@ namespace IODD_Generator
             this.eventTypeComboBox = new System.Windows.Forms.ComboBox();
             this.eventNameBox = new System.Windows.Forms.TextBox();
             this.codeBox = new System.Windows.Forms.TextBox();
-            this.label97 = new System.Windows.Forms.Label();
             this.label96 = new System.Windows.Forms.Label();
             this.label95 = new System.Windows.Forms.Label();
             this.label94 = new System.Windows.Forms.Label();
             this.AddedEvents = new System.Windows.Forms.DataGridView();
-            this.externaltextdatagridview = new System.Windows.Forms.DataGridView();
             this.Config7groupBox = new System.Windows.Forms.GroupBox();
             this.addConfig7 = new System.Windows.Forms.Button();
             this.EventTriggergroupBox = new System.Windows.Forms.GroupBox();
@@ -171,18 +247,15 @@ namespace IODD_Generator
             this.testValueConfig3 = new System.Windows.Forms.TextBox();
             this.Config2groupBox = new System.Windows.Forms.GroupBox();
             this.label109 = new System.Windows.Forms.Label();
-            this.label110 = new System.Windows.Forms.Label();
             this.addConfig2 = new System.Windows.Forms.Button();
             this.testValueConfig2 = new System.Windows.Forms.TextBox();
             this.Config1groupBox = new System.Windows.Forms.GroupBox();
-            this.label108 = new System.Windows.Forms.Label();
             this.label107 = new System.Windows.Forms.Label();
             this.addConfig1 = new System.Windows.Forms.Button();
             this.testValueConfig1 = new System.Windows.Forms.TextBox();
             this.mscBox = new System.Windows.Forms.TextBox();
             this.label106 = new System.Windows.Forms.Label();
             this.label116 = new System.Windows.Forms.Label();
-            this.LanguageComboBox = new System.Windows.Forms.ComboBox();
             this.label115 = new System.Windows.Forms.Label();
             this.label117 = new System.Windows.Forms.Label();
             this.deleteDatatype = new System.Windows.Forms.Button();
@@ -208,7 +281,6 @@ namespace IODD_Generator
             this.StdValueRangeUpperBox = new System.Windows.Forms.TextBox();
             this.StdValueRangeLowerBox = new System.Windows.Forms.TextBox();
             this.ConnectionDescriptionBox = new System.Windows.Forms.TextBox();
-            this.label229 = new System.Windows.Forms.Label();
             this.ConnectionProductId = new System.Windows.Forms.ComboBox();
             this.label228 = new System.Windows.Forms.Label();
             this.Wire9GB = new System.Windows.Forms.GroupBox();
@@ -231,7 +303,6 @@ namespace IODD_Generator
             this.Wire7Name = new System.Windows.Forms.TextBox();
             this.label254 = new System.Windows.Forms.Label();
             this.label255 = new System.Windows.Forms.Label();
-            this.label256 = new System.Windows.Forms.Label();
             this.Wire6GB = new System.Windows.Forms.GroupBox();
             this.Wire6Color = new System.Windows.Forms.ComboBox();
             this.Wire6Function = new System.Windows.Forms.ComboBox();
@@ -257,7 +328,6 @@ namespace IODD_Generator
             this.Wire3Color = new System.Windows.Forms.ComboBox();
             this.Wire3Function = new System.Windows.Forms.ComboBox();
             this.Wire3Name = new System.Windows.Forms.TextBox();
-            this.label236 = new System.Windows.Forms.Label();
             this.label237 = new System.Windows.Forms.Label();
             this.label238 = new System.Windows.Forms.Label();
             this.Wire2Gb = new System.Windows.Forms.GroupBox();
@@ -283,7 +353,6 @@ namespace IODD_Generator
             this.DeviceLogoPictureBox = new System.Windows.Forms.PictureBox();
             this.DeviceSymbolPictureBox = new System.Windows.Forms.PictureBox();
             this.AddedDeviceVariants = new System.Windows.Forms.DataGridView();
-            this.label259 = new System.Windows.Forms.Label();
             this.label258 = new System.Windows.Forms.Label();
             this.DeletDeviceVariant = new System.Windows.Forms.Button();
             this.DeviceIconsComboBox = new System.Windows.Forms.ComboBox();
@@ -308,7 +377,6 @@ namespace IODD_Generator
             this.label121 = new System.Windows.Forms.Label();
             this.label120 = new System.Windows.Forms.Label();
             this.label119 = new System.Windows.Forms.Label();
-            this.label118 = new System.Windows.Forms.Label();
             this.varINDEX = new System.Windows.Forms.TextBox();
             this.varID = new System.Windows.Forms.TextBox();
             this.AddVariableToCollection = new System.Windows.Forms.Button();
@@ -333,7 +401,6 @@ namespace IODD_Generator
             this.ProcessDataCollectionTreeView = new System.Windows.Forms.TreeView();
             this.ssBox = new System.Windows.Forms.ComboBox();
             this.bitrateBox = new System.Windows.Forms.ComboBox();
-            this.SaveNewLanguage = new System.Windows.Forms.Button();
             this.DocumentInfoTable = new System.Windows.Forms.TableLayoutPanel();
             this.label22 = new System.Windows.Forms.Label();
             this.label24 = new System.Windows.Forms.Label();
@@ -355,7 +422,6 @@ namespace IODD_Generator
             this.OperateRTB = new System.Windows.Forms.RichTextBox();
             this.DatatypeCollection = new System.Windows.Forms.TabPage();
             this.DatatypeBasicStep = new System.Windows.Forms.GroupBox();
-            this.label58 = new System.Windows.Forms.Label();
             this.DatatypeIdBox = new System.Windows.Forms.TextBox();
             this.DatatypeTreeView = new System.Windows.Forms.TreeView();
             this.SaveToCollection = new System.Windows.Forms.Button();
@@ -389,7 +455,6 @@ namespace IODD_Generator
             this.DPOdynamic = new System.Windows.Forms.ComboBox();
             this.DPOmov = new System.Windows.Forms.ComboBox();
             this.dpotable1 = new System.Windows.Forms.TableLayoutPanel();
-            this.label76 = new System.Windows.Forms.Label();
             this.DPOdescription = new System.Windows.Forms.TextBox();
             this.label77 = new System.Windows.Forms.Label();
             this.DPOname = new System.Windows.Forms.TextBox();
@@ -418,7 +483,6 @@ namespace IODD_Generator
             this.SubmitProcessDataInfo = new System.Windows.Forms.Button();
             this.PDIOffSet = new System.Windows.Forms.TextBox();
             this.label195 = new System.Windows.Forms.Label();
-            this.label194 = new System.Windows.Forms.Label();
             this.PDIUnitCode = new System.Windows.Forms.TextBox();
             this.label193 = new System.Windows.Forms.Label();
             this.PDIGradient = new System.Windows.Forms.TextBox();
@@ -448,7 +512,6 @@ namespace IODD_Generator
             this.PDoutName = new System.Windows.Forms.TextBox();
             this.label84 = new System.Windows.Forms.Label();
             this.PDoutBitlength = new System.Windows.Forms.TextBox();
-            this.label85 = new System.Windows.Forms.Label();
             this.PDoutId = new System.Windows.Forms.TextBox();
             this.label86 = new System.Windows.Forms.Label();
             this.PdconditionVariableIds = new System.Windows.Forms.ComboBox();
@@ -501,7 +564,6 @@ namespace IODD_Generator
             this.BasicMenu = new System.Windows.Forms.TabPage();
             this.button2 = new System.Windows.Forms.Button();
             this.ReferenceTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.label207 = new System.Windows.Forms.Label();
             this.MenuId = new System.Windows.Forms.TextBox();
             this.label208 = new System.Windows.Forms.Label();
             this.MenuName = new System.Windows.Forms.TextBox();
@@ -528,7 +590,6 @@ namespace IODD_Generator
             this.VRIgradient = new System.Windows.Forms.TextBox();
             this.label213 = new System.Windows.Forms.Label();
             this.label214 = new System.Windows.Forms.Label();
-            this.label216 = new System.Windows.Forms.Label();
             this.VRIunitCode = new System.Windows.Forms.TextBox();
             this.label212 = new System.Windows.Forms.Label();
             this.VRIoffSet = new System.Windows.Forms.TextBox();
@@ -557,7 +618,6 @@ namespace IODD_Generator
             this.RecordItemRefDisplayFormat = new System.Windows.Forms.ComboBox();
             this.RecordItemRefGradient = new System.Windows.Forms.TextBox();
             this.label130 = new System.Windows.Forms.Label();
-            this.label131 = new System.Windows.Forms.Label();
             this.label132 = new System.Windows.Forms.Label();
             this.RecordItemRefUnitCode = new System.Windows.Forms.TextBox();
             this.label133 = new System.Windows.Forms.Label();
@@ -587,7 +647,6 @@ namespace IODD_Generator
             this.VRwrite = new System.Windows.Forms.CheckBox();
             this.VRread = new System.Windows.Forms.CheckBox();
             this.PDrefXvalue = new System.Windows.Forms.TextBox();
-            this.label137 = new System.Windows.Forms.Label();
             this.PDinforefXvalue = new System.Windows.Forms.TextBox();
             this.label138 = new System.Windows.Forms.Label();
             this.ButtonValueBox = new System.Windows.Forms.ComboBox();
@@ -621,12 +680,9 @@ namespace IODD_Generator
             this.AddPC = new System.Windows.Forms.Button();
             this.tableLayoutPanel10 = new System.Windows.Forms.TableLayoutPanel();
             this.EditStandardVariable = new System.Windows.Forms.Button();
-            this.RemoveLanguage = new System.Windows.Forms.Button();
             this.label49 = new System.Windows.Forms.Label();
-            this.AddedLanguagesGridView = new System.Windows.Forms.DataGridView();
             this.defPanel = new System.Windows.Forms.Panel();
             this.ProductIdDefaultValue = new System.Windows.Forms.ComboBox();
-            this.EditAddedLanguage = new System.Windows.Forms.Button();
             this.indexConfig3 = new System.Windows.Forms.ComboBox();
             this.indexConfig2 = new System.Windows.Forms.ComboBox();
             this.indexConfig1 = new System.Windows.Forms.ComboBox();
@@ -669,11 +725,6 @@ namespace IODD_Generator
             this.tabPage6 = new System.Windows.Forms.TabPage();
             this.NextCommunicationTab = new System.Windows.Forms.Button();
             this.UserINterfacePreviousButton = new System.Windows.Forms.Button();
-            this.ExternalTextPreviouesTabPage = new System.Windows.Forms.Button();
-            this.ExtarnalTextNextTabPage = new System.Windows.Forms.Button();
-            this.button5 = new System.Windows.Forms.Button();
-            this.Generatev11button = new System.Windows.Forms.Button();
-            this.button9 = new System.Windows.Forms.Button();
             this.ProfileHeaderVisualizeGB = new System.Windows.Forms.GroupBox();
             this.ProfileHeaderViewPB = new System.Windows.Forms.PictureBox();
             this.label59 = new System.Windows.Forms.Label();
@@ -694,7 +745,6 @@ namespace IODD_Generator
             this.bit0 = new System.Windows.Forms.Button();
             this.CodedMseqByte = new System.Windows.Forms.GroupBox();
             this.label154 = new System.Windows.Forms.Label();
-            this.tableLayoutPanel12 = new System.Windows.Forms.TableLayoutPanel();
             this.label152 = new System.Windows.Forms.Label();
             this.label153 = new System.Windows.Forms.Label();
             this.label150 = new System.Windows.Forms.Label();
@@ -731,7 +781,6 @@ namespace IODD_Generator
             this.dataGridViewTextBoxColumn10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn12 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn8 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Type = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn13 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -741,28 +790,20 @@ namespace IODD_Generator
             this.dataGridViewTextBoxColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
-            this.SaveDefinedText = new System.Windows.Forms.Button();
-            this.TextEnglish = new System.Windows.Forms.TextBox();
             this.label158 = new System.Windows.Forms.Label();
-            this.TextNewLanguageTextBox = new System.Windows.Forms.TextBox();
             this.label159 = new System.Windows.Forms.Label();
-            this.dataGridViewTextBoxColumn16 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn17 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.newValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.button12 = new System.Windows.Forms.Button();
             this.linkLabel1 = new System.Windows.Forms.LinkLabel();
             this.DPOMakeDatatype = new System.Windows.Forms.LinkLabel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.EditMenuButton = new System.Windows.Forms.Button();
-            this.IODDchecker = new System.Windows.Forms.Button();
-            this.CopyPrimaryLanguageTextButton = new System.Windows.Forms.Button();
             this.AddErrorButton = new System.Windows.Forms.Button();
             this.AddStdEventButton = new System.Windows.Forms.Button();
             this.CancelEditDatatypeButton = new System.Windows.Forms.Button();
             this.CancelVariableEditingButton = new System.Windows.Forms.Button();
             this.CancelEditingProcessDataButton = new System.Windows.Forms.Button();
             this.CancelStdVarEditing = new System.Windows.Forms.Button();
-            this.IODDcheckerV101 = new System.Windows.Forms.Button();
             this.VariableRefParametersGroupBox = new System.Windows.Forms.GroupBox();
             this.dataGridViewTextBoxColumn61 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -792,7 +833,6 @@ namespace IODD_Generator
             this.ProcessDataCommentTextBox = new System.Windows.Forms.TextBox();
             this.DatatypeCommentTextBox = new System.Windows.Forms.TextBox();
             this.MenuCommentTextBox = new System.Windows.Forms.TextBox();
-            this.GenerateBothIODDbutton = new System.Windows.Forms.Button();
             this.CompatibleWithComboBox = new System.Windows.Forms.ComboBox();
             this.tableLayoutPanel14 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel15 = new System.Windows.Forms.TableLayoutPanel();
@@ -821,12 +861,6 @@ namespace IODD_Generator
             this.label264 = new System.Windows.Forms.Label();
             this.label265 = new System.Windows.Forms.Label();
             this.tableLayoutPanel18 = new System.Windows.Forms.TableLayoutPanel();
-            this.dvClabel = new System.Windows.Forms.Label();
-            this.Vlabel = new System.Windows.Forms.Label();
-            this.Dfamilylabel = new System.Windows.Forms.Label();
-            this.dNamelabel = new System.Windows.Forms.Label();
-            this.dIDlabel = new System.Windows.Forms.Label();
-            this.Vnlabel = new System.Windows.Forms.Label();
             this.label282 = new System.Windows.Forms.Label();
             this.label281 = new System.Windows.Forms.Label();
             this.label283 = new System.Windows.Forms.Label();
@@ -834,22 +868,12 @@ namespace IODD_Generator
             this.label286 = new System.Windows.Forms.Label();
             this.label287 = new System.Windows.Forms.Label();
             this.label285 = new System.Windows.Forms.Label();
-            this.vIDlabel = new System.Windows.Forms.Label();
             this.label280 = new System.Windows.Forms.Label();
             this.label279 = new System.Windows.Forms.Label();
             this.label276 = new System.Windows.Forms.Label();
             this.label277 = new System.Windows.Forms.Label();
             this.label278 = new System.Windows.Forms.Label();
             this.tableLayoutPanel17 = new System.Windows.Forms.TableLayoutPanel();
-            this.mseqlabel = new System.Windows.Forms.Label();
-            this.CWlabel = new System.Windows.Forms.Label();
-            this.bplabel = new System.Windows.Forms.Label();
-            this.DSlabel = new System.Windows.Forms.Label();
-            this.siolabel = new System.Windows.Forms.Label();
-            this.bitlabel = new System.Windows.Forms.Label();
-            this.ptlabel = new System.Windows.Forms.Label();
-            this.OTlabel = new System.Windows.Forms.Label();
-            this.isdulabel = new System.Windows.Forms.Label();
             this.label270 = new System.Windows.Forms.Label();
             this.label275 = new System.Windows.Forms.Label();
             this.label266 = new System.Windows.Forms.Label();
@@ -859,29 +883,9 @@ namespace IODD_Generator
             this.label272 = new System.Windows.Forms.Label();
             this.label267 = new System.Windows.Forms.Label();
             this.label271 = new System.Windows.Forms.Label();
-            this.rdlabel = new System.Windows.Forms.Label();
             this.label268 = new System.Windows.Forms.Label();
             this.EventCommentTextBox = new System.Windows.Forms.TextBox();
             this.ErrorCommentTextBox = new System.Windows.Forms.TextBox();
-            this.panel5 = new System.Windows.Forms.Panel();
-            this.panel11 = new System.Windows.Forms.Panel();
-            this.label293 = new System.Windows.Forms.Label();
-            this.ExternalTextCollectionStatus = new System.Windows.Forms.PictureBox();
-            this.panel10 = new System.Windows.Forms.Panel();
-            this.label292 = new System.Windows.Forms.Label();
-            this.userInterfaceStatus = new System.Windows.Forms.PictureBox();
-            this.panel9 = new System.Windows.Forms.Panel();
-            this.label291 = new System.Windows.Forms.Label();
-            this.CommunicationStatus = new System.Windows.Forms.PictureBox();
-            this.panel8 = new System.Windows.Forms.Panel();
-            this.label290 = new System.Windows.Forms.Label();
-            this.DeviceFunctionStatus = new System.Windows.Forms.PictureBox();
-            this.panel7 = new System.Windows.Forms.Panel();
-            this.label289 = new System.Windows.Forms.Label();
-            this.DeviceIdetityStatus = new System.Windows.Forms.PictureBox();
-            this.panel6 = new System.Windows.Forms.Panel();
-            this.label288 = new System.Windows.Forms.Label();
-            this.ProfileHeaderStatus = new System.Windows.Forms.PictureBox();
             this.panel13 = new System.Windows.Forms.Panel();
             this.panel12 = new System.Windows.Forms.Panel();
             this.panel14 = new System.Windows.Forms.Panel();
@@ -910,7 +914,6 @@ namespace IODD_Generator
             this.panel19 = new System.Windows.Forms.Panel();
             this.label309 = new System.Windows.Forms.Label();
             this.dataGridViewTextBoxColumn56 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn57 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn58 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel18 = new System.Windows.Forms.Panel();
             this.label308 = new System.Windows.Forms.Label();
@@ -940,7 +943,6 @@ namespace IODD_Generator
             this.label300 = new System.Windows.Forms.Label();
             this.panel28 = new System.Windows.Forms.Panel();
             this.label299 = new System.Windows.Forms.Label();
-            this.btnCancelLanguageEdit = new System.Windows.Forms.Button();
             this.panel33 = new System.Windows.Forms.Panel();
             this.label316 = new System.Windows.Forms.Label();
             this.panel32 = new System.Windows.Forms.Panel();
@@ -990,8 +992,6 @@ namespace IODD_Generator
             this.panel47 = new System.Windows.Forms.Panel();
             this.label329 = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.radioButton2 = new System.Windows.Forms.RadioButton();
-            this.radioButton1 = new System.Windows.Forms.RadioButton();
             this.label332 = new System.Windows.Forms.Label();
             this.panel50 = new System.Windows.Forms.Panel();
             this.label334 = new System.Windows.Forms.Label();
@@ -1143,6 +1143,19 @@ namespace IODD_Generator
             this.menuStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.tlpnlMain.SuspendLayout();
+            this.panel5.SuspendLayout();
+            this.panel6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ProfileHeaderStatus)).BeginInit();
+            this.panel7.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DeviceIdetityStatus)).BeginInit();
+            this.panel8.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DeviceFunctionStatus)).BeginInit();
+            this.panel9.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CommunicationStatus)).BeginInit();
+            this.panel10.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.userInterfaceStatus)).BeginInit();
+            this.panel11.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ExternalTextCollectionStatus)).BeginInit();
             this.tabControl4.SuspendLayout();
             this.tabPage10.SuspendLayout();
             this.tabPage11.SuspendLayout();
@@ -1150,6 +1163,11 @@ namespace IODD_Generator
             this.start.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.IOLINKpichtire)).BeginInit();
             this.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.externaltextdatagridview)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AddedLanguagesGridView)).BeginInit();
+            this.ExternalTextCollection.SuspendLayout();
+            this.EndTab.SuspendLayout();
+            this.tableLayoutPanel12.SuspendLayout();
             // 
             // menuStrip1
             // 
@@ -1379,26 +1397,217 @@ namespace IODD_Generator
             this.tlpnlMain.ColumnCount = 2;
             this.tlpnlMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 255F));
             this.tlpnlMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tlpnlMain.Controls.Add(this.tabControl4, 0, 0);
+            this.tlpnlMain.Controls.Add(this.panel5, 0, 0);
+            this.tlpnlMain.Controls.Add(this.tabControl4, 0, 1);
             this.tlpnlMain.Controls.Add(this.tabControl1, 1, 0);
             this.tlpnlMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpnlMain.Location = new System.Drawing.Point(0, 24);
             this.tlpnlMain.Name = "tlpnlMain";
-            this.tlpnlMain.RowCount = 1;
+            this.tlpnlMain.RowCount = 2;
+            this.tlpnlMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 180F));
             this.tlpnlMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tlpnlMain.SetRowSpan(this.tabControl1, 2);
             this.tlpnlMain.Size = new System.Drawing.Size(1250, 714);
             this.tlpnlMain.TabIndex = 1;
+            // 
+            // panel5
+            // 
+            this.panel5.Controls.Add(this.panel11);
+            this.panel5.Controls.Add(this.panel10);
+            this.panel5.Controls.Add(this.panel9);
+            this.panel5.Controls.Add(this.panel8);
+            this.panel5.Controls.Add(this.panel7);
+            this.panel5.Controls.Add(this.panel6);
+            this.panel5.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel5.Location = new System.Drawing.Point(3, 3);
+            this.panel5.Name = "panel5";
+            this.panel5.Size = new System.Drawing.Size(249, 174);
+            this.panel5.TabIndex = 0;
+            // 
+            // panel6
+            // 
+            this.panel6.Controls.Add(this.label288);
+            this.panel6.Controls.Add(this.ProfileHeaderStatus);
+            this.panel6.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel6.Location = new System.Drawing.Point(0, 0);
+            this.panel6.Name = "panel6";
+            this.panel6.Size = new System.Drawing.Size(249, 28);
+            this.panel6.TabIndex = 0;
+            // 
+            // label288
+            // 
+            this.label288.AutoSize = true;
+            this.label288.Location = new System.Drawing.Point(34, 7);
+            this.label288.Name = "label288";
+            this.label288.Size = new System.Drawing.Size(100, 13);
+            this.label288.TabIndex = 1;
+            this.label288.Text = "Basic information";
+            // 
+            // ProfileHeaderStatus
+            // 
+            this.ProfileHeaderStatus.Image = global::IODD_Generator.Properties.Resources._1405358678_f_cross_256;
+            this.ProfileHeaderStatus.Location = new System.Drawing.Point(6, 2);
+            this.ProfileHeaderStatus.Name = "ProfileHeaderStatus";
+            this.ProfileHeaderStatus.Size = new System.Drawing.Size(24, 24);
+            this.ProfileHeaderStatus.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.ProfileHeaderStatus.TabIndex = 0;
+            this.ProfileHeaderStatus.TabStop = false;
+            // 
+            // panel7
+            // 
+            this.panel7.Controls.Add(this.label289);
+            this.panel7.Controls.Add(this.DeviceIdetityStatus);
+            this.panel7.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel7.Location = new System.Drawing.Point(0, 28);
+            this.panel7.Name = "panel7";
+            this.panel7.Size = new System.Drawing.Size(249, 28);
+            this.panel7.TabIndex = 1;
+            // 
+            // label289
+            // 
+            this.label289.AutoSize = true;
+            this.label289.Location = new System.Drawing.Point(34, 7);
+            this.label289.Name = "label289";
+            this.label289.Size = new System.Drawing.Size(100, 13);
+            this.label289.TabIndex = 1;
+            this.label289.Text = "Device identity";
+            // 
+            // DeviceIdetityStatus
+            // 
+            this.DeviceIdetityStatus.Image = global::IODD_Generator.Properties.Resources._1405358678_f_cross_256;
+            this.DeviceIdetityStatus.Location = new System.Drawing.Point(6, 2);
+            this.DeviceIdetityStatus.Name = "DeviceIdetityStatus";
+            this.DeviceIdetityStatus.Size = new System.Drawing.Size(24, 24);
+            this.DeviceIdetityStatus.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.DeviceIdetityStatus.TabIndex = 0;
+            this.DeviceIdetityStatus.TabStop = false;
+            // 
+            // panel8
+            // 
+            this.panel8.Controls.Add(this.label290);
+            this.panel8.Controls.Add(this.DeviceFunctionStatus);
+            this.panel8.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel8.Location = new System.Drawing.Point(0, 56);
+            this.panel8.Name = "panel8";
+            this.panel8.Size = new System.Drawing.Size(249, 28);
+            this.panel8.TabIndex = 2;
+            // 
+            // label290
+            // 
+            this.label290.AutoSize = true;
+            this.label290.Location = new System.Drawing.Point(34, 7);
+            this.label290.Name = "label290";
+            this.label290.Size = new System.Drawing.Size(100, 13);
+            this.label290.TabIndex = 1;
+            this.label290.Text = "Device function";
+            // 
+            // DeviceFunctionStatus
+            // 
+            this.DeviceFunctionStatus.Image = global::IODD_Generator.Properties.Resources._1405358678_f_cross_256;
+            this.DeviceFunctionStatus.Location = new System.Drawing.Point(6, 2);
+            this.DeviceFunctionStatus.Name = "DeviceFunctionStatus";
+            this.DeviceFunctionStatus.Size = new System.Drawing.Size(24, 24);
+            this.DeviceFunctionStatus.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.DeviceFunctionStatus.TabIndex = 0;
+            this.DeviceFunctionStatus.TabStop = false;
+            // 
+            // panel9
+            // 
+            this.panel9.Controls.Add(this.label291);
+            this.panel9.Controls.Add(this.CommunicationStatus);
+            this.panel9.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel9.Location = new System.Drawing.Point(0, 84);
+            this.panel9.Name = "panel9";
+            this.panel9.Size = new System.Drawing.Size(249, 28);
+            this.panel9.TabIndex = 3;
+            // 
+            // label291
+            // 
+            this.label291.AutoSize = true;
+            this.label291.Location = new System.Drawing.Point(34, 7);
+            this.label291.Name = "label291";
+            this.label291.Size = new System.Drawing.Size(100, 13);
+            this.label291.TabIndex = 1;
+            this.label291.Text = "Communication";
+            // 
+            // CommunicationStatus
+            // 
+            this.CommunicationStatus.Image = global::IODD_Generator.Properties.Resources._1405358678_f_cross_256;
+            this.CommunicationStatus.Location = new System.Drawing.Point(6, 2);
+            this.CommunicationStatus.Name = "CommunicationStatus";
+            this.CommunicationStatus.Size = new System.Drawing.Size(24, 24);
+            this.CommunicationStatus.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.CommunicationStatus.TabIndex = 0;
+            this.CommunicationStatus.TabStop = false;
+            // 
+            // panel10
+            // 
+            this.panel10.Controls.Add(this.label292);
+            this.panel10.Controls.Add(this.userInterfaceStatus);
+            this.panel10.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel10.Location = new System.Drawing.Point(0, 112);
+            this.panel10.Name = "panel10";
+            this.panel10.Size = new System.Drawing.Size(249, 28);
+            this.panel10.TabIndex = 4;
+            // 
+            // label292
+            // 
+            this.label292.AutoSize = true;
+            this.label292.Location = new System.Drawing.Point(34, 7);
+            this.label292.Name = "label292";
+            this.label292.Size = new System.Drawing.Size(100, 13);
+            this.label292.TabIndex = 1;
+            this.label292.Text = "User interface";
+            // 
+            // userInterfaceStatus
+            // 
+            this.userInterfaceStatus.Image = global::IODD_Generator.Properties.Resources._1405358678_f_cross_256;
+            this.userInterfaceStatus.Location = new System.Drawing.Point(6, 2);
+            this.userInterfaceStatus.Name = "userInterfaceStatus";
+            this.userInterfaceStatus.Size = new System.Drawing.Size(24, 24);
+            this.userInterfaceStatus.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.userInterfaceStatus.TabIndex = 0;
+            this.userInterfaceStatus.TabStop = false;
+            // 
+            // panel11
+            // 
+            this.panel11.Controls.Add(this.label293);
+            this.panel11.Controls.Add(this.ExternalTextCollectionStatus);
+            this.panel11.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel11.Location = new System.Drawing.Point(0, 140);
+            this.panel11.Name = "panel11";
+            this.panel11.Size = new System.Drawing.Size(249, 28);
+            this.panel11.TabIndex = 5;
+            // 
+            // label293
+            // 
+            this.label293.AutoSize = true;
+            this.label293.Location = new System.Drawing.Point(34, 7);
+            this.label293.Name = "label293";
+            this.label293.Size = new System.Drawing.Size(100, 13);
+            this.label293.TabIndex = 1;
+            this.label293.Text = "External texts";
+            // 
+            // ExternalTextCollectionStatus
+            // 
+            this.ExternalTextCollectionStatus.Image = global::IODD_Generator.Properties.Resources._1405358678_f_cross_256;
+            this.ExternalTextCollectionStatus.Location = new System.Drawing.Point(6, 2);
+            this.ExternalTextCollectionStatus.Name = "ExternalTextCollectionStatus";
+            this.ExternalTextCollectionStatus.Size = new System.Drawing.Size(24, 24);
+            this.ExternalTextCollectionStatus.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.ExternalTextCollectionStatus.TabIndex = 0;
+            this.ExternalTextCollectionStatus.TabStop = false;
             // 
             // tabControl4
             // 
             this.tabControl4.Controls.Add(this.tabPage10);
             this.tabControl4.Controls.Add(this.tabPage11);
             this.tabControl4.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl4.Location = new System.Drawing.Point(3, 3);
+            this.tabControl4.Location = new System.Drawing.Point(3, 183);
             this.tabControl4.Name = "tabControl4";
             this.tabControl4.SelectedIndex = 0;
-            this.tabControl4.Size = new System.Drawing.Size(249, 708);
-            this.tabControl4.TabIndex = 0;
+            this.tabControl4.Size = new System.Drawing.Size(249, 528);
+            this.tabControl4.TabIndex = 1;
             // 
             // tabPage10
             // 
@@ -1596,6 +1805,748 @@ namespace IODD_Generator
             this.infoNotifyIcon.BalloonTipClicked += new System.EventHandler(this.infoNotifyIcon_BalloonTipClicked);
             this.infoNotifyIcon.BalloonTipClosed += new System.EventHandler(this.infoNotifyIcon_BalloonTipClosed);
             // 
+            // ExternalTextCollection
+            // 
+            this.ExternalTextCollection.Controls.Add(this.label5);
+            this.ExternalTextCollection.Controls.Add(this.LanguageComboBox);
+            this.ExternalTextCollection.Controls.Add(this.SaveNewLanguage);
+            this.ExternalTextCollection.Controls.Add(this.externaltextdatagridview);
+            this.ExternalTextCollection.Controls.Add(this.label30);
+            this.ExternalTextCollection.Controls.Add(this.TextEnglish);
+            this.ExternalTextCollection.Controls.Add(this.CopyPrimaryLanguageTextButton);
+            this.ExternalTextCollection.Controls.Add(this.label71);
+            this.ExternalTextCollection.Controls.Add(this.TextNewLanguageTextBox);
+            this.ExternalTextCollection.Controls.Add(this.SaveDefinedText);
+            this.ExternalTextCollection.Controls.Add(this.label110);
+            this.ExternalTextCollection.Controls.Add(this.AddedLanguagesGridView);
+            this.ExternalTextCollection.Controls.Add(this.EditAddedLanguage);
+            this.ExternalTextCollection.Controls.Add(this.RemoveLanguage);
+            this.ExternalTextCollection.Controls.Add(this.btnCancelLanguageEdit);
+            this.ExternalTextCollection.Controls.Add(this.ExternalTextPreviouesTabPage);
+            this.ExternalTextCollection.Controls.Add(this.ExtarnalTextNextTabPage);
+            this.ExternalTextCollection.Location = new System.Drawing.Point(4, 22);
+            this.ExternalTextCollection.Name = "ExternalTextCollection";
+            this.ExternalTextCollection.Padding = new System.Windows.Forms.Padding(3);
+            this.ExternalTextCollection.Size = new System.Drawing.Size(981, 682);
+            this.ExternalTextCollection.TabIndex = 6;
+            this.ExternalTextCollection.Text = "External texts";
+            this.ExternalTextCollection.UseVisualStyleBackColor = true;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(15, 18);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(150, 13);
+            this.label5.TabIndex = 0;
+            this.label5.Text = "Language:";
+            // 
+            // LanguageComboBox
+            // 
+            this.LanguageComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.LanguageComboBox.FormattingEnabled = true;
+            this.LanguageComboBox.Items.AddRange(new object[] {
+            "de (German)",
+            "fr (French)",
+            "es (Spanish)",
+            "it (Italian)",
+            "pt (Portuguese)",
+            "nl (Dutch)",
+            "sv (Swedish)",
+            "da (Danish)",
+            "fi (Finnish)",
+            "pl (Polish)",
+            "cs (Czech)",
+            "hu (Hungarian)",
+            "ru (Russian)",
+            "tr (Turkish)",
+            "ja (Japanese)",
+            "zh (Chinese)",
+            "ko (Korean)"});
+            this.LanguageComboBox.Location = new System.Drawing.Point(90, 15);
+            this.LanguageComboBox.Name = "LanguageComboBox";
+            this.LanguageComboBox.Size = new System.Drawing.Size(180, 21);
+            this.LanguageComboBox.TabIndex = 1;
+            this.LanguageComboBox.SelectedIndexChanged += new System.EventHandler(this.LanguageComboBox_SelectedIndexChanged);
+            this.LanguageComboBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // SaveNewLanguage
+            // 
+            this.SaveNewLanguage.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.SaveNewLanguage.Location = new System.Drawing.Point(285, 13);
+            this.SaveNewLanguage.Name = "SaveNewLanguage";
+            this.SaveNewLanguage.Size = new System.Drawing.Size(200, 25);
+            this.SaveNewLanguage.TabIndex = 2;
+            this.SaveNewLanguage.Text = "Add new language >>";
+            this.SaveNewLanguage.UseVisualStyleBackColor = true;
+            this.SaveNewLanguage.Click += new System.EventHandler(this.SaveNewLanguage_Click);
+            // 
+            // externaltextdatagridview
+            // 
+            this.externaltextdatagridview.AllowUserToAddRows = false;
+            this.externaltextdatagridview.AllowUserToDeleteRows = false;
+            this.externaltextdatagridview.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.externaltextdatagridview.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.externaltextdatagridview.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn16});
+            this.externaltextdatagridview.Location = new System.Drawing.Point(15, 50);
+            this.externaltextdatagridview.Name = "externaltextdatagridview";
+            this.externaltextdatagridview.MultiSelect = false;
+            this.externaltextdatagridview.ReadOnly = true;
+            this.externaltextdatagridview.RowHeadersVisible = false;
+            this.externaltextdatagridview.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.externaltextdatagridview.Size = new System.Drawing.Size(470, 480);
+            this.externaltextdatagridview.TabIndex = 3;
+            this.externaltextdatagridview.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.externaltextdatagridview_CellMouseClick);
+            // 
+            // dataGridViewTextBoxColumn16
+            // 
+            this.dataGridViewTextBoxColumn16.HeaderText = "Text ID";
+            this.dataGridViewTextBoxColumn16.Name = "dataGridViewTextBoxColumn16";
+            this.dataGridViewTextBoxColumn16.ReadOnly = true;
+            // 
+            // label30
+            // 
+            this.label30.AutoSize = true;
+            this.label30.Location = new System.Drawing.Point(500, 50);
+            this.label30.Name = "label30";
+            this.label30.Size = new System.Drawing.Size(150, 13);
+            this.label30.TabIndex = 4;
+            this.label30.Text = "Primary language text:";
+            // 
+            // TextEnglish
+            // 
+            this.TextEnglish.Location = new System.Drawing.Point(500, 70);
+            this.TextEnglish.Multiline = true;
+            this.TextEnglish.Name = "TextEnglish";
+            this.TextEnglish.ReadOnly = true;
+            this.TextEnglish.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.TextEnglish.Size = new System.Drawing.Size(420, 80);
+            this.TextEnglish.TabIndex = 5;
+            // 
+            // CopyPrimaryLanguageTextButton
+            // 
+            this.CopyPrimaryLanguageTextButton.Location = new System.Drawing.Point(500, 157);
+            this.CopyPrimaryLanguageTextButton.Name = "CopyPrimaryLanguageTextButton";
+            this.CopyPrimaryLanguageTextButton.Size = new System.Drawing.Size(150, 25);
+            this.CopyPrimaryLanguageTextButton.TabIndex = 6;
+            this.CopyPrimaryLanguageTextButton.Text = "Copy primary text";
+            this.CopyPrimaryLanguageTextButton.UseVisualStyleBackColor = true;
+            this.CopyPrimaryLanguageTextButton.Click += new System.EventHandler(this.CopyPrimaryLanguageTextButton_Click);
+            // 
+            // label71
+            // 
+            this.label71.AutoSize = true;
+            this.label71.Location = new System.Drawing.Point(500, 195);
+            this.label71.Name = "label71";
+            this.label71.Size = new System.Drawing.Size(150, 13);
+            this.label71.TabIndex = 7;
+            this.label71.Text = "Text in the new language:";
+            // 
+            // TextNewLanguageTextBox
+            // 
+            this.TextNewLanguageTextBox.Location = new System.Drawing.Point(500, 215);
+            this.TextNewLanguageTextBox.Multiline = true;
+            this.TextNewLanguageTextBox.Name = "TextNewLanguageTextBox";
+            this.TextNewLanguageTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.TextNewLanguageTextBox.Size = new System.Drawing.Size(420, 80);
+            this.TextNewLanguageTextBox.TabIndex = 8;
+            // 
+            // SaveDefinedText
+            // 
+            this.SaveDefinedText.Location = new System.Drawing.Point(770, 302);
+            this.SaveDefinedText.Name = "SaveDefinedText";
+            this.SaveDefinedText.Size = new System.Drawing.Size(150, 25);
+            this.SaveDefinedText.TabIndex = 9;
+            this.SaveDefinedText.Text = "Save text";
+            this.SaveDefinedText.UseVisualStyleBackColor = true;
+            this.SaveDefinedText.Click += new System.EventHandler(this.SaveDefinedText_Click);
+            // 
+            // label110
+            // 
+            this.label110.AutoSize = true;
+            this.label110.Location = new System.Drawing.Point(500, 345);
+            this.label110.Name = "label110";
+            this.label110.Size = new System.Drawing.Size(150, 13);
+            this.label110.TabIndex = 10;
+            this.label110.Text = "Added languages:";
+            // 
+            // AddedLanguagesGridView
+            // 
+            this.AddedLanguagesGridView.AllowUserToAddRows = false;
+            this.AddedLanguagesGridView.AllowUserToDeleteRows = false;
+            this.AddedLanguagesGridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.AddedLanguagesGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.AddedLanguagesGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn8,
+            this.dataGridViewTextBoxColumn57});
+            this.AddedLanguagesGridView.Location = new System.Drawing.Point(500, 365);
+            this.AddedLanguagesGridView.MultiSelect = false;
+            this.AddedLanguagesGridView.Name = "AddedLanguagesGridView";
+            this.AddedLanguagesGridView.ReadOnly = true;
+            this.AddedLanguagesGridView.RowHeadersVisible = false;
+            this.AddedLanguagesGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.AddedLanguagesGridView.Size = new System.Drawing.Size(420, 130);
+            this.AddedLanguagesGridView.TabIndex = 11;
+            this.AddedLanguagesGridView.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.AddedLanguagesGridView_CellMouseClick);
+            // 
+            // dataGridViewTextBoxColumn8
+            // 
+            this.dataGridViewTextBoxColumn8.HeaderText = "Code";
+            this.dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
+            this.dataGridViewTextBoxColumn8.ReadOnly = true;
+            // 
+            // dataGridViewTextBoxColumn57
+            // 
+            this.dataGridViewTextBoxColumn57.HeaderText = "Language";
+            this.dataGridViewTextBoxColumn57.Name = "dataGridViewTextBoxColumn57";
+            this.dataGridViewTextBoxColumn57.ReadOnly = true;
+            // 
+            // EditAddedLanguage
+            // 
+            this.EditAddedLanguage.Enabled = false;
+            this.EditAddedLanguage.Location = new System.Drawing.Point(500, 502);
+            this.EditAddedLanguage.Name = "EditAddedLanguage";
+            this.EditAddedLanguage.Size = new System.Drawing.Size(100, 25);
+            this.EditAddedLanguage.TabIndex = 12;
+            this.EditAddedLanguage.Text = "Edit";
+            this.EditAddedLanguage.UseVisualStyleBackColor = true;
+            this.EditAddedLanguage.Click += new System.EventHandler(this.EditAddedLanguage_Click);
+            // 
+            // RemoveLanguage
+            // 
+            this.RemoveLanguage.Enabled = false;
+            this.RemoveLanguage.Location = new System.Drawing.Point(610, 502);
+            this.RemoveLanguage.Name = "RemoveLanguage";
+            this.RemoveLanguage.Size = new System.Drawing.Size(100, 25);
+            this.RemoveLanguage.TabIndex = 13;
+            this.RemoveLanguage.Text = "Remove";
+            this.RemoveLanguage.UseVisualStyleBackColor = true;
+            this.RemoveLanguage.Click += new System.EventHandler(this.RemoveLanguage_Click);
+            // 
+            // btnCancelLanguageEdit
+            // 
+            this.btnCancelLanguageEdit.Enabled = false;
+            this.btnCancelLanguageEdit.Location = new System.Drawing.Point(720, 502);
+            this.btnCancelLanguageEdit.Name = "btnCancelLanguageEdit";
+            this.btnCancelLanguageEdit.Size = new System.Drawing.Size(100, 25);
+            this.btnCancelLanguageEdit.TabIndex = 14;
+            this.btnCancelLanguageEdit.Text = "Cancel";
+            this.btnCancelLanguageEdit.UseVisualStyleBackColor = true;
+            this.btnCancelLanguageEdit.Click += new System.EventHandler(this.btnCancelLanguageEdit_Click);
+            // 
+            // ExternalTextPreviouesTabPage
+            // 
+            this.ExternalTextPreviouesTabPage.Location = new System.Drawing.Point(15, 620);
+            this.ExternalTextPreviouesTabPage.Name = "ExternalTextPreviouesTabPage";
+            this.ExternalTextPreviouesTabPage.Size = new System.Drawing.Size(120, 25);
+            this.ExternalTextPreviouesTabPage.TabIndex = 15;
+            this.ExternalTextPreviouesTabPage.Text = "< Previous";
+            this.ExternalTextPreviouesTabPage.UseVisualStyleBackColor = true;
+            this.ExternalTextPreviouesTabPage.Click += new System.EventHandler(this.ExternalTextPreviouesTabPage_Click);
+            // 
+            // ExtarnalTextNextTabPage
+            // 
+            this.ExtarnalTextNextTabPage.Location = new System.Drawing.Point(800, 620);
+            this.ExtarnalTextNextTabPage.Name = "ExtarnalTextNextTabPage";
+            this.ExtarnalTextNextTabPage.Size = new System.Drawing.Size(120, 25);
+            this.ExtarnalTextNextTabPage.TabIndex = 16;
+            this.ExtarnalTextNextTabPage.Text = "Next >";
+            this.ExtarnalTextNextTabPage.UseVisualStyleBackColor = true;
+            this.ExtarnalTextNextTabPage.Click += new System.EventHandler(this.ExtarnalTextNextTabPage_Click);
+            // 
+            // EndTab
+            // 
+            this.EndTab.Controls.Add(this.tableLayoutPanel12);
+            this.EndTab.Controls.Add(this.radioButton1);
+            this.EndTab.Controls.Add(this.radioButton2);
+            this.EndTab.Controls.Add(this.Generatev11button);
+            this.EndTab.Controls.Add(this.button12);
+            this.EndTab.Controls.Add(this.GenerateBothIODDbutton);
+            this.EndTab.Controls.Add(this.IODDchecker);
+            this.EndTab.Controls.Add(this.IODDcheckerV101);
+            this.EndTab.Controls.Add(this.button5);
+            this.EndTab.Controls.Add(this.button9);
+            this.EndTab.Location = new System.Drawing.Point(4, 22);
+            this.EndTab.Name = "EndTab";
+            this.EndTab.Padding = new System.Windows.Forms.Padding(3);
+            this.EndTab.Size = new System.Drawing.Size(981, 682);
+            this.EndTab.TabIndex = 7;
+            this.EndTab.Text = "Generate IODD";
+            this.EndTab.UseVisualStyleBackColor = true;
+            // 
+            // tableLayoutPanel12
+            // 
+            this.tableLayoutPanel12.ColumnCount = 2;
+            this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 170F));
+            this.tableLayoutPanel12.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanel12.Controls.Add(this.label4, 0, 0);
+            this.tableLayoutPanel12.Controls.Add(this.vIDlabel, 1, 0);
+            this.tableLayoutPanel12.Controls.Add(this.label29, 0, 1);
+            this.tableLayoutPanel12.Controls.Add(this.Vnlabel, 1, 1);
+            this.tableLayoutPanel12.Controls.Add(this.label97, 0, 2);
+            this.tableLayoutPanel12.Controls.Add(this.dIDlabel, 1, 2);
+            this.tableLayoutPanel12.Controls.Add(this.label108, 0, 3);
+            this.tableLayoutPanel12.Controls.Add(this.dNamelabel, 1, 3);
+            this.tableLayoutPanel12.Controls.Add(this.label229, 0, 4);
+            this.tableLayoutPanel12.Controls.Add(this.Dfamilylabel, 1, 4);
+            this.tableLayoutPanel12.Controls.Add(this.label256, 0, 5);
+            this.tableLayoutPanel12.Controls.Add(this.Vlabel, 1, 5);
+            this.tableLayoutPanel12.Controls.Add(this.label236, 0, 6);
+            this.tableLayoutPanel12.Controls.Add(this.dvClabel, 1, 6);
+            this.tableLayoutPanel12.Controls.Add(this.label259, 0, 7);
+            this.tableLayoutPanel12.Controls.Add(this.isdulabel, 1, 7);
+            this.tableLayoutPanel12.Controls.Add(this.label118, 0, 8);
+            this.tableLayoutPanel12.Controls.Add(this.OTlabel, 1, 8);
+            this.tableLayoutPanel12.Controls.Add(this.label58, 0, 9);
+            this.tableLayoutPanel12.Controls.Add(this.ptlabel, 1, 9);
+            this.tableLayoutPanel12.Controls.Add(this.label76, 0, 10);
+            this.tableLayoutPanel12.Controls.Add(this.bitlabel, 1, 10);
+            this.tableLayoutPanel12.Controls.Add(this.label194, 0, 11);
+            this.tableLayoutPanel12.Controls.Add(this.siolabel, 1, 11);
+            this.tableLayoutPanel12.Controls.Add(this.label85, 0, 12);
+            this.tableLayoutPanel12.Controls.Add(this.DSlabel, 1, 12);
+            this.tableLayoutPanel12.Controls.Add(this.label207, 0, 13);
+            this.tableLayoutPanel12.Controls.Add(this.bplabel, 1, 13);
+            this.tableLayoutPanel12.Controls.Add(this.label216, 0, 14);
+            this.tableLayoutPanel12.Controls.Add(this.CWlabel, 1, 14);
+            this.tableLayoutPanel12.Controls.Add(this.label131, 0, 15);
+            this.tableLayoutPanel12.Controls.Add(this.mseqlabel, 1, 15);
+            this.tableLayoutPanel12.Controls.Add(this.label137, 0, 16);
+            this.tableLayoutPanel12.Controls.Add(this.rdlabel, 1, 16);
+            this.tableLayoutPanel12.Location = new System.Drawing.Point(20, 20);
+            this.tableLayoutPanel12.Name = "tableLayoutPanel12";
+            this.tableLayoutPanel12.RowCount = 17;
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 22F));
+            this.tableLayoutPanel12.Size = new System.Drawing.Size(520, 374);
+            this.tableLayoutPanel12.TabIndex = 0;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(3, 0);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(120, 13);
+            this.label4.TabIndex = 0;
+            this.label4.Text = "Vendor ID:";
+            // 
+            // vIDlabel
+            // 
+            this.vIDlabel.AutoSize = true;
+            this.vIDlabel.Location = new System.Drawing.Point(173, 0);
+            this.vIDlabel.Name = "vIDlabel";
+            this.vIDlabel.Size = new System.Drawing.Size(10, 13);
+            this.vIDlabel.TabIndex = 1;
+            this.vIDlabel.Text = "-";
+            // 
+            // label29
+            // 
+            this.label29.AutoSize = true;
+            this.label29.Location = new System.Drawing.Point(3, 0);
+            this.label29.Name = "label29";
+            this.label29.Size = new System.Drawing.Size(120, 13);
+            this.label29.TabIndex = 2;
+            this.label29.Text = "Vendor name:";
+            // 
+            // Vnlabel
+            // 
+            this.Vnlabel.AutoSize = true;
+            this.Vnlabel.Location = new System.Drawing.Point(173, 0);
+            this.Vnlabel.Name = "Vnlabel";
+            this.Vnlabel.Size = new System.Drawing.Size(10, 13);
+            this.Vnlabel.TabIndex = 3;
+            this.Vnlabel.Text = "-";
+            // 
+            // label97
+            // 
+            this.label97.AutoSize = true;
+            this.label97.Location = new System.Drawing.Point(3, 0);
+            this.label97.Name = "label97";
+            this.label97.Size = new System.Drawing.Size(120, 13);
+            this.label97.TabIndex = 4;
+            this.label97.Text = "Device ID:";
+            // 
+            // dIDlabel
+            // 
+            this.dIDlabel.AutoSize = true;
+            this.dIDlabel.Location = new System.Drawing.Point(173, 0);
+            this.dIDlabel.Name = "dIDlabel";
+            this.dIDlabel.Size = new System.Drawing.Size(10, 13);
+            this.dIDlabel.TabIndex = 5;
+            this.dIDlabel.Text = "-";
+            // 
+            // label108
+            // 
+            this.label108.AutoSize = true;
+            this.label108.Location = new System.Drawing.Point(3, 0);
+            this.label108.Name = "label108";
+            this.label108.Size = new System.Drawing.Size(120, 13);
+            this.label108.TabIndex = 6;
+            this.label108.Text = "Device name:";
+            // 
+            // dNamelabel
+            // 
+            this.dNamelabel.AutoSize = true;
+            this.dNamelabel.Location = new System.Drawing.Point(173, 0);
+            this.dNamelabel.Name = "dNamelabel";
+            this.dNamelabel.Size = new System.Drawing.Size(10, 13);
+            this.dNamelabel.TabIndex = 7;
+            this.dNamelabel.Text = "-";
+            // 
+            // label229
+            // 
+            this.label229.AutoSize = true;
+            this.label229.Location = new System.Drawing.Point(3, 0);
+            this.label229.Name = "label229";
+            this.label229.Size = new System.Drawing.Size(120, 13);
+            this.label229.TabIndex = 8;
+            this.label229.Text = "Device family:";
+            // 
+            // Dfamilylabel
+            // 
+            this.Dfamilylabel.AutoSize = true;
+            this.Dfamilylabel.Location = new System.Drawing.Point(173, 0);
+            this.Dfamilylabel.Name = "Dfamilylabel";
+            this.Dfamilylabel.Size = new System.Drawing.Size(10, 13);
+            this.Dfamilylabel.TabIndex = 9;
+            this.Dfamilylabel.Text = "-";
+            // 
+            // label256
+            // 
+            this.label256.AutoSize = true;
+            this.label256.Location = new System.Drawing.Point(3, 0);
+            this.label256.Name = "label256";
+            this.label256.Size = new System.Drawing.Size(120, 13);
+            this.label256.TabIndex = 10;
+            this.label256.Text = "Document version:";
+            // 
+            // Vlabel
+            // 
+            this.Vlabel.AutoSize = true;
+            this.Vlabel.Location = new System.Drawing.Point(173, 0);
+            this.Vlabel.Name = "Vlabel";
+            this.Vlabel.Size = new System.Drawing.Size(10, 13);
+            this.Vlabel.TabIndex = 11;
+            this.Vlabel.Text = "-";
+            // 
+            // label236
+            // 
+            this.label236.AutoSize = true;
+            this.label236.Location = new System.Drawing.Point(3, 0);
+            this.label236.Name = "label236";
+            this.label236.Size = new System.Drawing.Size(120, 13);
+            this.label236.TabIndex = 12;
+            this.label236.Text = "Device variants:";
+            // 
+            // dvClabel
+            // 
+            this.dvClabel.AutoSize = true;
+            this.dvClabel.Location = new System.Drawing.Point(173, 0);
+            this.dvClabel.Name = "dvClabel";
+            this.dvClabel.Size = new System.Drawing.Size(10, 13);
+            this.dvClabel.TabIndex = 13;
+            this.dvClabel.Text = "-";
+            // 
+            // label259
+            // 
+            this.label259.AutoSize = true;
+            this.label259.Location = new System.Drawing.Point(3, 0);
+            this.label259.Name = "label259";
+            this.label259.Size = new System.Drawing.Size(120, 13);
+            this.label259.TabIndex = 14;
+            this.label259.Text = "ISDU:";
+            // 
+            // isdulabel
+            // 
+            this.isdulabel.AutoSize = true;
+            this.isdulabel.Location = new System.Drawing.Point(173, 0);
+            this.isdulabel.Name = "isdulabel";
+            this.isdulabel.Size = new System.Drawing.Size(10, 13);
+            this.isdulabel.TabIndex = 15;
+            this.isdulabel.Text = "-";
+            // 
+            // label118
+            // 
+            this.label118.AutoSize = true;
+            this.label118.Location = new System.Drawing.Point(3, 0);
+            this.label118.Name = "label118";
+            this.label118.Size = new System.Drawing.Size(120, 13);
+            this.label118.TabIndex = 16;
+            this.label118.Text = "Operate type:";
+            // 
+            // OTlabel
+            // 
+            this.OTlabel.AutoSize = true;
+            this.OTlabel.Location = new System.Drawing.Point(173, 0);
+            this.OTlabel.Name = "OTlabel";
+            this.OTlabel.Size = new System.Drawing.Size(10, 13);
+            this.OTlabel.TabIndex = 17;
+            this.OTlabel.Text = "-";
+            // 
+            // label58
+            // 
+            this.label58.AutoSize = true;
+            this.label58.Location = new System.Drawing.Point(3, 0);
+            this.label58.Name = "label58";
+            this.label58.Size = new System.Drawing.Size(120, 13);
+            this.label58.TabIndex = 18;
+            this.label58.Text = "Preoperate type:";
+            // 
+            // ptlabel
+            // 
+            this.ptlabel.AutoSize = true;
+            this.ptlabel.Location = new System.Drawing.Point(173, 0);
+            this.ptlabel.Name = "ptlabel";
+            this.ptlabel.Size = new System.Drawing.Size(10, 13);
+            this.ptlabel.TabIndex = 19;
+            this.ptlabel.Text = "-";
+            // 
+            // label76
+            // 
+            this.label76.AutoSize = true;
+            this.label76.Location = new System.Drawing.Point(3, 0);
+            this.label76.Name = "label76";
+            this.label76.Size = new System.Drawing.Size(120, 13);
+            this.label76.TabIndex = 20;
+            this.label76.Text = "Bitrate:";
+            // 
+            // bitlabel
+            // 
+            this.bitlabel.AutoSize = true;
+            this.bitlabel.Location = new System.Drawing.Point(173, 0);
+            this.bitlabel.Name = "bitlabel";
+            this.bitlabel.Size = new System.Drawing.Size(10, 13);
+            this.bitlabel.TabIndex = 21;
+            this.bitlabel.Text = "-";
+            // 
+            // label194
+            // 
+            this.label194.AutoSize = true;
+            this.label194.Location = new System.Drawing.Point(3, 0);
+            this.label194.Name = "label194";
+            this.label194.Size = new System.Drawing.Size(120, 13);
+            this.label194.TabIndex = 22;
+            this.label194.Text = "SIO supported:";
+            // 
+            // siolabel
+            // 
+            this.siolabel.AutoSize = true;
+            this.siolabel.Location = new System.Drawing.Point(173, 0);
+            this.siolabel.Name = "siolabel";
+            this.siolabel.Size = new System.Drawing.Size(10, 13);
+            this.siolabel.TabIndex = 23;
+            this.siolabel.Text = "-";
+            // 
+            // label85
+            // 
+            this.label85.AutoSize = true;
+            this.label85.Location = new System.Drawing.Point(3, 0);
+            this.label85.Name = "label85";
+            this.label85.Size = new System.Drawing.Size(120, 13);
+            this.label85.TabIndex = 24;
+            this.label85.Text = "Data storage:";
+            // 
+            // DSlabel
+            // 
+            this.DSlabel.AutoSize = true;
+            this.DSlabel.Location = new System.Drawing.Point(173, 0);
+            this.DSlabel.Name = "DSlabel";
+            this.DSlabel.Size = new System.Drawing.Size(10, 13);
+            this.DSlabel.TabIndex = 25;
+            this.DSlabel.Text = "-";
+            // 
+            // label207
+            // 
+            this.label207.AutoSize = true;
+            this.label207.Location = new System.Drawing.Point(3, 0);
+            this.label207.Name = "label207";
+            this.label207.Size = new System.Drawing.Size(120, 13);
+            this.label207.TabIndex = 26;
+            this.label207.Text = "Block parameter:";
+            // 
+            // bplabel
+            // 
+            this.bplabel.AutoSize = true;
+            this.bplabel.Location = new System.Drawing.Point(173, 0);
+            this.bplabel.Name = "bplabel";
+            this.bplabel.Size = new System.Drawing.Size(10, 13);
+            this.bplabel.TabIndex = 27;
+            this.bplabel.Text = "-";
+            // 
+            // label216
+            // 
+            this.label216.AutoSize = true;
+            this.label216.Location = new System.Drawing.Point(3, 0);
+            this.label216.Name = "label216";
+            this.label216.Size = new System.Drawing.Size(120, 13);
+            this.label216.TabIndex = 28;
+            this.label216.Text = "Compatible with:";
+            // 
+            // CWlabel
+            // 
+            this.CWlabel.AutoSize = true;
+            this.CWlabel.Location = new System.Drawing.Point(173, 0);
+            this.CWlabel.Name = "CWlabel";
+            this.CWlabel.Size = new System.Drawing.Size(10, 13);
+            this.CWlabel.TabIndex = 29;
+            this.CWlabel.Text = "-";
+            // 
+            // label131
+            // 
+            this.label131.AutoSize = true;
+            this.label131.Location = new System.Drawing.Point(3, 0);
+            this.label131.Name = "label131";
+            this.label131.Size = new System.Drawing.Size(120, 13);
+            this.label131.TabIndex = 30;
+            this.label131.Text = "M-sequence capability:";
+            // 
+            // mseqlabel
+            // 
+            this.mseqlabel.AutoSize = true;
+            this.mseqlabel.Location = new System.Drawing.Point(173, 0);
+            this.mseqlabel.Name = "mseqlabel";
+            this.mseqlabel.Size = new System.Drawing.Size(10, 13);
+            this.mseqlabel.TabIndex = 31;
+            this.mseqlabel.Text = "-";
+            // 
+            // label137
+            // 
+            this.label137.AutoSize = true;
+            this.label137.Location = new System.Drawing.Point(3, 0);
+            this.label137.Name = "label137";
+            this.label137.Size = new System.Drawing.Size(120, 13);
+            this.label137.TabIndex = 32;
+            this.label137.Text = "Release date:";
+            // 
+            // rdlabel
+            // 
+            this.rdlabel.AutoSize = true;
+            this.rdlabel.Location = new System.Drawing.Point(173, 0);
+            this.rdlabel.Name = "rdlabel";
+            this.rdlabel.Size = new System.Drawing.Size(10, 13);
+            this.rdlabel.TabIndex = 33;
+            this.rdlabel.Text = "-";
+            // 
+            // radioButton1
+            // 
+            this.radioButton1.AutoSize = true;
+            this.radioButton1.Checked = true;
+            this.radioButton1.Location = new System.Drawing.Point(20, 410);
+            this.radioButton1.Name = "radioButton1";
+            this.radioButton1.Size = new System.Drawing.Size(260, 17);
+            this.radioButton1.TabIndex = 1;
+            this.radioButton1.TabStop = true;
+            this.radioButton1.Text = "Export the images with the IODD";
+            this.radioButton1.UseVisualStyleBackColor = true;
+            // 
+            // radioButton2
+            // 
+            this.radioButton2.AutoSize = true;
+            this.radioButton2.Location = new System.Drawing.Point(20, 433);
+            this.radioButton2.Name = "radioButton2";
+            this.radioButton2.Size = new System.Drawing.Size(260, 17);
+            this.radioButton2.TabIndex = 2;
+            this.radioButton2.Text = "Don't export the images";
+            this.radioButton2.UseVisualStyleBackColor = true;
+            // 
+            // Generatev11button
+            // 
+            this.Generatev11button.Image = global::IODD_Generator.Properties.Resources._1404827571_download10pt;
+            this.Generatev11button.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.Generatev11button.Location = new System.Drawing.Point(20, 470);
+            this.Generatev11button.Name = "Generatev11button";
+            this.Generatev11button.Size = new System.Drawing.Size(200, 40);
+            this.Generatev11button.TabIndex = 3;
+            this.Generatev11button.Text = "Generate IODD V1.1";
+            this.Generatev11button.UseVisualStyleBackColor = true;
+            this.Generatev11button.Click += new System.EventHandler(this.Generatev11button_Click);
+            // 
+            // button12
+            // 
+            this.button12.Image = global::IODD_Generator.Properties.Resources._1404827571_download10pt;
+            this.button12.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.button12.Location = new System.Drawing.Point(230, 470);
+            this.button12.Name = "button12";
+            this.button12.Size = new System.Drawing.Size(200, 40);
+            this.button12.TabIndex = 4;
+            this.button12.Text = "Generate IODD V1.0.1";
+            this.button12.UseVisualStyleBackColor = true;
+            this.button12.Click += new System.EventHandler(this.button12_Click);
+            // 
+            // GenerateBothIODDbutton
+            // 
+            this.GenerateBothIODDbutton.Image = global::IODD_Generator.Properties.Resources._1404827571_download10pt;
+            this.GenerateBothIODDbutton.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.GenerateBothIODDbutton.Location = new System.Drawing.Point(440, 470);
+            this.GenerateBothIODDbutton.Name = "GenerateBothIODDbutton";
+            this.GenerateBothIODDbutton.Size = new System.Drawing.Size(200, 40);
+            this.GenerateBothIODDbutton.TabIndex = 5;
+            this.GenerateBothIODDbutton.Text = "Generate both";
+            this.GenerateBothIODDbutton.UseVisualStyleBackColor = true;
+            this.GenerateBothIODDbutton.Click += new System.EventHandler(this.GenerateBothIODDbutton_Click);
+            // 
+            // IODDchecker
+            // 
+            this.IODDchecker.Image = global::IODD_Generator.Properties.Resources.search_48;
+            this.IODDchecker.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.IODDchecker.Location = new System.Drawing.Point(20, 520);
+            this.IODDchecker.Name = "IODDchecker";
+            this.IODDchecker.Size = new System.Drawing.Size(200, 30);
+            this.IODDchecker.TabIndex = 6;
+            this.IODDchecker.Text = "Check IODD V1.1";
+            this.IODDchecker.UseVisualStyleBackColor = true;
+            this.IODDchecker.Click += new System.EventHandler(this.IODDchecker_Click);
+            // 
+            // IODDcheckerV101
+            // 
+            this.IODDcheckerV101.Image = global::IODD_Generator.Properties.Resources.search_48;
+            this.IODDcheckerV101.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.IODDcheckerV101.Location = new System.Drawing.Point(230, 520);
+            this.IODDcheckerV101.Name = "IODDcheckerV101";
+            this.IODDcheckerV101.Size = new System.Drawing.Size(200, 30);
+            this.IODDcheckerV101.TabIndex = 7;
+            this.IODDcheckerV101.Text = "Check IODD V1.0.1";
+            this.IODDcheckerV101.UseVisualStyleBackColor = true;
+            this.IODDcheckerV101.Click += new System.EventHandler(this.IODDcheckerV101_Click);
+            // 
+            // button5
+            // 
+            this.button5.Location = new System.Drawing.Point(20, 620);
+            this.button5.Name = "button5";
+            this.button5.Size = new System.Drawing.Size(120, 30);
+            this.button5.TabIndex = 8;
+            this.button5.Text = "< Previous";
+            this.button5.UseVisualStyleBackColor = true;
+            this.button5.Click += new System.EventHandler(this.button5_Click);
+            // 
+            // button9
+            // 
+            this.button9.Image = global::IODD_Generator.Properties.Resources._1404826279_common_new_edit_compose_;
+            this.button9.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.button9.Location = new System.Drawing.Point(820, 620);
+            this.button9.Name = "button9";
+            this.button9.Size = new System.Drawing.Size(120, 30);
+            this.button9.TabIndex = 9;
+            this.button9.Text = "New IODD";
+            this.button9.UseVisualStyleBackColor = true;
+            this.button9.Click += new System.EventHandler(this.button9_Click);
+            // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -1610,11 +2561,38 @@ namespace IODD_Generator
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "IO-Link IODD Designer";
             this.Load += new System.EventHandler(this.Form1_Load);
+            this.EndTab.ResumeLayout(false);
+            this.EndTab.PerformLayout();
+            this.tableLayoutPanel12.ResumeLayout(false);
+            this.tableLayoutPanel12.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.externaltextdatagridview)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AddedLanguagesGridView)).EndInit();
+            this.ExternalTextCollection.ResumeLayout(false);
+            this.ExternalTextCollection.PerformLayout();
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.tlpnlMain.ResumeLayout(false);
+            this.panel5.ResumeLayout(false);
+            this.panel6.ResumeLayout(false);
+            this.panel6.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ProfileHeaderStatus)).EndInit();
+            this.panel7.ResumeLayout(false);
+            this.panel7.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DeviceIdetityStatus)).EndInit();
+            this.panel8.ResumeLayout(false);
+            this.panel8.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DeviceFunctionStatus)).EndInit();
+            this.panel9.ResumeLayout(false);
+            this.panel9.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CommunicationStatus)).EndInit();
+            this.panel10.ResumeLayout(false);
+            this.panel10.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.userInterfaceStatus)).EndInit();
+            this.panel11.ResumeLayout(false);
+            this.panel11.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ExternalTextCollectionStatus)).EndInit();
             this.tabControl4.ResumeLayout(false);
             this.tabPage10.ResumeLayout(false);
             this.tabPage11.ResumeLayout(false);

@@ -20,6 +20,12 @@ namespace IODD_Generator
                 RemoveLanguage.Enabled = false;
             }
         }
+        private void AddedLanguagesGridView_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            EditAddedLanguage.Enabled = true;
+            RemoveLanguage.Enabled = true;
+        }
+
         private bool CheckAddedLanguages()
         {
             return true;
