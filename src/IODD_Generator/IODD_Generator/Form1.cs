@@ -101,7 +101,7 @@ namespace IODD_Generator
                     {
                         fileDialogPath = folderBrowserDialog1.SelectedPath;
 
-                        if (ISDUcomboBox.SelectedItem.ToString() == "false" && Form1.direct_parameter_overlay == null)
+                        if (ISDUcomboBox.SelectedItem.ToString() == "Not supported" && Form1.direct_parameter_overlay == null)
                         {
                             WriteError("Error: The DirectParameterOverlay is required for devices that do not support ISDU access!\n",true);
                             return;
@@ -240,6 +240,74 @@ namespace IODD_Generator
                         break;
                 }
             }
+        }
+
+        //sets the function class choices (smart sensor type) back
+        private void FunctionClassComponents(bool enabled)
+        {
+            if (!enabled)
+                ResetSmartSensorParameters();
+        }
+
+        private void ResetSmartSensorParameters()
+        {
+            rbAnalog.Checked = false;
+            rbBinary.Checked = false;
+            rbAnalogBinary.Checked = false;
+            smart_sensor = new SmartSensorProfile_t();
+        }
+
+        //fills the profile characteristic tree from the features, the predefined profiles with their names
+        private void RefreshProfileCharacteristicTree()
+        {
+            uint functionClass;
+            FeaturesProfileCharacteristic.Nodes.Clear();
+            foreach (string profile in features.profileCharacteristic)
+            {
+                string text = profile;
+                Tuple<string, string> predefined = _predefinedProfiles.Find(x => x.Item1 == profile);
+                if (predefined != null)
+                    text = predefined.Item2;
+                else if (UInt32.TryParse(profile, out functionClass))
+                    text = "0x" + functionClass.ToString("X") + (functionClass == 0x8004 ? " - TeachChannel" : "");
+                FeaturesProfileCharacteristic.Nodes.Add(profile, text);
+            }
+        }
+
+        //removes the profiles added by the smart sensor, BLOB and firmware upgrade choices which are not selected
+        private void RemoveAutoAddedProfiles()
+        {
+            if (!cbSmartSensor.Checked)
+                features.profileCharacteristic.RemoveAll(x => x == "1");
+            if (!checkBoxBLOBSupport.Checked)
+                features.profileCharacteristic.RemoveAll(x => x == "48");
+            if (!checkBoxFirmwareUpgradeSupport.Checked)
+                features.profileCharacteristic.RemoveAll(x => x == "49");
+            RefreshProfileCharacteristicTree();
+        }
+
+        private void checkBoxBLOBSupport_CheckedChanged(object sender, EventArgs e)
+        {
+            if (checkBoxBLOBSupport.Checked)
+            {
+                if (!features.profileCharacteristic.Exists(x => x == "48"))
+                    features.profileCharacteristic.Add("48");
+            }
+            else
+                features.profileCharacteristic.RemoveAll(x => x == "48");
+            RefreshProfileCharacteristicTree();
+        }
+
+        private void checkBoxFirmwareUpgradeSupport_CheckedChanged(object sender, EventArgs e)
+        {
+            if (checkBoxFirmwareUpgradeSupport.Checked)
+            {
+                if (!features.profileCharacteristic.Exists(x => x == "49"))
+                    features.profileCharacteristic.Add("49");
+            }
+            else
+                features.profileCharacteristic.RemoveAll(x => x == "49");
+            RefreshProfileCharacteristicTree();
         }
 
         private void StdRecordItemRefDefaultValueBox_KeyPress(object sender, KeyPressEventArgs e)
@@ -399,7 +467,7 @@ namespace IODD_Generator
                     {
                         fileDialogPath = folderBrowserDialog1.SelectedPath;
 
-                        if (ISDUcomboBox.SelectedItem.ToString() == "false" && Form1.direct_parameter_overlay == null)
+                        if (ISDUcomboBox.SelectedItem.ToString() == "Not supported" && Form1.direct_parameter_overlay == null)
                         {
                             WriteError("Error: The DirectParameterOverlay is required for devices that do not support ISDU access!\n",true);
                             return;

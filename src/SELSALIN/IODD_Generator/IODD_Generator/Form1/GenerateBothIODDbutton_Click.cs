@@ -31,7 +31,7 @@ namespace IODD_Generator
                     if (result == DialogResult.OK)
                     {
                         selectedPath = folderBrowserDialog1.SelectedPath;
-                        if (ISDUcomboBox.SelectedItem.ToString() == "false" && direct_parameter_overlay == null)
+                        if (ISDUcomboBox.SelectedItem.ToString() == "Not supported" && direct_parameter_overlay == null)
                         {
                             WriteError("Error: The DirectParameterOverlay is required for devices that do not support ISDU access!\n", true);
                             return;
