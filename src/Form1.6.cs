@@ -92,7 +92,7 @@ namespace IODD_Generator
                     tips = "Common name for all variants. IO-Link Tools may use this to group the device variants of a device in the device catalog";
                     break;
 
-                case "vendorLogoPictureBox":
+                case "VendorLogoPictureBox":
                     Fieldname = "VendorLogo";
                     Mandatory = "Optional";
                     DataType = "string with pattern \"([\\p{L}\\d_#]+-)+logo\\.png\"";

@@ -475,6 +475,31 @@ namespace IODD_Generator
             DeselectDatagridView(AddedDeviceVariants);
         }
 
+        private void AddedDeviceVariants_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            DeletDeviceVariant.Enabled = true;
+        }
+
+        private void DeletDeviceVariant_Click(object sender, EventArgs e)
+        {
+            if (AddedDeviceVariants.SelectedRows.Count > 0)
+            {
+                DeletDeviceVariantFunction(AddedDeviceVariants.SelectedRows[0].Index);
+                DeletDeviceVariant.Enabled = false;
+                DeselectDatagridView(AddedDeviceVariants);
+            }
+        }
+
+        //Remove the variant from the collection, the grid and the product ids offered for the connections
+        private void DeletDeviceVariantFunction(int index)
+        {
+            string product_id = device_identity.device_variant_collection.device_variants[index].Product_Id;
+            device_identity.device_variant_collection.device_variants.RemoveAt(index);
+            device_identity.additionalDeviceIds.Remove(product_id);
+            AddedDeviceVariants.Rows.RemoveAt(index);
+            ConnectionProductId.Items.Remove(product_id);
+        }
+
         private void deviceNameBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             if ((e.KeyChar >= 48 && e.KeyChar <= 57) || (e.KeyChar >= 65 && e.KeyChar <= 90) 
