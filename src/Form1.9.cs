@@ -613,6 +613,30 @@ namespace IODD_Generator
             lblInfoRecBit.Text = "-";
             lblInfoRecName.Text = "-";
         }
+        private RecordItem_t FindReferencedRecordItem()
+        {
+            return ((RecordT_t)_referenced_variable.data.data).record_items.Find(x => x.subindex == this.RecordItemRefSubindexes.SelectedItem.ToString());
+        }
+        private void RecordItemParametersInfo()
+        {
+            RecordItem_t record_item = FindReferencedRecordItem();
+            lblInfoRecSub.Text = record_item.subindex;
+            lblInfoRecBit.Text = record_item.bitoffset;
+            if (record_item.accessrightrestriction != null && (record_item.accessrightrestriction.read || record_item.accessrightrestriction.write))
+                lblInfoRecRights.Text = MakeErrorText(record_item.accessrightrestriction, false);
+            else
+                lblInfoRecRights.Text = "Not restricted";
+            if (record_item.name != null)
+                lblInfoRecName.Text = record_item.name.value;
+        }
+        private void WriteRecordItemInfo(RichTextBox rtb)
+        {
+            RecordItem_t record_item = FindReferencedRecordItem();
+            Datatype_t record_item_datatype = new Datatype_t();
+            record_item_datatype.e_data_type = record_item.simpledatatype;
+            record_item_datatype.data = record_item.data;
+            WriteInformation(rtb, record_item_datatype);
+        }
         #endregion
     }
 }

@@ -711,6 +711,21 @@ namespace IODD_Generator
 
             StandardVariablesGridView.Enabled = true;
         }
+        //brings the standard variable fields back to their initial state before a standard variable is picked from the list
+        private void InitializeStdVariable()
+        {
+            errorRTB.ResetText();
+            ResetStdVariable();
+            stdrecorditemref = new StdRecordItemRef_t();
+            tlpStandardReferences.Visible = false;
+            StandardVariableAttributesGroupBox.Enabled = false;
+            StdVariablesAttributesTableLayout.Enabled = true;
+            StdRecordItemRefGroupBox.Enabled = true;
+            StdVariableSingleValueGroupBox.Enabled = false;
+            StdValueRangeGroupBox.Enabled = false;
+            StdSingleValueRefGroupBox.Enabled = false;
+            ProductIdDefaultValue.Visible = false;
+        }
         private void ResetStdVarAdding()
         {
             AddStandardVariableButton.Text = "Add Standard Variable >>>";

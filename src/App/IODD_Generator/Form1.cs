@@ -331,7 +331,7 @@ namespace IODD_Generator
                     }
                     ClearMenuReference(_var.id);
                     ClearVariableConditionReferences(_var);
-                    DeletIDfromUsed(VariablesTreeView.SelectedNode.Text);
+                    DeletIDfromUsed(_var.id);
                     variable_collection.variables.Remove(_var);
                     refresh_Variable();
                     NewVariable();

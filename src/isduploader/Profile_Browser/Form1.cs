@@ -235,6 +235,8 @@ namespace IODD_Generator
         private System.Windows.Forms.TabPage DirectParameterOverlay;
         private System.Windows.Forms.Button DeleteAddedEvent;
         private System.Windows.Forms.DataGridView AddedStandardVariableGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn260;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn261;
         private System.Windows.Forms.Button AddStandardVariableButton;
         private System.Windows.Forms.DataGridView StdValueRangeView;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn73;

@@ -583,6 +583,20 @@ namespace IODD_Generator
             InitializeDependencyTreeView(VariableDepencendyTreeView);
             VariablesTreeView.SelectedNode = null;
         }
+        private bool VariableFieldsEmpty()
+        {
+            return (varID.Text == "" || varID.Text == "V_") && varINDEX.Text == "" && varNameBox.Text == "" && varDescriptionBox.Text == "" &&
+                defaultValuevarBox.Text == "" && !ReadcheckBox.Checked && !WritecheckBox.Checked && local_var.data == null &&
+                (VariableCommentTextBox.Text == "" || VariableCommentTextBox.Text == "Leave a comment:");
+        }
+        private void VariablesTreeView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (e.Node == null || !variable_collection.variables.Exists(x => x.GetTreeViewName() == e.Node.Text))
+                return;
+            errorRTB.ResetText();
+            local_var = Clone(variable_collection.variables.Find(x => x.GetTreeViewName() == e.Node.Text));
+            ShowVariable();
+        }
         private void ShowVariable()
         {
             panel38.Enabled = false;
