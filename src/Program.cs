@@ -798,6 +798,32 @@ namespace IODD_Generator
             }
         }
 
+        private void btnReferenceUp_Click(object sender, EventArgs e)
+        {
+            if (AddedReferences.SelectedRows.Count > 0 && AddedReferences.SelectedRows[0].Index > 0)
+            {
+                int index = AddedReferences.SelectedRows[0].Index;
+                MenuElement_t me = local_menu.elementOrder[index];
+                local_menu.elementOrder.RemoveAt(index);
+                local_menu.elementOrder.Insert(index - 1, me);
+                UpdateReferencesView();
+                AddedReferences.Rows[index - 1].Selected = true;
+            }
+        }
+
+        private void btnReferenceDown_Click(object sender, EventArgs e)
+        {
+            if (AddedReferences.SelectedRows.Count > 0 && AddedReferences.SelectedRows[0].Index < local_menu.elementOrder.Count - 1)
+            {
+                int index = AddedReferences.SelectedRows[0].Index;
+                MenuElement_t me = local_menu.elementOrder[index];
+                local_menu.elementOrder.RemoveAt(index);
+                local_menu.elementOrder.Insert(index + 1, me);
+                UpdateReferencesView();
+                AddedReferences.Rows[index + 1].Selected = true;
+            }
+        }
+
         private void RemoveIdFromMenuCombobox()
         {
             IdentificationMenu.Items.Remove(AddedMenusGridView.SelectedNode.Name);

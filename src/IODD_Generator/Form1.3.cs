@@ -470,7 +470,7 @@ namespace IODD_Generator
             errorRTB.ResetText();
             if (AddedMenusGridView.SelectedNode != null)
             {
-                string menuid = AddedMenusGridView.SelectedNode.Name;
+                string menuid = AddedMenusGridView.SelectedNode.Text;
                 int index = userInterface.MenuCollection.FindIndex(x => x.menuRefs.Exists(y => y.menuId == menuid));
 
                 if (index != -1)

@@ -451,6 +451,7 @@ namespace IODD_Generator
         private System.Windows.Forms.Label label196;
         private System.Windows.Forms.Label label197;
         private System.Windows.Forms.TextBox PDRUnitCode;
+        private System.Windows.Forms.Label label357;
         private System.Windows.Forms.Label label198;
         private System.Windows.Forms.TextBox PDRGradient;
         private System.Windows.Forms.Label label199;

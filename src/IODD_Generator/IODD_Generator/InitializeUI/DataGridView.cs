@@ -728,6 +728,35 @@ namespace IODD_Generator
             ResetMenuWizard();
 
         }
+        private bool MenuFieldsEmpty()
+        {
+            if ((MenuId.Text == "" || MenuId.Text == "M_") && MenuName.Text == "" && AddedReferences.Rows.Count == 0
+                && (MenuCommentTextBox.Text == "" || MenuCommentTextBox.Text == "Leave a comment:"))
+                return true;
+            return false;
+        }
+        private void AddedMenusGridView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (AddedMenusGridView.SelectedNode != null)
+            {
+                MenuCollectionWizard.Enabled = false;
+                errorRTB.ResetText();
+                local_menu = Clone(userInterface.MenuCollection[AddedMenusGridView.SelectedNode.Index]);
+                local_menu.InitializeOrder();
+
+                MenuId.Text = local_menu.id;
+                MenuName.ResetText();
+                if (local_menu.name != null) MenuName.Text = local_menu.name.value;
+                MenuCommentTextBox.Text = "Leave a comment:";
+                if (local_menu.userComment != null) MenuCommentTextBox.Text = local_menu.userComment;
+                UpdateReferencesView();
+                ResetRefParameterView();
+                ResetRefButtonParameterView();
+
+                EditMenuButton.Enabled = true;
+                DeletMenu.Enabled = true;
+            }
+        }
 
         public void ClearConditionReferences(string datatypeID)
         {
