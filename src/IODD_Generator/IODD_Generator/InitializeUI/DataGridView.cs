@@ -737,11 +737,14 @@ namespace IODD_Generator
         }
         private void AddedMenusGridView_AfterSelect(object sender, TreeViewEventArgs e)
         {
+            Menu_t menu = null;
             if (AddedMenusGridView.SelectedNode != null)
+                menu = userInterface.MenuCollection.Find(x => x.id == AddedMenusGridView.SelectedNode.Text);
+            if (menu != null)
             {
                 MenuCollectionWizard.Enabled = false;
                 errorRTB.ResetText();
-                local_menu = Clone(userInterface.MenuCollection[AddedMenusGridView.SelectedNode.Index]);
+                local_menu = Clone(menu);
                 local_menu.InitializeOrder();
 
                 MenuId.Text = local_menu.id;
