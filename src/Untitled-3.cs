@@ -18,7 +18,7 @@ namespace IODD_Generator
                 string path = pathString + @"\" + vendorName + "-logo.png";
 
                 if (System.IO.File.Exists(path) == false)
-                    _vendor_Logo.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                    using (System.IO.Stream stream = System.IO.File.Create(path)) _vendor_Logo.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
             }
         }
 
@@ -29,7 +29,7 @@ namespace IODD_Generator
                 string path = pathString + @"\" + vendorName + "-" + _device_Symbols[i].name;
 
                 if (System.IO.File.Exists(path) == false)
-                    _device_Symbols[i].image.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                    using (System.IO.Stream stream = System.IO.File.Create(path)) _device_Symbols[i].image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
             }
         }
 
@@ -40,7 +40,7 @@ namespace IODD_Generator
                 string path = pathString + @"\" + vendorName + "-" + _device_Logos[i].name;
 
                 if (System.IO.File.Exists(path) == false)
-                    _device_Logos[i].image.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                    using (System.IO.Stream stream = System.IO.File.Create(path)) _device_Logos[i].image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
             }
         }
 
@@ -51,7 +51,7 @@ namespace IODD_Generator
                 string path = pathString + @"\" + vendorName + "-" + _connection_symbols[i].name;
 
                 if (System.IO.File.Exists(path) == false)
-                    _connection_symbols[i].image.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+                    using (System.IO.Stream stream = System.IO.File.Create(path)) _connection_symbols[i].image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
             }
         }
 

@@ -249,6 +249,7 @@ namespace IODD_Generator
                         local.defaultValue = stdrecorditemrefs[i].defaultvalue;
 
                         local.subindex = stdrecorditemrefs[i].subindex;
+                        var.varrecorditeminfo.items.Add(local);
                     }
                 }
 
@@ -298,6 +299,7 @@ namespace IODD_Generator
 
 
                         externalTexts.externaltexts.Add(local.Name);
+                        ((UIntegerT_t)var.data.data).singlevalues.Add(local);
 
                     }
                 }
