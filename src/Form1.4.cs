@@ -394,6 +394,23 @@ namespace IODD_Generator
                 AddExternalText(wire.name);
             }
         }
+        // the datatype's external texts for IODD version 1.0.1: as for 1.1, but a record item has no description there
+        private void ExternalTextFromDatatypev101(Datatype_t datatype)
+        {
+            if (datatype.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_RECORDT)
+            {
+                for (int m = 0; m < ((RecordT_t)datatype.data).record_items.Count; m++)
+                {
+                    AddExternalText(((RecordT_t)datatype.data).record_items[m].name);
+                    Datatype_t recorditem = new Datatype_t();
+                    recorditem.e_data_type = ((RecordT_t)datatype.data).record_items[m].simpledatatype;
+                    recorditem.data = ((RecordT_t)datatype.data).record_items[m].data;
+                    ExternalTextFromDatatype(recorditem);
+                }
+            }
+            else
+                ExternalTextFromDatatype(datatype);
+        }
         private void ExternalTextFromDatatype(Datatype_t datatype)
         {
             switch (datatype.e_data_type)

@@ -311,6 +311,8 @@ namespace IODD_Generator
                     record_item_infos = Form1.Clone(Form1.local_var.varrecorditeminfo);
                 else
                     record_item_infos = Form1.Clone(Form1.direct_parameter_overlay.recorditeminfo);
+                for (int i = 0; i < record_item_infos.items.Count; i++)
+                    RecordItemInfoGridView.Rows.Add(record_item_infos.items[i].subindex, record_item_infos.items[i].defaultValue, record_item_infos.items[i].modifiesOtherVariables, record_item_infos.items[i].excludedFromDataStorage);
             }
 
             SaveTabPages();

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Globalization;
+using System.Linq;
 
 namespace IODD_Generator
 {
@@ -533,6 +534,73 @@ namespace IODD_Generator
             DeletRecordItem.Enabled = true;
             btnCopy.Enabled = true;
             WriteInformationsAboutRecordItem(rtbStepInfo, (string)AddedRecordItemGridView.SelectedRows[0].Cells[0].Value);
+        }
+
+        private void btnCopy_Click(object sender, EventArgs e)
+        {//COPY THE SELECTED RECORD ITEM TO THE NEXT SUBINDEX AND THE FIRST FREE BITOFFSET
+            ResetErrorRTB();
+            RecordItem_t recitem = Form1.Clone(((RecordT_t)_newDatatype.data).record_items.Find(x => x.subindex == (string)AddedRecordItemGridView.SelectedRows[0].Cells[0].Value));
+            int length = CalculateRecordItemBitLength(recitem);
+            int bitoffset = 0;
+            while (bitoffset + length <= Form1.bitOffSetRange.upper + 1 && !CheckRangeIsEmpty(length, bitoffset))
+                bitoffset++;
+            if (bitoffset + length > Form1.bitOffSetRange.upper + 1)
+            {
+                WriteError("There is no free bit range for the copy of the record item!");
+                return;
+            }
+            SetRange(length, bitoffset);
+            recitem.subindex = (((RecordT_t)_newDatatype.data).record_items.Max(x => Convert.ToInt16(x.subindex)) + 1).ToString();
+            recitem.bitoffset = bitoffset.ToString();
+            recitem.name = new External_Text_Collection_t("DT_" + HelperClass.GetRandomId(), recitem.name.value);
+            if (recitem.description != null)
+                recitem.description = new External_Text_Collection_t("DT_RI_Description" + Guid.NewGuid(), recitem.description.value);
+            ((RecordT_t)_newDatatype.data).record_items.Add(recitem);
+            AddedRecordItemGridView.Rows.Add(recitem.subindex, recitem.name.value, recitem.bitoffset, AddedRecordItemGridView.SelectedRows[0].Cells[3].Value, length.ToString(), AccessRightString(recitem.accessrightrestriction));
+        }
+
+        private void AddRecordItemInfo_Click(object sender, EventArgs e)
+        {//ADD THE RECORD ITEM INFO (DEFAULT VALUE, MODIFIES OTHER VARIABLES, EXCLUDED FROM DATA STORAGE) OF A RECORD ITEM
+            ResetErrorRTB();
+            RecordItem_t recitem = ((RecordT_t)_newDatatype.data).record_items.Find(x => x.subindex == RecordItemInfoSubindex.Text);
+            if (recitem == null)
+            {
+                WriteError("There is no record item with this subindex!");
+                return;
+            }
+            if (record_item_infos.items.Exists(x => x.subindex == RecordItemInfoSubindex.Text))
+            {
+                WriteError("This record item already has record item info!");
+                return;
+            }
+            if (RecordItemInfoDefaultValue.Text != "" && DefaultValueCheck(RecordItemInfoDefaultValue.Text, recitem.simpledatatype, recitem.data) != null)
+            {
+                WriteError(DefaultValueCheck(RecordItemInfoDefaultValue.Text, recitem.simpledatatype, recitem.data));
+                return;
+            }
+            RecordItemInfo_t info = new RecordItemInfo_t();
+            info.subindex = RecordItemInfoSubindex.Text;
+            if (RecordItemInfoDefaultValue.Text != "")
+                info.defaultValue = RecordItemInfoDefaultValue.Text;
+            if (RecordItemInfoMOV.SelectedItem != null)
+                info.modifiesOtherVariables = RecordItemInfoMOV.SelectedItem.ToString();
+            if (RecordItemInfoEfDS.SelectedItem != null)
+                info.excludedFromDataStorage = RecordItemInfoEfDS.SelectedItem.ToString();
+            record_item_infos.items.Add(info);
+            RecordItemInfoGridView.Rows.Add(info.subindex, info.defaultValue, info.modifiesOtherVariables, info.excludedFromDataStorage);
+            RecordItemInfoSubindex.ResetText();
+            RecordItemInfoDefaultValue.ResetText();
+            RecordItemInfoMOV.SelectedItem = null;
+            RecordItemInfoEfDS.SelectedItem = null;
+        }
+
+        private void RecordItemInfoDelet_Click(object sender, EventArgs e)
+        {
+            if (RecordItemInfoGridView.SelectedRows.Count > 0)
+            {
+                record_item_infos.items.RemoveAll(x => x.subindex == (string)RecordItemInfoGridView.SelectedRows[0].Cells[0].Value);
+                RecordItemInfoGridView.Rows.RemoveAt(RecordItemInfoGridView.SelectedRows[0].Index);
+            }
         }
 
         private void WriteInformationsAboutRecordItem(RichTextBox rtb, string subindex)

@@ -416,7 +416,7 @@ namespace IODD_Generator
 
                 #region DataTypeReference
                 case E_DATA_TYPE_t.E_DATA_TYPE_REF:
-                    datatypesgridview.Rows[12].Selected = true;
+                    datatypesgridview.Rows[0].Selected = true;
 
                     //step2:
                     DatatypeReferenceGB.Enabled = true;

@@ -56,16 +56,16 @@ namespace IODD_Generator
                     break;
                 case E_DATA_TYPE_t.E_DATA_TYPE_STRINGT:
 
-                    if (defValue.Length> (((StringT_t)data).fixedlength.Length))
+                    if (defValue.Length> Convert.ToInt32(((StringT_t)data).fixedlength))
                     {
-                        ret="The record item type is String with fixedlength: " + ((StringT_t)data).fixedlength.Length.ToString() + " in octet, the default value can not be greater then the fixedlength!";
+                        ret="The record item type is String with fixedlength: " + ((StringT_t)data).fixedlength + " in octet, the default value can not be greater then the fixedlength!";
                     }
                     break;
                 case E_DATA_TYPE_t.E_DATA_TYPE_OCTETSTRINGT:
 
-                    if (defValue.Length > (((OctetStringT_t)data).fixedlength.Length))
+                    if (defValue.Length > Convert.ToInt32(((OctetStringT_t)data).fixedlength))
                     {
-                        ret="The record item type is OctetString with fixedlength: " + ((OctetStringT_t)data).fixedlength.Length.ToString() + " in octet, the default value can not be greater then the fixedlength!";
+                        ret="The record item type is OctetString with fixedlength: " + ((OctetStringT_t)data).fixedlength + " in octet, the default value can not be greater then the fixedlength!";
                         
                     }
                     break;

@@ -436,7 +436,7 @@ namespace IODD_Generator
         {
             if (direct_parameter_overlay.data != null)
             {
-                direct_parameter_overlay.data = new Datatype_t();
+                direct_parameter_overlay.data = null;
                 DPOInformationsRTB.ResetText();
             }
         }
@@ -489,6 +489,13 @@ namespace IODD_Generator
 
             }
         }
+        private bool DatatypeFieldsEmpty()
+        {
+            if ((DatatypeIdBox.Text == "" || DatatypeIdBox.Text == "D_") && _create_datatype.data == null
+                && (DatatypeCommentTextBox.Text == "" || DatatypeCommentTextBox.Text == "Leave a comment:"))
+                return true;
+            return false;
+        }
         private void NewDatatype()
         {
             errorRTB.ResetText();
@@ -513,6 +520,22 @@ namespace IODD_Generator
         {
             if (((TextBox)sender).Text == "Leave a comment:")
                 ((TextBox)sender).ResetText();
+        }
+        private void DatatypeTreeView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (DatatypeTreeView.SelectedNode != null)
+            {
+                errorRTB.ResetText();
+                panel29.Enabled = false;
+                _create_datatype = Clone(datatype_collection.datatypes[DatatypeTreeView.SelectedNode.Index]);
+                DatatypeCommentTextBox.ResetText();
+                DatatypeCommentTextBox.Text = "Leave a comment:";
+                PopulateDatatypeParameters();
+                WriteInformation(DatatypeInfoRTB, _create_datatype);
+                ShowDatatypeDepencendyTree(_create_datatype.id);
+                DatatypeEdit.Enabled = true;
+                DatatypeDelet.Enabled = true;
+            }
         }
         private void PopulateDatatypeParameters()
         {
