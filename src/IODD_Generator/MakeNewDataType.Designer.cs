@@ -297,6 +297,7 @@ namespace IODD_Generator
             this.DatatypeWizard.SelectedIndex = 0;
             this.DatatypeWizard.Size = new System.Drawing.Size(860, 450);
             this.DatatypeWizard.TabIndex = 0;
+            this.DatatypeWizard.TabStop = false;
             // 
             // DatatypeFirstSteps
             // 
