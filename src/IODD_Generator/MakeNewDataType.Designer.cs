@@ -2560,7 +2560,7 @@ namespace IODD_Generator
             this.MinimizeBox = false;
             this.Name = "MakeNewDataType";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "Datatype";
+            this.Text = "Datatype editor";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MakeNewDataType_FormClosing);
             this.Load += new System.EventHandler(this.MakeNewDataType_Load);
             this.DatatypeWizard.ResumeLayout(false);
