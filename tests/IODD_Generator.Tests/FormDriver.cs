@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -50,8 +51,8 @@ namespace IODD_Generator.Tests
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms)
-                    if (f.Modal) { f.DialogResult = result; f.Close(); }
+                foreach (Form f in new System.Collections.Generic.List<Form>(Application.OpenForms.Cast<Form>()))
+                    if (f.Modal) { f.DialogResult = result; f.Close(); timer.Stop(); }
             };
             timer.Start();
         }
