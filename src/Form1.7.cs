@@ -79,6 +79,7 @@ namespace IODD_Generator
                 {
                     doc.Load(reader);
                     _xml_reader = new XML_Reader(doc, localpath, localfilename);
+                    xmlComments = _xml_reader.xmlComments;
                     IODD_version = _xml_reader.iodd_version;
                     initializeEditorComponents();
                     InitializeObjectVariables();

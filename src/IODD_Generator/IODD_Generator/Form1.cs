@@ -525,12 +525,19 @@ namespace IODD_Generator
 
         private void openIODDSpecification(int version)
         {
-            if (version == 0)
-                Process.Start(HelperClass.GetExecutableDirectory() + "//IO-Link_Device_Description_V1.0.1.pdf");
-            else if (version == 1)
-                Process.Start(HelperClass.GetExecutableDirectory() + "//IO-Device-Desc-Spec_10012_V11_20110809.pdf");
-            else if (version == 3)
-                Process.Start(HelperClass.GetExecutableDirectory() + "//IOL-Smart-Sensor-Profile-Spec_10042_V10_Oct11.pdf");
+            try
+            {
+                if (version == 0)
+                    Process.Start(HelperClass.GetExecutableDirectory() + "//IO-Link_Device_Description_V1.0.1.pdf");
+                else if (version == 1)
+                    Process.Start(HelperClass.GetExecutableDirectory() + "//IO-Device-Desc-Spec_10012_V11_20110809.pdf");
+                else if (version == 3)
+                    Process.Start(HelperClass.GetExecutableDirectory() + "//IOL-Smart-Sensor-Profile-Spec_10042_V10_Oct11.pdf");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void button14_Click(object sender, EventArgs e)
