@@ -412,7 +412,7 @@ namespace IODD_Generator
             versionBox.Text = document_info.version;
             for (int i = 0; i < device_identity.device_variant_collection.device_variants.Count; i++)
             {
-                AddedDeviceVariants.Rows.Add(device_identity.device_variant_collection.device_variants[i].Product_Id, device_identity.device_variant_collection.device_variants[i].Name.value);
+                AddedDeviceVariants.Rows.Add(device_identity.device_variant_collection.device_variants[i].Product_Id, device_identity.device_variant_collection.device_variants[i].Name.value, device_identity.device_variant_collection.device_variants[i].Description.value);
                 if (i > 0)
                     device_identity.additionalDeviceIds.Add("," + device_identity.device_variant_collection.device_variants[i].Product_Id);
                 else
