@@ -57,7 +57,7 @@ namespace IODD_Generator
             }
             FileNameVendor = VendorNameBox.Text;
             CreateDate = ReleaseDatePicker.Value.ToString("yyyy-MM-dd");
-            FullFileName = MakeFileName("1.1");
+            FullFileName = MakeFileName(_version == IODD_VERSION_t.IODD_VERSION_11 ? "1.1" : "1.0.1");
             FullFileNameV10 = MakeFileName("1.0.1");
             IsReady = true;
             Close();
