@@ -704,7 +704,7 @@ namespace IODD_Generator
                     tips = "The value that triggers an event when written to Config7/@index";
                     break;
 
-                case "eventBtriggerDisappearV":
+                case "eventBtriggerDisapperarV":
                 case "eventBtriggerAppearV":
                     Fieldname = "disappearValue";
                     Mandatory = "Mandatory";

@@ -767,6 +767,22 @@ namespace IODD_Generator
             VariablesTreeView.ExpandAll();
         }
         #endregion "variable"
+
+        #region "connection"
+        private void Refresh_Connection()
+        {
+            CommunicationsGridView.Rows.Clear();
+            for (int i = 0; i < commnetwork.transportLayer.physicalLayer.connections.Count; i++)
+            {
+                string s = commnetwork.transportLayer.physicalLayer.connections[i].productIds[0];
+                for (int j = 1; j < commnetwork.transportLayer.physicalLayer.connections[i].productIds.Count; j++)
+                {
+                    s = s + "," + commnetwork.transportLayer.physicalLayer.connections[i].productIds[j];
+                }
+                CommunicationsGridView.Rows.Add(s, commnetwork.transportLayer.physicalLayer.connections[i].ConnectionType);
+            }
+        }
+        #endregion "connection"
         #endregion "refresh fuctions"
     }
 }
