@@ -331,7 +331,7 @@ namespace IODD_Generator
                     }
                     ClearMenuReference(_var.id);
                     ClearVariableConditionReferences(_var);
-                    DeletIDfromUsed(VariablesTreeView.SelectedNode.Text);
+                    DeletIDfromUsed(_var.id);
                     variable_collection.variables.Remove(_var);
                     refresh_Variable();
                     NewVariable();
@@ -473,6 +473,31 @@ namespace IODD_Generator
             DeviceVariantCollectionGroupBox.Enabled = true;
             
             DeselectDatagridView(AddedDeviceVariants);
+        }
+
+        private void AddedDeviceVariants_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            DeletDeviceVariant.Enabled = true;
+        }
+
+        private void DeletDeviceVariant_Click(object sender, EventArgs e)
+        {
+            if (AddedDeviceVariants.SelectedRows.Count > 0)
+            {
+                DeletDeviceVariantFunction(AddedDeviceVariants.SelectedRows[0].Index);
+                DeletDeviceVariant.Enabled = false;
+                DeselectDatagridView(AddedDeviceVariants);
+            }
+        }
+
+        //Remove the variant from the collection, the grid and the product ids offered for the connections
+        private void DeletDeviceVariantFunction(int index)
+        {
+            string product_id = device_identity.device_variant_collection.device_variants[index].Product_Id;
+            device_identity.device_variant_collection.device_variants.RemoveAt(index);
+            device_identity.additionalDeviceIds.Remove(product_id);
+            AddedDeviceVariants.Rows.RemoveAt(index);
+            ConnectionProductId.Items.Remove(product_id);
         }
 
         private void deviceNameBox_KeyPress(object sender, KeyPressEventArgs e)

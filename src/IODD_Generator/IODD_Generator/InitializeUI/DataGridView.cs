@@ -436,7 +436,7 @@ namespace IODD_Generator
         {
             if (direct_parameter_overlay.data != null)
             {
-                direct_parameter_overlay.data = new Datatype_t();
+                direct_parameter_overlay.data = null;
                 DPOInformationsRTB.ResetText();
             }
         }
@@ -489,6 +489,13 @@ namespace IODD_Generator
 
             }
         }
+        private bool DatatypeFieldsEmpty()
+        {
+            if ((DatatypeIdBox.Text == "" || DatatypeIdBox.Text == "D_") && _create_datatype.data == null
+                && (DatatypeCommentTextBox.Text == "" || DatatypeCommentTextBox.Text == "Leave a comment:"))
+                return true;
+            return false;
+        }
         private void NewDatatype()
         {
             errorRTB.ResetText();
@@ -513,6 +520,22 @@ namespace IODD_Generator
         {
             if (((TextBox)sender).Text == "Leave a comment:")
                 ((TextBox)sender).ResetText();
+        }
+        private void DatatypeTreeView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (DatatypeTreeView.SelectedNode != null)
+            {
+                errorRTB.ResetText();
+                panel29.Enabled = false;
+                _create_datatype = Clone(datatype_collection.datatypes[DatatypeTreeView.SelectedNode.Index]);
+                DatatypeCommentTextBox.ResetText();
+                DatatypeCommentTextBox.Text = "Leave a comment:";
+                PopulateDatatypeParameters();
+                WriteInformation(DatatypeInfoRTB, _create_datatype);
+                ShowDatatypeDepencendyTree(_create_datatype.id);
+                DatatypeEdit.Enabled = true;
+                DatatypeDelet.Enabled = true;
+            }
         }
         private void PopulateDatatypeParameters()
         {
@@ -582,6 +605,20 @@ namespace IODD_Generator
 
             InitializeDependencyTreeView(VariableDepencendyTreeView);
             VariablesTreeView.SelectedNode = null;
+        }
+        private bool VariableFieldsEmpty()
+        {
+            return (varID.Text == "" || varID.Text == "V_") && varINDEX.Text == "" && varNameBox.Text == "" && varDescriptionBox.Text == "" &&
+                defaultValuevarBox.Text == "" && !ReadcheckBox.Checked && !WritecheckBox.Checked && local_var.data == null &&
+                (VariableCommentTextBox.Text == "" || VariableCommentTextBox.Text == "Leave a comment:");
+        }
+        private void VariablesTreeView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (e.Node == null || !variable_collection.variables.Exists(x => x.GetTreeViewName() == e.Node.Text))
+                return;
+            errorRTB.ResetText();
+            local_var = Clone(variable_collection.variables.Find(x => x.GetTreeViewName() == e.Node.Text));
+            ShowVariable();
         }
         private void ShowVariable()
         {
@@ -727,6 +764,38 @@ namespace IODD_Generator
             MenuId.Text = "M_";
             ResetMenuWizard();
 
+        }
+        private bool MenuFieldsEmpty()
+        {
+            if ((MenuId.Text == "" || MenuId.Text == "M_") && MenuName.Text == "" && AddedReferences.Rows.Count == 0
+                && (MenuCommentTextBox.Text == "" || MenuCommentTextBox.Text == "Leave a comment:"))
+                return true;
+            return false;
+        }
+        private void AddedMenusGridView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            Menu_t menu = null;
+            if (AddedMenusGridView.SelectedNode != null)
+                menu = userInterface.MenuCollection.Find(x => x.id == AddedMenusGridView.SelectedNode.Text);
+            if (menu != null)
+            {
+                MenuCollectionWizard.Enabled = false;
+                errorRTB.ResetText();
+                local_menu = Clone(menu);
+                local_menu.InitializeOrder();
+
+                MenuId.Text = local_menu.id;
+                MenuName.ResetText();
+                if (local_menu.name != null) MenuName.Text = local_menu.name.value;
+                MenuCommentTextBox.Text = "Leave a comment:";
+                if (local_menu.userComment != null) MenuCommentTextBox.Text = local_menu.userComment;
+                UpdateReferencesView();
+                ResetRefParameterView();
+                ResetRefButtonParameterView();
+
+                EditMenuButton.Enabled = true;
+                DeletMenu.Enabled = true;
+            }
         }
 
         public void ClearConditionReferences(string datatypeID)
