@@ -397,6 +397,121 @@ namespace IODD_Generator
             this.ClearDPOdatatype = new System.Windows.Forms.LinkLabel();
             this.label218 = new System.Windows.Forms.Label();
             this.DPOInformationsRTB = new System.Windows.Forms.RichTextBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.mctBox = new System.Windows.Forms.TextBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.bitrateBox = new System.Windows.Forms.ComboBox();
+            this.label70 = new System.Windows.Forms.Label();
+            this.ssBox = new System.Windows.Forms.ComboBox();
+            this.label112 = new System.Windows.Forms.Label();
+            this.mscBox = new System.Windows.Forms.TextBox();
+            this.label39 = new System.Windows.Forms.Label();
+            this.CompatibleWithComboBox = new System.Windows.Forms.ComboBox();
+            this.CommunicationTabControl = new System.Windows.Forms.TabControl();
+            this.ConnectionTabPage = new System.Windows.Forms.TabPage();
+            this.NewConnectionStep1 = new System.Windows.Forms.GroupBox();
+            this.label253 = new System.Windows.Forms.Label();
+            this.ConnectionProductId = new System.Windows.Forms.ComboBox();
+            this.AddProductId = new System.Windows.Forms.Button();
+            this.addedProductIdsDGV = new System.Windows.Forms.DataGridView();
+            this.RemoveProductId = new System.Windows.Forms.Button();
+            this.NewConnectionStep1Next = new System.Windows.Forms.Button();
+            this.NewConnectionStep2 = new System.Windows.Forms.GroupBox();
+            this.ConnectionSymbolPictureBox = new System.Windows.Forms.PictureBox();
+            this.AddConnectionSymbol = new System.Windows.Forms.Button();
+            this.RemoveConnectionSymbol = new System.Windows.Forms.Button();
+            this.label245 = new System.Windows.Forms.Label();
+            this.txtConnectionSymbolName = new System.Windows.Forms.TextBox();
+            this.ConnectionStep2Back = new System.Windows.Forms.Button();
+            this.ConnectionStep2Next = new System.Windows.Forms.Button();
+            this.AddedConnectionsGB = new System.Windows.Forms.GroupBox();
+            this.CommunicationsGridView = new System.Windows.Forms.DataGridView();
+            this.DeletConnectionSymbol = new System.Windows.Forms.Button();
+            this.ConnectionStep3GB = new System.Windows.Forms.GroupBox();
+            this.label231 = new System.Windows.Forms.Label();
+            this.ConnectionTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.label121 = new System.Windows.Forms.Label();
+            this.ConnectionDescriptionBox = new System.Windows.Forms.TextBox();
+            this.SpecificConnectionTypeGroupBox = new System.Windows.Forms.Panel();
+            this.label64 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label198 = new System.Windows.Forms.Label();
+            this.Wire1GB = new System.Windows.Forms.GroupBox();
+            this.Wire1Color = new System.Windows.Forms.ComboBox();
+            this.Wire1Function = new System.Windows.Forms.ComboBox();
+            this.Wire1Name = new System.Windows.Forms.TextBox();
+            this.Wire2Gb = new System.Windows.Forms.GroupBox();
+            this.Wire2Color = new System.Windows.Forms.ComboBox();
+            this.Wire2Function = new System.Windows.Forms.ComboBox();
+            this.Wire2Name = new System.Windows.Forms.TextBox();
+            this.Wire3GB = new System.Windows.Forms.GroupBox();
+            this.Wire3Color = new System.Windows.Forms.ComboBox();
+            this.Wire3Function = new System.Windows.Forms.ComboBox();
+            this.Wire3Name = new System.Windows.Forms.TextBox();
+            this.Wire4GB = new System.Windows.Forms.GroupBox();
+            this.Wire4Color = new System.Windows.Forms.ComboBox();
+            this.Wire4Function = new System.Windows.Forms.ComboBox();
+            this.Wire4Name = new System.Windows.Forms.TextBox();
+            this.Wire5GB = new System.Windows.Forms.GroupBox();
+            this.Wire5Color = new System.Windows.Forms.ComboBox();
+            this.Wire5Function = new System.Windows.Forms.ComboBox();
+            this.Wire5Name = new System.Windows.Forms.TextBox();
+            this.Wire6GB = new System.Windows.Forms.GroupBox();
+            this.Wire6Color = new System.Windows.Forms.ComboBox();
+            this.Wire6Function = new System.Windows.Forms.ComboBox();
+            this.Wire6Name = new System.Windows.Forms.TextBox();
+            this.Wire7GB = new System.Windows.Forms.GroupBox();
+            this.Wire7Color = new System.Windows.Forms.ComboBox();
+            this.Wire7Function = new System.Windows.Forms.ComboBox();
+            this.Wire7Name = new System.Windows.Forms.TextBox();
+            this.Wire8GB = new System.Windows.Forms.GroupBox();
+            this.Wire8Color = new System.Windows.Forms.ComboBox();
+            this.Wire8Function = new System.Windows.Forms.ComboBox();
+            this.Wire8Name = new System.Windows.Forms.TextBox();
+            this.Wire9GB = new System.Windows.Forms.GroupBox();
+            this.Wire9Color = new System.Windows.Forms.ComboBox();
+            this.Wire9Function = new System.Windows.Forms.ComboBox();
+            this.Wire9Name = new System.Windows.Forms.TextBox();
+            this.ConnectionStep3Back = new System.Windows.Forms.Button();
+            this.LockConnection = new System.Windows.Forms.Button();
+            this.TestCanfigurationTabPage = new System.Windows.Forms.TabPage();
+            this.Config1groupBox = new System.Windows.Forms.GroupBox();
+            this.label81 = new System.Windows.Forms.Label();
+            this.indexConfig1 = new System.Windows.Forms.ComboBox();
+            this.label89 = new System.Windows.Forms.Label();
+            this.testValueConfig1 = new System.Windows.Forms.TextBox();
+            this.addConfig1 = new System.Windows.Forms.Button();
+            this.Config2groupBox = new System.Windows.Forms.GroupBox();
+            this.label215 = new System.Windows.Forms.Label();
+            this.indexConfig2 = new System.Windows.Forms.ComboBox();
+            this.label128 = new System.Windows.Forms.Label();
+            this.testValueConfig2 = new System.Windows.Forms.TextBox();
+            this.addConfig2 = new System.Windows.Forms.Button();
+            this.Config3groupBox = new System.Windows.Forms.GroupBox();
+            this.label222 = new System.Windows.Forms.Label();
+            this.indexConfig3 = new System.Windows.Forms.ComboBox();
+            this.label152 = new System.Windows.Forms.Label();
+            this.testValueConfig3 = new System.Windows.Forms.TextBox();
+            this.addConfig3 = new System.Windows.Forms.Button();
+            this.Config7groupBox = new System.Windows.Forms.GroupBox();
+            this.label142 = new System.Windows.Forms.Label();
+            this.indexConfig7 = new System.Windows.Forms.ComboBox();
+            this.EventTriggergroupBox = new System.Windows.Forms.GroupBox();
+            this.label164 = new System.Windows.Forms.Label();
+            this.appearValueConfig7 = new System.Windows.Forms.TextBox();
+            this.label189 = new System.Windows.Forms.Label();
+            this.disappearValueConfig7 = new System.Windows.Forms.TextBox();
+            this.eventBtriggerGB = new System.Windows.Forms.GroupBox();
+            this.label257 = new System.Windows.Forms.Label();
+            this.eventBtriggerAppearV = new System.Windows.Forms.TextBox();
+            this.label276 = new System.Windows.Forms.Label();
+            this.eventBtriggerDisapperarV = new System.Windows.Forms.TextBox();
+            this.addConfig7 = new System.Windows.Forms.Button();
+            this.CommnetworkPreviousTab = new System.Windows.Forms.Button();
+            this.CommNetworkTabNext = new System.Windows.Forms.Button();
+            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MenuCollectionProcessDataRefGB = new System.Windows.Forms.TabControl();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.lblMenuText = new System.Windows.Forms.Label();
@@ -665,8 +780,6 @@ namespace IODD_Generator
             this.button9 = new System.Windows.Forms.Button();
             this.label12 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
-            this.label8 = new System.Windows.Forms.Label();
-            this.mctBox = new System.Windows.Forms.TextBox();
             this.textBox25 = new System.Windows.Forms.TextBox();
             this.textBox24 = new System.Windows.Forms.TextBox();
             this.textBox23 = new System.Windows.Forms.TextBox();
@@ -676,11 +789,9 @@ namespace IODD_Generator
             this.textBox26 = new System.Windows.Forms.TextBox();
             this.label34 = new System.Windows.Forms.Label();
             this.label28 = new System.Windows.Forms.Label();
-            this.label32 = new System.Windows.Forms.Label();
             this.textBox21 = new System.Windows.Forms.TextBox();
             this.label25 = new System.Windows.Forms.Label();
             this.ProcessDataCollection = new System.Windows.Forms.TabPage();
-            this.label70 = new System.Windows.Forms.Label();
             this.PDCValue = new System.Windows.Forms.TextBox();
             this.EventCollection = new System.Windows.Forms.TabPage();
             this.eventCollectionGB = new System.Windows.Forms.GroupBox();
@@ -691,91 +802,29 @@ namespace IODD_Generator
             this.codeBox = new System.Windows.Forms.TextBox();
             this.label96 = new System.Windows.Forms.Label();
             this.AddedEvents = new System.Windows.Forms.DataGridView();
-            this.Config7groupBox = new System.Windows.Forms.GroupBox();
-            this.addConfig7 = new System.Windows.Forms.Button();
-            this.EventTriggergroupBox = new System.Windows.Forms.GroupBox();
-            this.disappearValueConfig7 = new System.Windows.Forms.TextBox();
-            this.appearValueConfig7 = new System.Windows.Forms.TextBox();
-            this.Config3groupBox = new System.Windows.Forms.GroupBox();
             this.label111 = new System.Windows.Forms.Label();
-            this.label112 = new System.Windows.Forms.Label();
-            this.addConfig3 = new System.Windows.Forms.Button();
-            this.testValueConfig3 = new System.Windows.Forms.TextBox();
-            this.Config2groupBox = new System.Windows.Forms.GroupBox();
-            this.addConfig2 = new System.Windows.Forms.Button();
-            this.testValueConfig2 = new System.Windows.Forms.TextBox();
-            this.Config1groupBox = new System.Windows.Forms.GroupBox();
             this.label107 = new System.Windows.Forms.Label();
-            this.addConfig1 = new System.Windows.Forms.Button();
-            this.testValueConfig1 = new System.Windows.Forms.TextBox();
-            this.mscBox = new System.Windows.Forms.TextBox();
             this.deleteDatatype = new System.Windows.Forms.Button();
             this.editCurrent = new System.Windows.Forms.Button();
             this.newDatatypeButton = new System.Windows.Forms.Button();
             this.label38 = new System.Windows.Forms.Label();
-            this.label39 = new System.Windows.Forms.Label();
             this.ProcessDataId = new System.Windows.Forms.TextBox();
             this.label104 = new System.Windows.Forms.Label();
             this.DeleteAddedEvent = new System.Windows.Forms.Button();
-            this.ConnectionDescriptionBox = new System.Windows.Forms.TextBox();
-            this.ConnectionProductId = new System.Windows.Forms.ComboBox();
             this.label228 = new System.Windows.Forms.Label();
-            this.Wire9GB = new System.Windows.Forms.GroupBox();
-            this.Wire9Color = new System.Windows.Forms.ComboBox();
-            this.Wire9Function = new System.Windows.Forms.ComboBox();
-            this.Wire9Name = new System.Windows.Forms.TextBox();
-            this.Wire8GB = new System.Windows.Forms.GroupBox();
-            this.Wire8Color = new System.Windows.Forms.ComboBox();
-            this.Wire8Function = new System.Windows.Forms.ComboBox();
-            this.Wire8Name = new System.Windows.Forms.TextBox();
             this.label252 = new System.Windows.Forms.Label();
-            this.label253 = new System.Windows.Forms.Label();
-            this.Wire7GB = new System.Windows.Forms.GroupBox();
-            this.Wire7Color = new System.Windows.Forms.ComboBox();
-            this.Wire7Function = new System.Windows.Forms.ComboBox();
-            this.Wire7Name = new System.Windows.Forms.TextBox();
             this.label255 = new System.Windows.Forms.Label();
-            this.Wire6GB = new System.Windows.Forms.GroupBox();
-            this.Wire6Color = new System.Windows.Forms.ComboBox();
-            this.Wire6Function = new System.Windows.Forms.ComboBox();
-            this.Wire6Name = new System.Windows.Forms.TextBox();
             this.label239 = new System.Windows.Forms.Label();
             this.label240 = new System.Windows.Forms.Label();
-            this.Wire5GB = new System.Windows.Forms.GroupBox();
-            this.Wire5Color = new System.Windows.Forms.ComboBox();
-            this.Wire5Function = new System.Windows.Forms.ComboBox();
-            this.Wire5Name = new System.Windows.Forms.TextBox();
             this.label244 = new System.Windows.Forms.Label();
-            this.Wire4GB = new System.Windows.Forms.GroupBox();
-            this.Wire4Color = new System.Windows.Forms.ComboBox();
-            this.Wire4Function = new System.Windows.Forms.ComboBox();
-            this.Wire4Name = new System.Windows.Forms.TextBox();
-            this.label245 = new System.Windows.Forms.Label();
             this.label247 = new System.Windows.Forms.Label();
-            this.Wire3GB = new System.Windows.Forms.GroupBox();
-            this.Wire3Color = new System.Windows.Forms.ComboBox();
-            this.Wire3Function = new System.Windows.Forms.ComboBox();
-            this.Wire3Name = new System.Windows.Forms.TextBox();
             this.label237 = new System.Windows.Forms.Label();
             this.label238 = new System.Windows.Forms.Label();
-            this.Wire2Gb = new System.Windows.Forms.GroupBox();
-            this.Wire2Color = new System.Windows.Forms.ComboBox();
-            this.Wire2Function = new System.Windows.Forms.ComboBox();
-            this.Wire2Name = new System.Windows.Forms.TextBox();
-            this.Wire1GB = new System.Windows.Forms.GroupBox();
-            this.Wire1Color = new System.Windows.Forms.ComboBox();
-            this.Wire1Function = new System.Windows.Forms.ComboBox();
-            this.Wire1Name = new System.Windows.Forms.TextBox();
             this.label232 = new System.Windows.Forms.Label();
-            this.label231 = new System.Windows.Forms.Label();
             this.label226 = new System.Windows.Forms.Label();
-            this.ConnectionTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.LockConnection = new System.Windows.Forms.Button();
             this.label258 = new System.Windows.Forms.Label();
-            this.AddConnectionSymbol = new System.Windows.Forms.Button();
             this.label126 = new System.Windows.Forms.Label();
             this.label122 = new System.Windows.Forms.Label();
-            this.label121 = new System.Windows.Forms.Label();
             this.label119 = new System.Windows.Forms.Label();
             this.ApplyDeviceIdentityParameters = new System.Windows.Forms.Button();
             this.UnLockDeviceIdentityParameters = new System.Windows.Forms.Button();
@@ -785,15 +834,10 @@ namespace IODD_Generator
             this.label7 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
             this.StandardEventGridView = new System.Windows.Forms.DataGridView();
-            this.RemoveProductId = new System.Windows.Forms.Button();
-            this.AddProductId = new System.Windows.Forms.Button();
             this.ProcessDataCollectionTreeView = new System.Windows.Forms.TreeView();
-            this.ssBox = new System.Windows.Forms.ComboBox();
-            this.bitrateBox = new System.Windows.Forms.ComboBox();
             this.ApplyDocumentInfo = new System.Windows.Forms.Button();
             this.UnLockDocumentInfo = new System.Windows.Forms.Button();
             this.label63 = new System.Windows.Forms.Label();
-            this.label64 = new System.Windows.Forms.Label();
             this.label68 = new System.Windows.Forms.Label();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
@@ -813,19 +857,15 @@ namespace IODD_Generator
             this.tableLayoutPanel9 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel8 = new System.Windows.Forms.TableLayoutPanel();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.eventBtriggerGB = new System.Windows.Forms.GroupBox();
             this.label17 = new System.Windows.Forms.Label();
-            this.label23 = new System.Windows.Forms.Label();
             this.label74 = new System.Windows.Forms.Label();
             this.label77 = new System.Windows.Forms.Label();
             this.label78 = new System.Windows.Forms.Label();
             this.label197 = new System.Windows.Forms.Label();
-            this.label198 = new System.Windows.Forms.Label();
             this.label195 = new System.Windows.Forms.Label();
             this.label193 = new System.Windows.Forms.Label();
             this.label191 = new System.Windows.Forms.Label();
             this.label51 = new System.Windows.Forms.Label();
-            this.label81 = new System.Windows.Forms.Label();
             this.PDoutMakeDatatype = new System.Windows.Forms.LinkLabel();
             this.PDoutINFO = new System.Windows.Forms.RichTextBox();
             this.PDoutName = new System.Windows.Forms.TextBox();
@@ -843,41 +883,23 @@ namespace IODD_Generator
             this.PDCSubindex = new System.Windows.Forms.ComboBox();
             this.ClearPDoutDatatype = new System.Windows.Forms.LinkLabel();
             this.ClearPDinDatatype = new System.Windows.Forms.LinkLabel();
-            this.AddedConnectionsGB = new System.Windows.Forms.GroupBox();
-            this.CommunicationsGridView = new System.Windows.Forms.DataGridView();
-            this.DeletConnectionSymbol = new System.Windows.Forms.Button();
-            this.RemoveConnectionSymbol = new System.Windows.Forms.Button();
-            this.NewConnectionStep2 = new System.Windows.Forms.GroupBox();
-            this.ConnectionStep2Next = new System.Windows.Forms.Button();
-            this.ConnectionStep2Back = new System.Windows.Forms.Button();
             this.label88 = new System.Windows.Forms.Label();
-            this.ConnectionSymbolPictureBox = new System.Windows.Forms.PictureBox();
-            this.ConnectionStep3GB = new System.Windows.Forms.GroupBox();
-            this.ConnectionStep3Back = new System.Windows.Forms.Button();
-            this.NewConnectionStep1 = new System.Windows.Forms.GroupBox();
-            this.NewConnectionStep1Next = new System.Windows.Forms.Button();
             this.drawTimer = new System.Windows.Forms.Timer(this.components);
-            this.eventBtriggerDisapperarV = new System.Windows.Forms.TextBox();
-            this.eventBtriggerAppearV = new System.Windows.Forms.TextBox();
-            this.label89 = new System.Windows.Forms.Label();
             this.label91 = new System.Windows.Forms.Label();
             this.label208 = new System.Windows.Forms.Label();
             this.label209 = new System.Windows.Forms.Label();
             this.label223 = new System.Windows.Forms.Label();
-            this.label215 = new System.Windows.Forms.Label();
             this.label214 = new System.Windows.Forms.Label();
             this.label212 = new System.Windows.Forms.Label();
             this.label92 = new System.Windows.Forms.Label();
             this.label105 = new System.Windows.Forms.Label();
             this.label127 = new System.Windows.Forms.Label();
-            this.label128 = new System.Windows.Forms.Label();
             this.label130 = new System.Windows.Forms.Label();
             this.label132 = new System.Windows.Forms.Label();
             this.label133 = new System.Windows.Forms.Label();
             this.label135 = new System.Windows.Forms.Label();
             this.MenuRefValue = new System.Windows.Forms.Label();
             this.label224 = new System.Windows.Forms.Label();
-            this.label222 = new System.Windows.Forms.Label();
             this.label136 = new System.Windows.Forms.Label();
             this.label138 = new System.Windows.Forms.Label();
             this.MenuRefCondition = new System.Windows.Forms.GroupBox();
@@ -887,10 +909,6 @@ namespace IODD_Generator
             this.DeletProcessData = new System.Windows.Forms.Button();
             this.EditProcessData = new System.Windows.Forms.Button();
             this.tableLayoutPanel10 = new System.Windows.Forms.TableLayoutPanel();
-            this.indexConfig3 = new System.Windows.Forms.ComboBox();
-            this.indexConfig2 = new System.Windows.Forms.ComboBox();
-            this.indexConfig1 = new System.Windows.Forms.ComboBox();
-            this.indexConfig7 = new System.Windows.Forms.ComboBox();
             this.button8 = new System.Windows.Forms.Button();
             this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -900,11 +918,6 @@ namespace IODD_Generator
             this.label67 = new System.Windows.Forms.Label();
             this.panel4 = new System.Windows.Forms.Panel();
             this.label66 = new System.Windows.Forms.Label();
-            this.CommunicationTabControl = new System.Windows.Forms.TabControl();
-            this.ConnectionTabPage = new System.Windows.Forms.TabPage();
-            this.TestCanfigurationTabPage = new System.Windows.Forms.TabPage();
-            this.CommNetworkTabNext = new System.Windows.Forms.Button();
-            this.CommnetworkPreviousTab = new System.Windows.Forms.Button();
             this.ProfileHeaderViewPB = new System.Windows.Forms.PictureBox();
             this.label59 = new System.Windows.Forms.Label();
             this.label57 = new System.Windows.Forms.Label();
@@ -915,7 +928,6 @@ namespace IODD_Generator
             this.label48 = new System.Windows.Forms.Label();
             this.label47 = new System.Windows.Forms.Label();
             this.label154 = new System.Windows.Forms.Label();
-            this.label152 = new System.Windows.Forms.Label();
             this.label153 = new System.Windows.Forms.Label();
             this.label151 = new System.Windows.Forms.Label();
             this.label148 = new System.Windows.Forms.Label();
@@ -923,7 +935,6 @@ namespace IODD_Generator
             this.label146 = new System.Windows.Forms.Label();
             this.label143 = new System.Windows.Forms.Label();
             this.label93 = new System.Windows.Forms.Label();
-            this.label142 = new System.Windows.Forms.Label();
             this.label62 = new System.Windows.Forms.Label();
             this.label53 = new System.Windows.Forms.Label();
             this.label60 = new System.Windows.Forms.Label();
@@ -942,12 +953,10 @@ namespace IODD_Generator
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.d = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Type = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn15 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn59 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.label158 = new System.Windows.Forms.Label();
             this.label159 = new System.Windows.Forms.Label();
@@ -964,10 +973,8 @@ namespace IODD_Generator
             this.label168 = new System.Windows.Forms.Label();
             this.label169 = new System.Windows.Forms.Label();
             this.tableLayoutPanel11 = new System.Windows.Forms.TableLayoutPanel();
-            this.label164 = new System.Windows.Forms.Label();
             this.label171 = new System.Windows.Forms.Label();
             this.ProcessDataCommentTextBox = new System.Windows.Forms.TextBox();
-            this.CompatibleWithComboBox = new System.Windows.Forms.ComboBox();
             this.tableLayoutPanel14 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel15 = new System.Windows.Forms.TableLayoutPanel();
             this.label181 = new System.Windows.Forms.Label();
@@ -976,7 +983,6 @@ namespace IODD_Generator
             this.label184 = new System.Windows.Forms.Label();
             this.label186 = new System.Windows.Forms.Label();
             this.label188 = new System.Windows.Forms.Label();
-            this.label189 = new System.Windows.Forms.Label();
             this.label190 = new System.Windows.Forms.Label();
             this.label192 = new System.Windows.Forms.Label();
             this.label201 = new System.Windows.Forms.Label();
@@ -985,7 +991,6 @@ namespace IODD_Generator
             this.tableLayoutPanel16 = new System.Windows.Forms.TableLayoutPanel();
             this.label211 = new System.Windows.Forms.Label();
             this.label227 = new System.Windows.Forms.Label();
-            this.label257 = new System.Windows.Forms.Label();
             this.label261 = new System.Windows.Forms.Label();
             this.label263 = new System.Windows.Forms.Label();
             this.label264 = new System.Windows.Forms.Label();
@@ -999,7 +1004,6 @@ namespace IODD_Generator
             this.label285 = new System.Windows.Forms.Label();
             this.label280 = new System.Windows.Forms.Label();
             this.label279 = new System.Windows.Forms.Label();
-            this.label276 = new System.Windows.Forms.Label();
             this.label278 = new System.Windows.Forms.Label();
             this.tableLayoutPanel17 = new System.Windows.Forms.TableLayoutPanel();
             this.label270 = new System.Windows.Forms.Label();
@@ -1015,8 +1019,6 @@ namespace IODD_Generator
             this.panel13 = new System.Windows.Forms.Panel();
             this.panel12 = new System.Windows.Forms.Panel();
             this.label139 = new System.Windows.Forms.Label();
-            this.addedProductIdsDGV = new System.Windows.Forms.DataGridView();
-            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.label304 = new System.Windows.Forms.Label();
             this.dataGridViewTextBoxColumn83 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1088,7 +1090,6 @@ namespace IODD_Generator
             this.panel50 = new System.Windows.Forms.Panel();
             this.label334 = new System.Windows.Forms.Label();
             this.panel49 = new System.Windows.Forms.Panel();
-            this.SpecificConnectionTypeGroupBox = new System.Windows.Forms.Panel();
             this.label335 = new System.Windows.Forms.Label();
             this.btnCreatePDOUTdatatype = new System.Windows.Forms.Button();
             this.btnClearPDOUTdatatype = new System.Windows.Forms.Button();
@@ -1153,7 +1154,6 @@ namespace IODD_Generator
             this.tableLayoutPanel21 = new System.Windows.Forms.TableLayoutPanel();
             this.label352 = new System.Windows.Forms.Label();
             this.label353 = new System.Windows.Forms.Label();
-            this.txtConnectionSymbolName = new System.Windows.Forms.TextBox();
             this.label21 = new System.Windows.Forms.Label();
             this.imageList2 = new System.Windows.Forms.ImageList(this.components);
             this.tableLayoutPanel20 = new System.Windows.Forms.TableLayoutPanel();
@@ -1233,6 +1233,33 @@ namespace IODD_Generator
             this.dpotable1.SuspendLayout();
             this.panel14.SuspendLayout();
             this.panel44.SuspendLayout();
+            this.CommunicatonTabControl.SuspendLayout();
+            this.CommunicationTabControl.SuspendLayout();
+            this.ConnectionTabPage.SuspendLayout();
+            this.NewConnectionStep1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.addedProductIdsDGV)).BeginInit();
+            this.NewConnectionStep2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ConnectionSymbolPictureBox)).BeginInit();
+            this.AddedConnectionsGB.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CommunicationsGridView)).BeginInit();
+            this.ConnectionStep3GB.SuspendLayout();
+            this.SpecificConnectionTypeGroupBox.SuspendLayout();
+            this.Wire1GB.SuspendLayout();
+            this.Wire2Gb.SuspendLayout();
+            this.Wire3GB.SuspendLayout();
+            this.Wire4GB.SuspendLayout();
+            this.Wire5GB.SuspendLayout();
+            this.Wire6GB.SuspendLayout();
+            this.Wire7GB.SuspendLayout();
+            this.Wire8GB.SuspendLayout();
+            this.Wire9GB.SuspendLayout();
+            this.TestCanfigurationTabPage.SuspendLayout();
+            this.Config1groupBox.SuspendLayout();
+            this.Config2groupBox.SuspendLayout();
+            this.Config3groupBox.SuspendLayout();
+            this.Config7groupBox.SuspendLayout();
+            this.EventTriggergroupBox.SuspendLayout();
+            this.eventBtriggerGB.SuspendLayout();
             this.userint.SuspendLayout();
             this.MenuCollectionProcessDataRefGB.SuspendLayout();
             this.tabPage4.SuspendLayout();
@@ -4971,6 +4998,1427 @@ namespace IODD_Generator
             this.DPOInformationsRTB.Size = new System.Drawing.Size(477, 509);
             this.DPOInformationsRTB.TabIndex = 4;
             // 
+            // CommunicatonTabControl
+            // 
+            this.CommunicatonTabControl.Controls.Add(this.label8);
+            this.CommunicatonTabControl.Controls.Add(this.mctBox);
+            this.CommunicatonTabControl.Controls.Add(this.label32);
+            this.CommunicatonTabControl.Controls.Add(this.bitrateBox);
+            this.CommunicatonTabControl.Controls.Add(this.label70);
+            this.CommunicatonTabControl.Controls.Add(this.ssBox);
+            this.CommunicatonTabControl.Controls.Add(this.label112);
+            this.CommunicatonTabControl.Controls.Add(this.mscBox);
+            this.CommunicatonTabControl.Controls.Add(this.label39);
+            this.CommunicatonTabControl.Controls.Add(this.CompatibleWithComboBox);
+            this.CommunicatonTabControl.Controls.Add(this.CommunicationTabControl);
+            this.CommunicatonTabControl.Controls.Add(this.CommnetworkPreviousTab);
+            this.CommunicatonTabControl.Controls.Add(this.CommNetworkTabNext);
+            this.CommunicatonTabControl.Location = new System.Drawing.Point(4, 22);
+            this.CommunicatonTabControl.Name = "CommunicatonTabControl";
+            this.CommunicatonTabControl.Padding = new System.Windows.Forms.Padding(3);
+            this.CommunicatonTabControl.Size = new System.Drawing.Size(922, 614);
+            this.CommunicatonTabControl.TabIndex = 4;
+            this.CommunicatonTabControl.Text = "Communication";
+            this.CommunicatonTabControl.UseVisualStyleBackColor = true;
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(6, 12);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(136, 13);
+            this.label8.TabIndex = 0;
+            this.label8.Text = "Minimum cycle time (µs):";
+            // 
+            // mctBox
+            // 
+            this.mctBox.Location = new System.Drawing.Point(150, 9);
+            this.mctBox.Name = "mctBox";
+            this.mctBox.Size = new System.Drawing.Size(120, 20);
+            this.mctBox.TabIndex = 1;
+            this.mctBox.Enter += new System.EventHandler(this.onFocusInfo);
+            this.mctBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.mctBox_KeyPress);
+            // 
+            // label32
+            // 
+            this.label32.AutoSize = true;
+            this.label32.Location = new System.Drawing.Point(300, 12);
+            this.label32.Name = "label32";
+            this.label32.Size = new System.Drawing.Size(47, 13);
+            this.label32.TabIndex = 2;
+            this.label32.Text = "Bitrate:";
+            // 
+            // bitrateBox
+            // 
+            this.bitrateBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.bitrateBox.FormattingEnabled = true;
+            this.bitrateBox.Items.AddRange(new object[] {
+            "COM1",
+            "COM2",
+            "COM3"});
+            this.bitrateBox.Location = new System.Drawing.Point(400, 9);
+            this.bitrateBox.Name = "bitrateBox";
+            this.bitrateBox.Size = new System.Drawing.Size(120, 21);
+            this.bitrateBox.TabIndex = 3;
+            this.bitrateBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label70
+            // 
+            this.label70.AutoSize = true;
+            this.label70.Location = new System.Drawing.Point(560, 12);
+            this.label70.Name = "label70";
+            this.label70.Size = new System.Drawing.Size(80, 13);
+            this.label70.TabIndex = 4;
+            this.label70.Text = "SIO supported:";
+            // 
+            // ssBox
+            // 
+            this.ssBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ssBox.FormattingEnabled = true;
+            this.ssBox.Items.AddRange(new object[] {
+            "true",
+            "false"});
+            this.ssBox.Location = new System.Drawing.Point(660, 9);
+            this.ssBox.Name = "ssBox";
+            this.ssBox.Size = new System.Drawing.Size(120, 21);
+            this.ssBox.TabIndex = 5;
+            this.ssBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label112
+            // 
+            this.label112.AutoSize = true;
+            this.label112.Location = new System.Drawing.Point(6, 39);
+            this.label112.Name = "label112";
+            this.label112.Size = new System.Drawing.Size(125, 13);
+            this.label112.TabIndex = 6;
+            this.label112.Text = "M-sequence capability:";
+            // 
+            // mscBox
+            // 
+            this.mscBox.Location = new System.Drawing.Point(150, 36);
+            this.mscBox.Name = "mscBox";
+            this.mscBox.Size = new System.Drawing.Size(120, 20);
+            this.mscBox.TabIndex = 7;
+            this.mscBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label39
+            // 
+            this.label39.AutoSize = true;
+            this.label39.Location = new System.Drawing.Point(300, 39);
+            this.label39.Name = "label39";
+            this.label39.Size = new System.Drawing.Size(92, 13);
+            this.label39.TabIndex = 8;
+            this.label39.Text = "Compatible with:";
+            // 
+            // CompatibleWithComboBox
+            // 
+            this.CompatibleWithComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CompatibleWithComboBox.FormattingEnabled = true;
+            this.CompatibleWithComboBox.Items.AddRange(new object[] {
+            "Not defined",
+            "V1.0"});
+            this.CompatibleWithComboBox.Location = new System.Drawing.Point(400, 36);
+            this.CompatibleWithComboBox.Name = "CompatibleWithComboBox";
+            this.CompatibleWithComboBox.Size = new System.Drawing.Size(120, 21);
+            this.CompatibleWithComboBox.TabIndex = 9;
+            // 
+            // CommunicationTabControl
+            // 
+            this.CommunicationTabControl.Controls.Add(this.ConnectionTabPage);
+            this.CommunicationTabControl.Controls.Add(this.TestCanfigurationTabPage);
+            this.CommunicationTabControl.Location = new System.Drawing.Point(6, 66);
+            this.CommunicationTabControl.Name = "CommunicationTabControl";
+            this.CommunicationTabControl.SelectedIndex = 0;
+            this.CommunicationTabControl.Size = new System.Drawing.Size(910, 510);
+            this.CommunicationTabControl.TabIndex = 10;
+            // 
+            // ConnectionTabPage
+            // 
+            this.ConnectionTabPage.Controls.Add(this.NewConnectionStep1);
+            this.ConnectionTabPage.Controls.Add(this.NewConnectionStep2);
+            this.ConnectionTabPage.Controls.Add(this.AddedConnectionsGB);
+            this.ConnectionTabPage.Controls.Add(this.ConnectionStep3GB);
+            this.ConnectionTabPage.Location = new System.Drawing.Point(4, 22);
+            this.ConnectionTabPage.Name = "ConnectionTabPage";
+            this.ConnectionTabPage.Padding = new System.Windows.Forms.Padding(3);
+            this.ConnectionTabPage.Size = new System.Drawing.Size(902, 484);
+            this.ConnectionTabPage.TabIndex = 0;
+            this.ConnectionTabPage.Text = "Connections";
+            this.ConnectionTabPage.UseVisualStyleBackColor = true;
+            // 
+            // NewConnectionStep1
+            // 
+            this.NewConnectionStep1.Controls.Add(this.label253);
+            this.NewConnectionStep1.Controls.Add(this.ConnectionProductId);
+            this.NewConnectionStep1.Controls.Add(this.AddProductId);
+            this.NewConnectionStep1.Controls.Add(this.addedProductIdsDGV);
+            this.NewConnectionStep1.Controls.Add(this.RemoveProductId);
+            this.NewConnectionStep1.Controls.Add(this.NewConnectionStep1Next);
+            this.NewConnectionStep1.Location = new System.Drawing.Point(6, 6);
+            this.NewConnectionStep1.Name = "NewConnectionStep1";
+            this.NewConnectionStep1.Size = new System.Drawing.Size(300, 200);
+            this.NewConnectionStep1.TabIndex = 0;
+            this.NewConnectionStep1.TabStop = false;
+            this.NewConnectionStep1.Text = "Step 1: Product references";
+            // 
+            // label253
+            // 
+            this.label253.AutoSize = true;
+            this.label253.Location = new System.Drawing.Point(6, 22);
+            this.label253.Name = "label253";
+            this.label253.Size = new System.Drawing.Size(64, 13);
+            this.label253.TabIndex = 0;
+            this.label253.Text = "Product id:";
+            // 
+            // ConnectionProductId
+            // 
+            this.ConnectionProductId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ConnectionProductId.FormattingEnabled = true;
+            this.ConnectionProductId.Location = new System.Drawing.Point(80, 19);
+            this.ConnectionProductId.Name = "ConnectionProductId";
+            this.ConnectionProductId.Size = new System.Drawing.Size(130, 21);
+            this.ConnectionProductId.TabIndex = 1;
+            this.ConnectionProductId.Enter += new System.EventHandler(this.onFocusInfo);
+            this.ConnectionProductId.SelectedIndexChanged += new System.EventHandler(this.ConnectionProductId_SelectedIndexChanged);
+            // 
+            // AddProductId
+            // 
+            this.AddProductId.Location = new System.Drawing.Point(216, 18);
+            this.AddProductId.Name = "AddProductId";
+            this.AddProductId.Size = new System.Drawing.Size(78, 23);
+            this.AddProductId.TabIndex = 2;
+            this.AddProductId.Text = "Add";
+            this.AddProductId.UseVisualStyleBackColor = true;
+            this.AddProductId.Click += new System.EventHandler(this.AddProductId_Click);
+            // 
+            // addedProductIdsDGV
+            // 
+            this.addedProductIdsDGV.AllowUserToAddRows = false;
+            this.addedProductIdsDGV.AllowUserToDeleteRows = false;
+            this.addedProductIdsDGV.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.addedProductIdsDGV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn1});
+            this.addedProductIdsDGV.Location = new System.Drawing.Point(6, 46);
+            this.addedProductIdsDGV.MultiSelect = false;
+            this.addedProductIdsDGV.Name = "addedProductIdsDGV";
+            this.addedProductIdsDGV.ReadOnly = true;
+            this.addedProductIdsDGV.RowHeadersVisible = false;
+            this.addedProductIdsDGV.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.addedProductIdsDGV.Size = new System.Drawing.Size(204, 118);
+            this.addedProductIdsDGV.TabIndex = 3;
+            // 
+            // dataGridViewTextBoxColumn1
+            // 
+            this.dataGridViewTextBoxColumn1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dataGridViewTextBoxColumn1.HeaderText = "Product id";
+            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn1.ReadOnly = true;
+            // 
+            // RemoveProductId
+            // 
+            this.RemoveProductId.Location = new System.Drawing.Point(216, 46);
+            this.RemoveProductId.Name = "RemoveProductId";
+            this.RemoveProductId.Size = new System.Drawing.Size(78, 23);
+            this.RemoveProductId.TabIndex = 4;
+            this.RemoveProductId.Text = "Remove";
+            this.RemoveProductId.UseVisualStyleBackColor = true;
+            this.RemoveProductId.Click += new System.EventHandler(this.RemoveProductId_Click);
+            // 
+            // NewConnectionStep1Next
+            // 
+            this.NewConnectionStep1Next.Location = new System.Drawing.Point(216, 170);
+            this.NewConnectionStep1Next.Name = "NewConnectionStep1Next";
+            this.NewConnectionStep1Next.Size = new System.Drawing.Size(78, 23);
+            this.NewConnectionStep1Next.TabIndex = 5;
+            this.NewConnectionStep1Next.Text = "Next >";
+            this.NewConnectionStep1Next.UseVisualStyleBackColor = true;
+            this.NewConnectionStep1Next.Click += new System.EventHandler(this.NewConnectionStep1Next_Click);
+            // 
+            // NewConnectionStep2
+            // 
+            this.NewConnectionStep2.Controls.Add(this.ConnectionSymbolPictureBox);
+            this.NewConnectionStep2.Controls.Add(this.AddConnectionSymbol);
+            this.NewConnectionStep2.Controls.Add(this.RemoveConnectionSymbol);
+            this.NewConnectionStep2.Controls.Add(this.label245);
+            this.NewConnectionStep2.Controls.Add(this.txtConnectionSymbolName);
+            this.NewConnectionStep2.Controls.Add(this.ConnectionStep2Back);
+            this.NewConnectionStep2.Controls.Add(this.ConnectionStep2Next);
+            this.NewConnectionStep2.Enabled = false;
+            this.NewConnectionStep2.Location = new System.Drawing.Point(6, 212);
+            this.NewConnectionStep2.Name = "NewConnectionStep2";
+            this.NewConnectionStep2.Size = new System.Drawing.Size(300, 136);
+            this.NewConnectionStep2.TabIndex = 1;
+            this.NewConnectionStep2.TabStop = false;
+            this.NewConnectionStep2.Text = "Step 2: Connection symbol";
+            // 
+            // ConnectionSymbolPictureBox
+            // 
+            this.ConnectionSymbolPictureBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ConnectionSymbolPictureBox.Location = new System.Drawing.Point(6, 19);
+            this.ConnectionSymbolPictureBox.Name = "ConnectionSymbolPictureBox";
+            this.ConnectionSymbolPictureBox.Size = new System.Drawing.Size(80, 80);
+            this.ConnectionSymbolPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.ConnectionSymbolPictureBox.TabIndex = 0;
+            this.ConnectionSymbolPictureBox.TabStop = false;
+            // 
+            // AddConnectionSymbol
+            // 
+            this.AddConnectionSymbol.Location = new System.Drawing.Point(92, 19);
+            this.AddConnectionSymbol.Name = "AddConnectionSymbol";
+            this.AddConnectionSymbol.Size = new System.Drawing.Size(100, 23);
+            this.AddConnectionSymbol.TabIndex = 1;
+            this.AddConnectionSymbol.Text = "Add symbol...";
+            this.AddConnectionSymbol.UseVisualStyleBackColor = true;
+            this.AddConnectionSymbol.Click += new System.EventHandler(this.AddConnectionSymbol_Click);
+            // 
+            // RemoveConnectionSymbol
+            // 
+            this.RemoveConnectionSymbol.Location = new System.Drawing.Point(92, 48);
+            this.RemoveConnectionSymbol.Name = "RemoveConnectionSymbol";
+            this.RemoveConnectionSymbol.Size = new System.Drawing.Size(100, 23);
+            this.RemoveConnectionSymbol.TabIndex = 2;
+            this.RemoveConnectionSymbol.Text = "Remove symbol";
+            this.RemoveConnectionSymbol.UseVisualStyleBackColor = true;
+            this.RemoveConnectionSymbol.Click += new System.EventHandler(this.RemoveConnectionSymbol_Click);
+            // 
+            // label245
+            // 
+            this.label245.AutoSize = true;
+            this.label245.Location = new System.Drawing.Point(92, 80);
+            this.label245.Name = "label245";
+            this.label245.Size = new System.Drawing.Size(69, 13);
+            this.label245.TabIndex = 3;
+            this.label245.Text = "Symbol name:";
+            // 
+            // txtConnectionSymbolName
+            // 
+            this.txtConnectionSymbolName.Enabled = false;
+            this.txtConnectionSymbolName.Location = new System.Drawing.Point(170, 77);
+            this.txtConnectionSymbolName.Name = "txtConnectionSymbolName";
+            this.txtConnectionSymbolName.Size = new System.Drawing.Size(124, 20);
+            this.txtConnectionSymbolName.TabIndex = 4;
+            // 
+            // ConnectionStep2Back
+            // 
+            this.ConnectionStep2Back.Location = new System.Drawing.Point(6, 105);
+            this.ConnectionStep2Back.Name = "ConnectionStep2Back";
+            this.ConnectionStep2Back.Size = new System.Drawing.Size(78, 23);
+            this.ConnectionStep2Back.TabIndex = 5;
+            this.ConnectionStep2Back.Text = "< Back";
+            this.ConnectionStep2Back.UseVisualStyleBackColor = true;
+            this.ConnectionStep2Back.Click += new System.EventHandler(this.ConnectionStep2Back_Click);
+            // 
+            // ConnectionStep2Next
+            // 
+            this.ConnectionStep2Next.Location = new System.Drawing.Point(216, 105);
+            this.ConnectionStep2Next.Name = "ConnectionStep2Next";
+            this.ConnectionStep2Next.Size = new System.Drawing.Size(78, 23);
+            this.ConnectionStep2Next.TabIndex = 6;
+            this.ConnectionStep2Next.Text = "Next >";
+            this.ConnectionStep2Next.UseVisualStyleBackColor = true;
+            this.ConnectionStep2Next.Click += new System.EventHandler(this.ConnectionStep2Next_Click);
+            // 
+            // AddedConnectionsGB
+            // 
+            this.AddedConnectionsGB.Controls.Add(this.CommunicationsGridView);
+            this.AddedConnectionsGB.Controls.Add(this.DeletConnectionSymbol);
+            this.AddedConnectionsGB.Location = new System.Drawing.Point(6, 354);
+            this.AddedConnectionsGB.Name = "AddedConnectionsGB";
+            this.AddedConnectionsGB.Size = new System.Drawing.Size(300, 124);
+            this.AddedConnectionsGB.TabIndex = 2;
+            this.AddedConnectionsGB.TabStop = false;
+            this.AddedConnectionsGB.Text = "Connections";
+            // 
+            // CommunicationsGridView
+            // 
+            this.CommunicationsGridView.AllowUserToAddRows = false;
+            this.CommunicationsGridView.AllowUserToDeleteRows = false;
+            this.CommunicationsGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.CommunicationsGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn11,
+            this.dataGridViewTextBoxColumn6});
+            this.CommunicationsGridView.Location = new System.Drawing.Point(6, 19);
+            this.CommunicationsGridView.MultiSelect = false;
+            this.CommunicationsGridView.Name = "CommunicationsGridView";
+            this.CommunicationsGridView.ReadOnly = true;
+            this.CommunicationsGridView.RowHeadersVisible = false;
+            this.CommunicationsGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.CommunicationsGridView.Size = new System.Drawing.Size(288, 70);
+            this.CommunicationsGridView.TabIndex = 0;
+            this.CommunicationsGridView.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.CommunicationsGridView_CellMouseClick);
+            // 
+            // dataGridViewTextBoxColumn11
+            // 
+            this.dataGridViewTextBoxColumn11.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dataGridViewTextBoxColumn11.HeaderText = "Product ids";
+            this.dataGridViewTextBoxColumn11.Name = "dataGridViewTextBoxColumn11";
+            this.dataGridViewTextBoxColumn11.ReadOnly = true;
+            // 
+            // dataGridViewTextBoxColumn6
+            // 
+            this.dataGridViewTextBoxColumn6.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dataGridViewTextBoxColumn6.HeaderText = "Connection type";
+            this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
+            this.dataGridViewTextBoxColumn6.ReadOnly = true;
+            // 
+            // DeletConnectionSymbol
+            // 
+            this.DeletConnectionSymbol.Enabled = false;
+            this.DeletConnectionSymbol.Location = new System.Drawing.Point(174, 95);
+            this.DeletConnectionSymbol.Name = "DeletConnectionSymbol";
+            this.DeletConnectionSymbol.Size = new System.Drawing.Size(120, 23);
+            this.DeletConnectionSymbol.TabIndex = 1;
+            this.DeletConnectionSymbol.Text = "Delete connection";
+            this.DeletConnectionSymbol.UseVisualStyleBackColor = true;
+            this.DeletConnectionSymbol.Click += new System.EventHandler(this.DeletConnectionSymbol_Click);
+            // 
+            // ConnectionStep3GB
+            // 
+            this.ConnectionStep3GB.Controls.Add(this.label231);
+            this.ConnectionStep3GB.Controls.Add(this.ConnectionTypeComboBox);
+            this.ConnectionStep3GB.Controls.Add(this.label121);
+            this.ConnectionStep3GB.Controls.Add(this.ConnectionDescriptionBox);
+            this.ConnectionStep3GB.Controls.Add(this.SpecificConnectionTypeGroupBox);
+            this.ConnectionStep3GB.Controls.Add(this.ConnectionStep3Back);
+            this.ConnectionStep3GB.Controls.Add(this.LockConnection);
+            this.ConnectionStep3GB.Enabled = false;
+            this.ConnectionStep3GB.Location = new System.Drawing.Point(312, 6);
+            this.ConnectionStep3GB.Name = "ConnectionStep3GB";
+            this.ConnectionStep3GB.Size = new System.Drawing.Size(584, 472);
+            this.ConnectionStep3GB.TabIndex = 3;
+            this.ConnectionStep3GB.TabStop = false;
+            this.ConnectionStep3GB.Text = "Step 3: Connection type and wires";
+            // 
+            // label231
+            // 
+            this.label231.AutoSize = true;
+            this.label231.Location = new System.Drawing.Point(6, 22);
+            this.label231.Name = "label231";
+            this.label231.Size = new System.Drawing.Size(92, 13);
+            this.label231.TabIndex = 0;
+            this.label231.Text = "Connection type:";
+            // 
+            // ConnectionTypeComboBox
+            // 
+            this.ConnectionTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ConnectionTypeComboBox.FormattingEnabled = true;
+            this.ConnectionTypeComboBox.Items.AddRange(new object[] {
+            "M5ConnectionT",
+            "M8ConnectionT",
+            "M12-4ConnectionT",
+            "M12-5ConnectionT",
+            "OtherConnectionT",
+            "CableConnectionT"});
+            this.ConnectionTypeComboBox.Location = new System.Drawing.Point(100, 19);
+            this.ConnectionTypeComboBox.Name = "ConnectionTypeComboBox";
+            this.ConnectionTypeComboBox.Size = new System.Drawing.Size(160, 21);
+            this.ConnectionTypeComboBox.TabIndex = 1;
+            this.ConnectionTypeComboBox.SelectedIndexChanged += new System.EventHandler(this.ConnectionTypeComboBox_SelectedIndexChanged);
+            // 
+            // label121
+            // 
+            this.label121.AutoSize = true;
+            this.label121.Location = new System.Drawing.Point(270, 22);
+            this.label121.Name = "label121";
+            this.label121.Size = new System.Drawing.Size(69, 13);
+            this.label121.TabIndex = 2;
+            this.label121.Text = "Description:";
+            // 
+            // ConnectionDescriptionBox
+            // 
+            this.ConnectionDescriptionBox.Location = new System.Drawing.Point(340, 19);
+            this.ConnectionDescriptionBox.Name = "ConnectionDescriptionBox";
+            this.ConnectionDescriptionBox.Size = new System.Drawing.Size(238, 20);
+            this.ConnectionDescriptionBox.TabIndex = 3;
+            this.ConnectionDescriptionBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // SpecificConnectionTypeGroupBox
+            // 
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.label64);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.label23);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.label198);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire1GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire2Gb);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire3GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire4GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire5GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire6GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire7GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire8GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire9GB);
+            this.SpecificConnectionTypeGroupBox.Enabled = false;
+            this.SpecificConnectionTypeGroupBox.Location = new System.Drawing.Point(6, 46);
+            this.SpecificConnectionTypeGroupBox.Name = "SpecificConnectionTypeGroupBox";
+            this.SpecificConnectionTypeGroupBox.Size = new System.Drawing.Size(572, 384);
+            this.SpecificConnectionTypeGroupBox.TabIndex = 4;
+            this.SpecificConnectionTypeGroupBox.Visible = false;
+            // 
+            // label64
+            // 
+            this.label64.AutoSize = true;
+            this.label64.Location = new System.Drawing.Point(80, 3);
+            this.label64.Name = "label64";
+            this.label64.Size = new System.Drawing.Size(30, 13);
+            this.label64.TabIndex = 0;
+            this.label64.Text = "Color";
+            // 
+            // label23
+            // 
+            this.label23.AutoSize = true;
+            this.label23.Location = new System.Drawing.Point(220, 3);
+            this.label23.Name = "label23";
+            this.label23.Size = new System.Drawing.Size(47, 13);
+            this.label23.TabIndex = 1;
+            this.label23.Text = "Function";
+            // 
+            // label198
+            // 
+            this.label198.AutoSize = true;
+            this.label198.Location = new System.Drawing.Point(360, 3);
+            this.label198.Name = "label198";
+            this.label198.Size = new System.Drawing.Size(24, 13);
+            this.label198.TabIndex = 2;
+            this.label198.Text = "Name";
+            // 
+            // Wire1GB
+            // 
+            this.Wire1GB.Controls.Add(this.Wire1Color);
+            this.Wire1GB.Controls.Add(this.Wire1Function);
+            this.Wire1GB.Controls.Add(this.Wire1Name);
+            this.Wire1GB.Location = new System.Drawing.Point(3, 20);
+            this.Wire1GB.Name = "Wire1GB";
+            this.Wire1GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire1GB.TabIndex = 3;
+            this.Wire1GB.TabStop = false;
+            this.Wire1GB.Text = "Wire1";
+            // 
+            // Wire1Color
+            // 
+            this.Wire1Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire1Color.FormattingEnabled = true;
+            this.Wire1Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire1Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire1Color.Name = "Wire1Color";
+            this.Wire1Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire1Color.TabIndex = 0;
+            this.Wire1Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire1Function
+            // 
+            this.Wire1Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire1Function.FormattingEnabled = true;
+            this.Wire1Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire1Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire1Function.Name = "Wire1Function";
+            this.Wire1Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire1Function.TabIndex = 1;
+            this.Wire1Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire1Name
+            // 
+            this.Wire1Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire1Name.Name = "Wire1Name";
+            this.Wire1Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire1Name.TabIndex = 2;
+            this.Wire1Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire2Gb
+            // 
+            this.Wire2Gb.Controls.Add(this.Wire2Color);
+            this.Wire2Gb.Controls.Add(this.Wire2Function);
+            this.Wire2Gb.Controls.Add(this.Wire2Name);
+            this.Wire2Gb.Location = new System.Drawing.Point(3, 60);
+            this.Wire2Gb.Name = "Wire2Gb";
+            this.Wire2Gb.Size = new System.Drawing.Size(566, 40);
+            this.Wire2Gb.TabIndex = 4;
+            this.Wire2Gb.TabStop = false;
+            this.Wire2Gb.Text = "Wire2";
+            // 
+            // Wire2Color
+            // 
+            this.Wire2Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire2Color.FormattingEnabled = true;
+            this.Wire2Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire2Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire2Color.Name = "Wire2Color";
+            this.Wire2Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire2Color.TabIndex = 0;
+            this.Wire2Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire2Function
+            // 
+            this.Wire2Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire2Function.FormattingEnabled = true;
+            this.Wire2Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire2Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire2Function.Name = "Wire2Function";
+            this.Wire2Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire2Function.TabIndex = 1;
+            this.Wire2Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire2Name
+            // 
+            this.Wire2Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire2Name.Name = "Wire2Name";
+            this.Wire2Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire2Name.TabIndex = 2;
+            this.Wire2Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire3GB
+            // 
+            this.Wire3GB.Controls.Add(this.Wire3Color);
+            this.Wire3GB.Controls.Add(this.Wire3Function);
+            this.Wire3GB.Controls.Add(this.Wire3Name);
+            this.Wire3GB.Location = new System.Drawing.Point(3, 100);
+            this.Wire3GB.Name = "Wire3GB";
+            this.Wire3GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire3GB.TabIndex = 5;
+            this.Wire3GB.TabStop = false;
+            this.Wire3GB.Text = "Wire3";
+            // 
+            // Wire3Color
+            // 
+            this.Wire3Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire3Color.FormattingEnabled = true;
+            this.Wire3Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire3Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire3Color.Name = "Wire3Color";
+            this.Wire3Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire3Color.TabIndex = 0;
+            this.Wire3Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire3Function
+            // 
+            this.Wire3Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire3Function.FormattingEnabled = true;
+            this.Wire3Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire3Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire3Function.Name = "Wire3Function";
+            this.Wire3Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire3Function.TabIndex = 1;
+            this.Wire3Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire3Name
+            // 
+            this.Wire3Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire3Name.Name = "Wire3Name";
+            this.Wire3Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire3Name.TabIndex = 2;
+            this.Wire3Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire4GB
+            // 
+            this.Wire4GB.Controls.Add(this.Wire4Color);
+            this.Wire4GB.Controls.Add(this.Wire4Function);
+            this.Wire4GB.Controls.Add(this.Wire4Name);
+            this.Wire4GB.Location = new System.Drawing.Point(3, 140);
+            this.Wire4GB.Name = "Wire4GB";
+            this.Wire4GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire4GB.TabIndex = 6;
+            this.Wire4GB.TabStop = false;
+            this.Wire4GB.Text = "Wire4";
+            // 
+            // Wire4Color
+            // 
+            this.Wire4Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire4Color.FormattingEnabled = true;
+            this.Wire4Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire4Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire4Color.Name = "Wire4Color";
+            this.Wire4Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire4Color.TabIndex = 0;
+            this.Wire4Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire4Function
+            // 
+            this.Wire4Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire4Function.FormattingEnabled = true;
+            this.Wire4Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire4Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire4Function.Name = "Wire4Function";
+            this.Wire4Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire4Function.TabIndex = 1;
+            this.Wire4Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire4Name
+            // 
+            this.Wire4Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire4Name.Name = "Wire4Name";
+            this.Wire4Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire4Name.TabIndex = 2;
+            this.Wire4Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire5GB
+            // 
+            this.Wire5GB.Controls.Add(this.Wire5Color);
+            this.Wire5GB.Controls.Add(this.Wire5Function);
+            this.Wire5GB.Controls.Add(this.Wire5Name);
+            this.Wire5GB.Location = new System.Drawing.Point(3, 180);
+            this.Wire5GB.Name = "Wire5GB";
+            this.Wire5GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire5GB.TabIndex = 7;
+            this.Wire5GB.TabStop = false;
+            this.Wire5GB.Text = "Wire5";
+            // 
+            // Wire5Color
+            // 
+            this.Wire5Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire5Color.FormattingEnabled = true;
+            this.Wire5Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire5Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire5Color.Name = "Wire5Color";
+            this.Wire5Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire5Color.TabIndex = 0;
+            this.Wire5Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire5Function
+            // 
+            this.Wire5Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire5Function.FormattingEnabled = true;
+            this.Wire5Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire5Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire5Function.Name = "Wire5Function";
+            this.Wire5Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire5Function.TabIndex = 1;
+            this.Wire5Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire5Name
+            // 
+            this.Wire5Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire5Name.Name = "Wire5Name";
+            this.Wire5Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire5Name.TabIndex = 2;
+            this.Wire5Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire6GB
+            // 
+            this.Wire6GB.Controls.Add(this.Wire6Color);
+            this.Wire6GB.Controls.Add(this.Wire6Function);
+            this.Wire6GB.Controls.Add(this.Wire6Name);
+            this.Wire6GB.Location = new System.Drawing.Point(3, 220);
+            this.Wire6GB.Name = "Wire6GB";
+            this.Wire6GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire6GB.TabIndex = 8;
+            this.Wire6GB.TabStop = false;
+            this.Wire6GB.Text = "Wire6";
+            // 
+            // Wire6Color
+            // 
+            this.Wire6Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire6Color.FormattingEnabled = true;
+            this.Wire6Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire6Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire6Color.Name = "Wire6Color";
+            this.Wire6Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire6Color.TabIndex = 0;
+            this.Wire6Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire6Function
+            // 
+            this.Wire6Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire6Function.FormattingEnabled = true;
+            this.Wire6Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire6Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire6Function.Name = "Wire6Function";
+            this.Wire6Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire6Function.TabIndex = 1;
+            this.Wire6Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire6Name
+            // 
+            this.Wire6Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire6Name.Name = "Wire6Name";
+            this.Wire6Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire6Name.TabIndex = 2;
+            this.Wire6Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire7GB
+            // 
+            this.Wire7GB.Controls.Add(this.Wire7Color);
+            this.Wire7GB.Controls.Add(this.Wire7Function);
+            this.Wire7GB.Controls.Add(this.Wire7Name);
+            this.Wire7GB.Location = new System.Drawing.Point(3, 260);
+            this.Wire7GB.Name = "Wire7GB";
+            this.Wire7GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire7GB.TabIndex = 9;
+            this.Wire7GB.TabStop = false;
+            this.Wire7GB.Text = "Wire7";
+            // 
+            // Wire7Color
+            // 
+            this.Wire7Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire7Color.FormattingEnabled = true;
+            this.Wire7Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire7Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire7Color.Name = "Wire7Color";
+            this.Wire7Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire7Color.TabIndex = 0;
+            this.Wire7Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire7Function
+            // 
+            this.Wire7Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire7Function.FormattingEnabled = true;
+            this.Wire7Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire7Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire7Function.Name = "Wire7Function";
+            this.Wire7Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire7Function.TabIndex = 1;
+            this.Wire7Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire7Name
+            // 
+            this.Wire7Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire7Name.Name = "Wire7Name";
+            this.Wire7Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire7Name.TabIndex = 2;
+            this.Wire7Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire8GB
+            // 
+            this.Wire8GB.Controls.Add(this.Wire8Color);
+            this.Wire8GB.Controls.Add(this.Wire8Function);
+            this.Wire8GB.Controls.Add(this.Wire8Name);
+            this.Wire8GB.Location = new System.Drawing.Point(3, 300);
+            this.Wire8GB.Name = "Wire8GB";
+            this.Wire8GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire8GB.TabIndex = 10;
+            this.Wire8GB.TabStop = false;
+            this.Wire8GB.Text = "Wire8";
+            // 
+            // Wire8Color
+            // 
+            this.Wire8Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire8Color.FormattingEnabled = true;
+            this.Wire8Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire8Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire8Color.Name = "Wire8Color";
+            this.Wire8Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire8Color.TabIndex = 0;
+            this.Wire8Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire8Function
+            // 
+            this.Wire8Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire8Function.FormattingEnabled = true;
+            this.Wire8Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire8Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire8Function.Name = "Wire8Function";
+            this.Wire8Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire8Function.TabIndex = 1;
+            this.Wire8Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire8Name
+            // 
+            this.Wire8Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire8Name.Name = "Wire8Name";
+            this.Wire8Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire8Name.TabIndex = 2;
+            this.Wire8Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire9GB
+            // 
+            this.Wire9GB.Controls.Add(this.Wire9Color);
+            this.Wire9GB.Controls.Add(this.Wire9Function);
+            this.Wire9GB.Controls.Add(this.Wire9Name);
+            this.Wire9GB.Location = new System.Drawing.Point(3, 340);
+            this.Wire9GB.Name = "Wire9GB";
+            this.Wire9GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire9GB.TabIndex = 11;
+            this.Wire9GB.TabStop = false;
+            this.Wire9GB.Text = "Wire9";
+            // 
+            // Wire9Color
+            // 
+            this.Wire9Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire9Color.FormattingEnabled = true;
+            this.Wire9Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire9Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire9Color.Name = "Wire9Color";
+            this.Wire9Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire9Color.TabIndex = 0;
+            this.Wire9Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire9Function
+            // 
+            this.Wire9Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire9Function.FormattingEnabled = true;
+            this.Wire9Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire9Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire9Function.Name = "Wire9Function";
+            this.Wire9Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire9Function.TabIndex = 1;
+            this.Wire9Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire9Name
+            // 
+            this.Wire9Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire9Name.Name = "Wire9Name";
+            this.Wire9Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire9Name.TabIndex = 2;
+            this.Wire9Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // ConnectionStep3Back
+            // 
+            this.ConnectionStep3Back.Location = new System.Drawing.Point(6, 440);
+            this.ConnectionStep3Back.Name = "ConnectionStep3Back";
+            this.ConnectionStep3Back.Size = new System.Drawing.Size(78, 23);
+            this.ConnectionStep3Back.TabIndex = 5;
+            this.ConnectionStep3Back.Text = "< Back";
+            this.ConnectionStep3Back.UseVisualStyleBackColor = true;
+            this.ConnectionStep3Back.Click += new System.EventHandler(this.ConnectionStep3Back_Click);
+            // 
+            // LockConnection
+            // 
+            this.LockConnection.Location = new System.Drawing.Point(464, 440);
+            this.LockConnection.Name = "LockConnection";
+            this.LockConnection.Size = new System.Drawing.Size(114, 23);
+            this.LockConnection.TabIndex = 6;
+            this.LockConnection.Text = "Add connection";
+            this.LockConnection.UseVisualStyleBackColor = true;
+            this.LockConnection.Click += new System.EventHandler(this.LockConnection_Click);
+            // 
+            // TestCanfigurationTabPage
+            // 
+            this.TestCanfigurationTabPage.Controls.Add(this.Config1groupBox);
+            this.TestCanfigurationTabPage.Controls.Add(this.Config2groupBox);
+            this.TestCanfigurationTabPage.Controls.Add(this.Config3groupBox);
+            this.TestCanfigurationTabPage.Controls.Add(this.Config7groupBox);
+            this.TestCanfigurationTabPage.Location = new System.Drawing.Point(4, 22);
+            this.TestCanfigurationTabPage.Name = "TestCanfigurationTabPage";
+            this.TestCanfigurationTabPage.Padding = new System.Windows.Forms.Padding(3);
+            this.TestCanfigurationTabPage.Size = new System.Drawing.Size(902, 484);
+            this.TestCanfigurationTabPage.TabIndex = 1;
+            this.TestCanfigurationTabPage.Text = "Test configurations";
+            this.TestCanfigurationTabPage.UseVisualStyleBackColor = true;
+            // 
+            // Config1groupBox
+            // 
+            this.Config1groupBox.Controls.Add(this.label81);
+            this.Config1groupBox.Controls.Add(this.indexConfig1);
+            this.Config1groupBox.Controls.Add(this.label89);
+            this.Config1groupBox.Controls.Add(this.testValueConfig1);
+            this.Config1groupBox.Controls.Add(this.addConfig1);
+            this.Config1groupBox.Location = new System.Drawing.Point(6, 6);
+            this.Config1groupBox.Name = "Config1groupBox";
+            this.Config1groupBox.Size = new System.Drawing.Size(440, 110);
+            this.Config1groupBox.TabIndex = 0;
+            this.Config1groupBox.TabStop = false;
+            this.Config1groupBox.Text = "Config1";
+            // 
+            // label81
+            // 
+            this.label81.AutoSize = true;
+            this.label81.Location = new System.Drawing.Point(6, 25);
+            this.label81.Name = "label81";
+            this.label81.Size = new System.Drawing.Size(36, 13);
+            this.label81.TabIndex = 0;
+            this.label81.Text = "Index:";
+            // 
+            // indexConfig1
+            // 
+            this.indexConfig1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.indexConfig1.FormattingEnabled = true;
+            this.indexConfig1.Location = new System.Drawing.Point(80, 22);
+            this.indexConfig1.Name = "indexConfig1";
+            this.indexConfig1.Size = new System.Drawing.Size(200, 21);
+            this.indexConfig1.TabIndex = 1;
+            this.indexConfig1.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label89
+            // 
+            this.label89.AutoSize = true;
+            this.label89.Location = new System.Drawing.Point(6, 54);
+            this.label89.Name = "label89";
+            this.label89.Size = new System.Drawing.Size(64, 13);
+            this.label89.TabIndex = 2;
+            this.label89.Text = "Test value:";
+            // 
+            // testValueConfig1
+            // 
+            this.testValueConfig1.Location = new System.Drawing.Point(80, 51);
+            this.testValueConfig1.Name = "testValueConfig1";
+            this.testValueConfig1.Size = new System.Drawing.Size(350, 20);
+            this.testValueConfig1.TabIndex = 3;
+            this.testValueConfig1.Enter += new System.EventHandler(this.onFocusInfo);
+            this.testValueConfig1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.testValueConfig1_KeyPress);
+            // 
+            // addConfig1
+            // 
+            this.addConfig1.Location = new System.Drawing.Point(330, 78);
+            this.addConfig1.Name = "addConfig1";
+            this.addConfig1.Size = new System.Drawing.Size(100, 23);
+            this.addConfig1.TabIndex = 4;
+            this.addConfig1.Text = "Add Config1";
+            this.addConfig1.UseVisualStyleBackColor = true;
+            this.addConfig1.Click += new System.EventHandler(this.addConfig1_Click);
+            // 
+            // Config2groupBox
+            // 
+            this.Config2groupBox.Controls.Add(this.label215);
+            this.Config2groupBox.Controls.Add(this.indexConfig2);
+            this.Config2groupBox.Controls.Add(this.label128);
+            this.Config2groupBox.Controls.Add(this.testValueConfig2);
+            this.Config2groupBox.Controls.Add(this.addConfig2);
+            this.Config2groupBox.Location = new System.Drawing.Point(456, 6);
+            this.Config2groupBox.Name = "Config2groupBox";
+            this.Config2groupBox.Size = new System.Drawing.Size(440, 110);
+            this.Config2groupBox.TabIndex = 1;
+            this.Config2groupBox.TabStop = false;
+            this.Config2groupBox.Text = "Config2";
+            // 
+            // label215
+            // 
+            this.label215.AutoSize = true;
+            this.label215.Location = new System.Drawing.Point(6, 25);
+            this.label215.Name = "label215";
+            this.label215.Size = new System.Drawing.Size(36, 13);
+            this.label215.TabIndex = 0;
+            this.label215.Text = "Index:";
+            // 
+            // indexConfig2
+            // 
+            this.indexConfig2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.indexConfig2.FormattingEnabled = true;
+            this.indexConfig2.Location = new System.Drawing.Point(80, 22);
+            this.indexConfig2.Name = "indexConfig2";
+            this.indexConfig2.Size = new System.Drawing.Size(200, 21);
+            this.indexConfig2.TabIndex = 1;
+            this.indexConfig2.Enter += new System.EventHandler(this.onFocusInfo);
+            this.indexConfig2.SelectedIndexChanged += new System.EventHandler(this.indexConfig2_SelectedIndexChanged);
+            // 
+            // label128
+            // 
+            this.label128.AutoSize = true;
+            this.label128.Location = new System.Drawing.Point(6, 54);
+            this.label128.Name = "label128";
+            this.label128.Size = new System.Drawing.Size(64, 13);
+            this.label128.TabIndex = 2;
+            this.label128.Text = "Test value:";
+            // 
+            // testValueConfig2
+            // 
+            this.testValueConfig2.Location = new System.Drawing.Point(80, 51);
+            this.testValueConfig2.Name = "testValueConfig2";
+            this.testValueConfig2.Size = new System.Drawing.Size(350, 20);
+            this.testValueConfig2.TabIndex = 3;
+            this.testValueConfig2.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // addConfig2
+            // 
+            this.addConfig2.Location = new System.Drawing.Point(330, 78);
+            this.addConfig2.Name = "addConfig2";
+            this.addConfig2.Size = new System.Drawing.Size(100, 23);
+            this.addConfig2.TabIndex = 4;
+            this.addConfig2.Text = "Add Config2";
+            this.addConfig2.UseVisualStyleBackColor = true;
+            this.addConfig2.Click += new System.EventHandler(this.addConfig2_Click);
+            // 
+            // Config3groupBox
+            // 
+            this.Config3groupBox.Controls.Add(this.label222);
+            this.Config3groupBox.Controls.Add(this.indexConfig3);
+            this.Config3groupBox.Controls.Add(this.label152);
+            this.Config3groupBox.Controls.Add(this.testValueConfig3);
+            this.Config3groupBox.Controls.Add(this.addConfig3);
+            this.Config3groupBox.Location = new System.Drawing.Point(6, 122);
+            this.Config3groupBox.Name = "Config3groupBox";
+            this.Config3groupBox.Size = new System.Drawing.Size(440, 110);
+            this.Config3groupBox.TabIndex = 2;
+            this.Config3groupBox.TabStop = false;
+            this.Config3groupBox.Text = "Config3";
+            // 
+            // label222
+            // 
+            this.label222.AutoSize = true;
+            this.label222.Location = new System.Drawing.Point(6, 25);
+            this.label222.Name = "label222";
+            this.label222.Size = new System.Drawing.Size(36, 13);
+            this.label222.TabIndex = 0;
+            this.label222.Text = "Index:";
+            // 
+            // indexConfig3
+            // 
+            this.indexConfig3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.indexConfig3.FormattingEnabled = true;
+            this.indexConfig3.Location = new System.Drawing.Point(80, 22);
+            this.indexConfig3.Name = "indexConfig3";
+            this.indexConfig3.Size = new System.Drawing.Size(200, 21);
+            this.indexConfig3.TabIndex = 1;
+            this.indexConfig3.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label152
+            // 
+            this.label152.AutoSize = true;
+            this.label152.Location = new System.Drawing.Point(6, 54);
+            this.label152.Name = "label152";
+            this.label152.Size = new System.Drawing.Size(64, 13);
+            this.label152.TabIndex = 2;
+            this.label152.Text = "Test value:";
+            // 
+            // testValueConfig3
+            // 
+            this.testValueConfig3.Location = new System.Drawing.Point(80, 51);
+            this.testValueConfig3.Name = "testValueConfig3";
+            this.testValueConfig3.Size = new System.Drawing.Size(350, 20);
+            this.testValueConfig3.TabIndex = 3;
+            this.testValueConfig3.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // addConfig3
+            // 
+            this.addConfig3.Location = new System.Drawing.Point(330, 78);
+            this.addConfig3.Name = "addConfig3";
+            this.addConfig3.Size = new System.Drawing.Size(100, 23);
+            this.addConfig3.TabIndex = 4;
+            this.addConfig3.Text = "Add Config3";
+            this.addConfig3.UseVisualStyleBackColor = true;
+            this.addConfig3.Click += new System.EventHandler(this.addConfig3_Click);
+            // 
+            // Config7groupBox
+            // 
+            this.Config7groupBox.Controls.Add(this.label142);
+            this.Config7groupBox.Controls.Add(this.indexConfig7);
+            this.Config7groupBox.Controls.Add(this.EventTriggergroupBox);
+            this.Config7groupBox.Controls.Add(this.eventBtriggerGB);
+            this.Config7groupBox.Controls.Add(this.addConfig7);
+            this.Config7groupBox.Location = new System.Drawing.Point(456, 122);
+            this.Config7groupBox.Name = "Config7groupBox";
+            this.Config7groupBox.Size = new System.Drawing.Size(440, 175);
+            this.Config7groupBox.TabIndex = 3;
+            this.Config7groupBox.TabStop = false;
+            this.Config7groupBox.Text = "Config7";
+            // 
+            // label142
+            // 
+            this.label142.AutoSize = true;
+            this.label142.Location = new System.Drawing.Point(6, 25);
+            this.label142.Name = "label142";
+            this.label142.Size = new System.Drawing.Size(36, 13);
+            this.label142.TabIndex = 0;
+            this.label142.Text = "Index:";
+            // 
+            // indexConfig7
+            // 
+            this.indexConfig7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.indexConfig7.FormattingEnabled = true;
+            this.indexConfig7.Location = new System.Drawing.Point(80, 22);
+            this.indexConfig7.Name = "indexConfig7";
+            this.indexConfig7.Size = new System.Drawing.Size(200, 21);
+            this.indexConfig7.TabIndex = 1;
+            // 
+            // EventTriggergroupBox
+            // 
+            this.EventTriggergroupBox.Controls.Add(this.label164);
+            this.EventTriggergroupBox.Controls.Add(this.appearValueConfig7);
+            this.EventTriggergroupBox.Controls.Add(this.label189);
+            this.EventTriggergroupBox.Controls.Add(this.disappearValueConfig7);
+            this.EventTriggergroupBox.Location = new System.Drawing.Point(6, 50);
+            this.EventTriggergroupBox.Name = "EventTriggergroupBox";
+            this.EventTriggergroupBox.Size = new System.Drawing.Size(210, 80);
+            this.EventTriggergroupBox.TabIndex = 2;
+            this.EventTriggergroupBox.TabStop = false;
+            this.EventTriggergroupBox.Text = "Event trigger 1";
+            // 
+            // label164
+            // 
+            this.label164.AutoSize = true;
+            this.label164.Location = new System.Drawing.Point(6, 22);
+            this.label164.Name = "label164";
+            this.label164.Size = new System.Drawing.Size(75, 13);
+            this.label164.TabIndex = 0;
+            this.label164.Text = "Appear value:";
+            // 
+            // appearValueConfig7
+            // 
+            this.appearValueConfig7.Location = new System.Drawing.Point(100, 19);
+            this.appearValueConfig7.Name = "appearValueConfig7";
+            this.appearValueConfig7.Size = new System.Drawing.Size(100, 20);
+            this.appearValueConfig7.TabIndex = 1;
+            this.appearValueConfig7.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label189
+            // 
+            this.label189.AutoSize = true;
+            this.label189.Location = new System.Drawing.Point(6, 50);
+            this.label189.Name = "label189";
+            this.label189.Size = new System.Drawing.Size(92, 13);
+            this.label189.TabIndex = 2;
+            this.label189.Text = "Disappear value:";
+            // 
+            // disappearValueConfig7
+            // 
+            this.disappearValueConfig7.Location = new System.Drawing.Point(100, 47);
+            this.disappearValueConfig7.Name = "disappearValueConfig7";
+            this.disappearValueConfig7.Size = new System.Drawing.Size(100, 20);
+            this.disappearValueConfig7.TabIndex = 3;
+            this.disappearValueConfig7.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // eventBtriggerGB
+            // 
+            this.eventBtriggerGB.Controls.Add(this.label257);
+            this.eventBtriggerGB.Controls.Add(this.eventBtriggerAppearV);
+            this.eventBtriggerGB.Controls.Add(this.label276);
+            this.eventBtriggerGB.Controls.Add(this.eventBtriggerDisapperarV);
+            this.eventBtriggerGB.Location = new System.Drawing.Point(224, 50);
+            this.eventBtriggerGB.Name = "eventBtriggerGB";
+            this.eventBtriggerGB.Size = new System.Drawing.Size(210, 80);
+            this.eventBtriggerGB.TabIndex = 3;
+            this.eventBtriggerGB.TabStop = false;
+            this.eventBtriggerGB.Text = "Event trigger 2";
+            // 
+            // label257
+            // 
+            this.label257.AutoSize = true;
+            this.label257.Location = new System.Drawing.Point(6, 22);
+            this.label257.Name = "label257";
+            this.label257.Size = new System.Drawing.Size(75, 13);
+            this.label257.TabIndex = 0;
+            this.label257.Text = "Appear value:";
+            // 
+            // eventBtriggerAppearV
+            // 
+            this.eventBtriggerAppearV.Location = new System.Drawing.Point(100, 19);
+            this.eventBtriggerAppearV.Name = "eventBtriggerAppearV";
+            this.eventBtriggerAppearV.Size = new System.Drawing.Size(100, 20);
+            this.eventBtriggerAppearV.TabIndex = 1;
+            this.eventBtriggerAppearV.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label276
+            // 
+            this.label276.AutoSize = true;
+            this.label276.Location = new System.Drawing.Point(6, 50);
+            this.label276.Name = "label276";
+            this.label276.Size = new System.Drawing.Size(92, 13);
+            this.label276.TabIndex = 2;
+            this.label276.Text = "Disappear value:";
+            // 
+            // eventBtriggerDisapperarV
+            // 
+            this.eventBtriggerDisapperarV.Location = new System.Drawing.Point(100, 47);
+            this.eventBtriggerDisapperarV.Name = "eventBtriggerDisapperarV";
+            this.eventBtriggerDisapperarV.Size = new System.Drawing.Size(100, 20);
+            this.eventBtriggerDisapperarV.TabIndex = 3;
+            this.eventBtriggerDisapperarV.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // addConfig7
+            // 
+            this.addConfig7.Location = new System.Drawing.Point(334, 140);
+            this.addConfig7.Name = "addConfig7";
+            this.addConfig7.Size = new System.Drawing.Size(100, 23);
+            this.addConfig7.TabIndex = 4;
+            this.addConfig7.Text = "Add Config7";
+            this.addConfig7.UseVisualStyleBackColor = true;
+            this.addConfig7.Click += new System.EventHandler(this.addConfig7_Click);
+            // 
+            // CommnetworkPreviousTab
+            // 
+            this.CommnetworkPreviousTab.Location = new System.Drawing.Point(6, 582);
+            this.CommnetworkPreviousTab.Name = "CommnetworkPreviousTab";
+            this.CommnetworkPreviousTab.Size = new System.Drawing.Size(120, 28);
+            this.CommnetworkPreviousTab.TabIndex = 11;
+            this.CommnetworkPreviousTab.Text = "<< Previous";
+            this.CommnetworkPreviousTab.UseVisualStyleBackColor = true;
+            this.CommnetworkPreviousTab.Click += new System.EventHandler(this.CommnetworkPreviousTab_Click);
+            // 
+            // CommNetworkTabNext
+            // 
+            this.CommNetworkTabNext.Location = new System.Drawing.Point(796, 582);
+            this.CommNetworkTabNext.Name = "CommNetworkTabNext";
+            this.CommNetworkTabNext.Size = new System.Drawing.Size(120, 28);
+            this.CommNetworkTabNext.TabIndex = 12;
+            this.CommNetworkTabNext.Text = "Next >>";
+            this.CommNetworkTabNext.UseVisualStyleBackColor = true;
+            this.CommNetworkTabNext.Click += new System.EventHandler(this.CommNetworkTabNext_Click);
+            // 
             // userint
             // 
             this.userint.Controls.Add(this.MenuCollectionProcessDataRefGB);
@@ -7472,7 +8920,7 @@ namespace IODD_Generator
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(3, 0);
+            this.label29.Location = new System.Drawing.Point(3, 22);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(120, 13);
             this.label29.TabIndex = 2;
@@ -7481,7 +8929,7 @@ namespace IODD_Generator
             // Vnlabel
             // 
             this.Vnlabel.AutoSize = true;
-            this.Vnlabel.Location = new System.Drawing.Point(173, 0);
+            this.Vnlabel.Location = new System.Drawing.Point(173, 22);
             this.Vnlabel.Name = "Vnlabel";
             this.Vnlabel.Size = new System.Drawing.Size(10, 13);
             this.Vnlabel.TabIndex = 3;
@@ -7490,7 +8938,7 @@ namespace IODD_Generator
             // label97
             // 
             this.label97.AutoSize = true;
-            this.label97.Location = new System.Drawing.Point(3, 0);
+            this.label97.Location = new System.Drawing.Point(3, 44);
             this.label97.Name = "label97";
             this.label97.Size = new System.Drawing.Size(120, 13);
             this.label97.TabIndex = 4;
@@ -7499,7 +8947,7 @@ namespace IODD_Generator
             // dIDlabel
             // 
             this.dIDlabel.AutoSize = true;
-            this.dIDlabel.Location = new System.Drawing.Point(173, 0);
+            this.dIDlabel.Location = new System.Drawing.Point(173, 44);
             this.dIDlabel.Name = "dIDlabel";
             this.dIDlabel.Size = new System.Drawing.Size(10, 13);
             this.dIDlabel.TabIndex = 5;
@@ -7508,7 +8956,7 @@ namespace IODD_Generator
             // label108
             // 
             this.label108.AutoSize = true;
-            this.label108.Location = new System.Drawing.Point(3, 0);
+            this.label108.Location = new System.Drawing.Point(3, 66);
             this.label108.Name = "label108";
             this.label108.Size = new System.Drawing.Size(120, 13);
             this.label108.TabIndex = 6;
@@ -7517,7 +8965,7 @@ namespace IODD_Generator
             // dNamelabel
             // 
             this.dNamelabel.AutoSize = true;
-            this.dNamelabel.Location = new System.Drawing.Point(173, 0);
+            this.dNamelabel.Location = new System.Drawing.Point(173, 66);
             this.dNamelabel.Name = "dNamelabel";
             this.dNamelabel.Size = new System.Drawing.Size(10, 13);
             this.dNamelabel.TabIndex = 7;
@@ -7526,7 +8974,7 @@ namespace IODD_Generator
             // label229
             // 
             this.label229.AutoSize = true;
-            this.label229.Location = new System.Drawing.Point(3, 0);
+            this.label229.Location = new System.Drawing.Point(3, 88);
             this.label229.Name = "label229";
             this.label229.Size = new System.Drawing.Size(120, 13);
             this.label229.TabIndex = 8;
@@ -7535,7 +8983,7 @@ namespace IODD_Generator
             // Dfamilylabel
             // 
             this.Dfamilylabel.AutoSize = true;
-            this.Dfamilylabel.Location = new System.Drawing.Point(173, 0);
+            this.Dfamilylabel.Location = new System.Drawing.Point(173, 88);
             this.Dfamilylabel.Name = "Dfamilylabel";
             this.Dfamilylabel.Size = new System.Drawing.Size(10, 13);
             this.Dfamilylabel.TabIndex = 9;
@@ -7544,7 +8992,7 @@ namespace IODD_Generator
             // label256
             // 
             this.label256.AutoSize = true;
-            this.label256.Location = new System.Drawing.Point(3, 0);
+            this.label256.Location = new System.Drawing.Point(3, 110);
             this.label256.Name = "label256";
             this.label256.Size = new System.Drawing.Size(120, 13);
             this.label256.TabIndex = 10;
@@ -7553,7 +9001,7 @@ namespace IODD_Generator
             // Vlabel
             // 
             this.Vlabel.AutoSize = true;
-            this.Vlabel.Location = new System.Drawing.Point(173, 0);
+            this.Vlabel.Location = new System.Drawing.Point(173, 110);
             this.Vlabel.Name = "Vlabel";
             this.Vlabel.Size = new System.Drawing.Size(10, 13);
             this.Vlabel.TabIndex = 11;
@@ -7562,7 +9010,7 @@ namespace IODD_Generator
             // label236
             // 
             this.label236.AutoSize = true;
-            this.label236.Location = new System.Drawing.Point(3, 0);
+            this.label236.Location = new System.Drawing.Point(3, 132);
             this.label236.Name = "label236";
             this.label236.Size = new System.Drawing.Size(120, 13);
             this.label236.TabIndex = 12;
@@ -7571,7 +9019,7 @@ namespace IODD_Generator
             // dvClabel
             // 
             this.dvClabel.AutoSize = true;
-            this.dvClabel.Location = new System.Drawing.Point(173, 0);
+            this.dvClabel.Location = new System.Drawing.Point(173, 132);
             this.dvClabel.Name = "dvClabel";
             this.dvClabel.Size = new System.Drawing.Size(10, 13);
             this.dvClabel.TabIndex = 13;
@@ -7580,7 +9028,7 @@ namespace IODD_Generator
             // label259
             // 
             this.label259.AutoSize = true;
-            this.label259.Location = new System.Drawing.Point(3, 0);
+            this.label259.Location = new System.Drawing.Point(3, 154);
             this.label259.Name = "label259";
             this.label259.Size = new System.Drawing.Size(120, 13);
             this.label259.TabIndex = 14;
@@ -7589,7 +9037,7 @@ namespace IODD_Generator
             // isdulabel
             // 
             this.isdulabel.AutoSize = true;
-            this.isdulabel.Location = new System.Drawing.Point(173, 0);
+            this.isdulabel.Location = new System.Drawing.Point(173, 154);
             this.isdulabel.Name = "isdulabel";
             this.isdulabel.Size = new System.Drawing.Size(10, 13);
             this.isdulabel.TabIndex = 15;
@@ -7598,7 +9046,7 @@ namespace IODD_Generator
             // label118
             // 
             this.label118.AutoSize = true;
-            this.label118.Location = new System.Drawing.Point(3, 0);
+            this.label118.Location = new System.Drawing.Point(3, 176);
             this.label118.Name = "label118";
             this.label118.Size = new System.Drawing.Size(120, 13);
             this.label118.TabIndex = 16;
@@ -7607,7 +9055,7 @@ namespace IODD_Generator
             // OTlabel
             // 
             this.OTlabel.AutoSize = true;
-            this.OTlabel.Location = new System.Drawing.Point(173, 0);
+            this.OTlabel.Location = new System.Drawing.Point(173, 176);
             this.OTlabel.Name = "OTlabel";
             this.OTlabel.Size = new System.Drawing.Size(10, 13);
             this.OTlabel.TabIndex = 17;
@@ -7616,7 +9064,7 @@ namespace IODD_Generator
             // label58
             // 
             this.label58.AutoSize = true;
-            this.label58.Location = new System.Drawing.Point(3, 0);
+            this.label58.Location = new System.Drawing.Point(3, 198);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(120, 13);
             this.label58.TabIndex = 18;
@@ -7625,7 +9073,7 @@ namespace IODD_Generator
             // ptlabel
             // 
             this.ptlabel.AutoSize = true;
-            this.ptlabel.Location = new System.Drawing.Point(173, 0);
+            this.ptlabel.Location = new System.Drawing.Point(173, 198);
             this.ptlabel.Name = "ptlabel";
             this.ptlabel.Size = new System.Drawing.Size(10, 13);
             this.ptlabel.TabIndex = 19;
@@ -7634,7 +9082,7 @@ namespace IODD_Generator
             // label76
             // 
             this.label76.AutoSize = true;
-            this.label76.Location = new System.Drawing.Point(3, 0);
+            this.label76.Location = new System.Drawing.Point(3, 220);
             this.label76.Name = "label76";
             this.label76.Size = new System.Drawing.Size(120, 13);
             this.label76.TabIndex = 20;
@@ -7643,7 +9091,7 @@ namespace IODD_Generator
             // bitlabel
             // 
             this.bitlabel.AutoSize = true;
-            this.bitlabel.Location = new System.Drawing.Point(173, 0);
+            this.bitlabel.Location = new System.Drawing.Point(173, 220);
             this.bitlabel.Name = "bitlabel";
             this.bitlabel.Size = new System.Drawing.Size(10, 13);
             this.bitlabel.TabIndex = 21;
@@ -7652,7 +9100,7 @@ namespace IODD_Generator
             // label194
             // 
             this.label194.AutoSize = true;
-            this.label194.Location = new System.Drawing.Point(3, 0);
+            this.label194.Location = new System.Drawing.Point(3, 242);
             this.label194.Name = "label194";
             this.label194.Size = new System.Drawing.Size(120, 13);
             this.label194.TabIndex = 22;
@@ -7661,7 +9109,7 @@ namespace IODD_Generator
             // siolabel
             // 
             this.siolabel.AutoSize = true;
-            this.siolabel.Location = new System.Drawing.Point(173, 0);
+            this.siolabel.Location = new System.Drawing.Point(173, 242);
             this.siolabel.Name = "siolabel";
             this.siolabel.Size = new System.Drawing.Size(10, 13);
             this.siolabel.TabIndex = 23;
@@ -7670,7 +9118,7 @@ namespace IODD_Generator
             // label85
             // 
             this.label85.AutoSize = true;
-            this.label85.Location = new System.Drawing.Point(3, 0);
+            this.label85.Location = new System.Drawing.Point(3, 264);
             this.label85.Name = "label85";
             this.label85.Size = new System.Drawing.Size(120, 13);
             this.label85.TabIndex = 24;
@@ -7679,7 +9127,7 @@ namespace IODD_Generator
             // DSlabel
             // 
             this.DSlabel.AutoSize = true;
-            this.DSlabel.Location = new System.Drawing.Point(173, 0);
+            this.DSlabel.Location = new System.Drawing.Point(173, 264);
             this.DSlabel.Name = "DSlabel";
             this.DSlabel.Size = new System.Drawing.Size(10, 13);
             this.DSlabel.TabIndex = 25;
@@ -7688,7 +9136,7 @@ namespace IODD_Generator
             // label207
             // 
             this.label207.AutoSize = true;
-            this.label207.Location = new System.Drawing.Point(3, 0);
+            this.label207.Location = new System.Drawing.Point(3, 286);
             this.label207.Name = "label207";
             this.label207.Size = new System.Drawing.Size(120, 13);
             this.label207.TabIndex = 26;
@@ -7697,7 +9145,7 @@ namespace IODD_Generator
             // bplabel
             // 
             this.bplabel.AutoSize = true;
-            this.bplabel.Location = new System.Drawing.Point(173, 0);
+            this.bplabel.Location = new System.Drawing.Point(173, 286);
             this.bplabel.Name = "bplabel";
             this.bplabel.Size = new System.Drawing.Size(10, 13);
             this.bplabel.TabIndex = 27;
@@ -7706,7 +9154,7 @@ namespace IODD_Generator
             // label216
             // 
             this.label216.AutoSize = true;
-            this.label216.Location = new System.Drawing.Point(3, 0);
+            this.label216.Location = new System.Drawing.Point(3, 308);
             this.label216.Name = "label216";
             this.label216.Size = new System.Drawing.Size(120, 13);
             this.label216.TabIndex = 28;
@@ -7715,7 +9163,7 @@ namespace IODD_Generator
             // CWlabel
             // 
             this.CWlabel.AutoSize = true;
-            this.CWlabel.Location = new System.Drawing.Point(173, 0);
+            this.CWlabel.Location = new System.Drawing.Point(173, 308);
             this.CWlabel.Name = "CWlabel";
             this.CWlabel.Size = new System.Drawing.Size(10, 13);
             this.CWlabel.TabIndex = 29;
@@ -7724,7 +9172,7 @@ namespace IODD_Generator
             // label131
             // 
             this.label131.AutoSize = true;
-            this.label131.Location = new System.Drawing.Point(3, 0);
+            this.label131.Location = new System.Drawing.Point(3, 330);
             this.label131.Name = "label131";
             this.label131.Size = new System.Drawing.Size(120, 13);
             this.label131.TabIndex = 30;
@@ -7733,7 +9181,7 @@ namespace IODD_Generator
             // mseqlabel
             // 
             this.mseqlabel.AutoSize = true;
-            this.mseqlabel.Location = new System.Drawing.Point(173, 0);
+            this.mseqlabel.Location = new System.Drawing.Point(173, 330);
             this.mseqlabel.Name = "mseqlabel";
             this.mseqlabel.Size = new System.Drawing.Size(10, 13);
             this.mseqlabel.TabIndex = 31;
@@ -7742,7 +9190,7 @@ namespace IODD_Generator
             // label137
             // 
             this.label137.AutoSize = true;
-            this.label137.Location = new System.Drawing.Point(3, 0);
+            this.label137.Location = new System.Drawing.Point(3, 352);
             this.label137.Name = "label137";
             this.label137.Size = new System.Drawing.Size(120, 13);
             this.label137.TabIndex = 32;
@@ -7751,7 +9199,7 @@ namespace IODD_Generator
             // rdlabel
             // 
             this.rdlabel.AutoSize = true;
-            this.rdlabel.Location = new System.Drawing.Point(173, 0);
+            this.rdlabel.Location = new System.Drawing.Point(173, 352);
             this.rdlabel.Name = "rdlabel";
             this.rdlabel.Size = new System.Drawing.Size(10, 13);
             this.rdlabel.TabIndex = 33;
@@ -7766,7 +9214,7 @@ namespace IODD_Generator
             this.radioButton1.Size = new System.Drawing.Size(260, 17);
             this.radioButton1.TabIndex = 1;
             this.radioButton1.TabStop = true;
-            this.radioButton1.Text = "Export the images with the IODD";
+            this.radioButton1.Text = "Write the languages into separate files";
             this.radioButton1.UseVisualStyleBackColor = true;
             // 
             // radioButton2
@@ -7776,7 +9224,7 @@ namespace IODD_Generator
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.Size = new System.Drawing.Size(260, 17);
             this.radioButton2.TabIndex = 2;
-            this.radioButton2.Text = "Don't export the images";
+            this.radioButton2.Text = "Write the languages into the IODD file";
             this.radioButton2.UseVisualStyleBackColor = true;
             // 
             // Generatev11button
@@ -7939,6 +9387,56 @@ namespace IODD_Generator
             this.PDREcordItemInfoStep2GB.ResumeLayout(false);
             this.PDREcordItemInfoStep2GB.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ProcessDataRecordItemInfoGV)).EndInit();
+            this.CommunicatonTabControl.ResumeLayout(false);
+            this.CommunicatonTabControl.PerformLayout();
+            this.CommunicationTabControl.ResumeLayout(false);
+            this.ConnectionTabPage.ResumeLayout(false);
+            this.ConnectionTabPage.PerformLayout();
+            this.NewConnectionStep1.ResumeLayout(false);
+            this.NewConnectionStep1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.addedProductIdsDGV)).EndInit();
+            this.NewConnectionStep2.ResumeLayout(false);
+            this.NewConnectionStep2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ConnectionSymbolPictureBox)).EndInit();
+            this.AddedConnectionsGB.ResumeLayout(false);
+            this.AddedConnectionsGB.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CommunicationsGridView)).EndInit();
+            this.ConnectionStep3GB.ResumeLayout(false);
+            this.ConnectionStep3GB.PerformLayout();
+            this.SpecificConnectionTypeGroupBox.ResumeLayout(false);
+            this.SpecificConnectionTypeGroupBox.PerformLayout();
+            this.Wire1GB.ResumeLayout(false);
+            this.Wire1GB.PerformLayout();
+            this.Wire2Gb.ResumeLayout(false);
+            this.Wire2Gb.PerformLayout();
+            this.Wire3GB.ResumeLayout(false);
+            this.Wire3GB.PerformLayout();
+            this.Wire4GB.ResumeLayout(false);
+            this.Wire4GB.PerformLayout();
+            this.Wire5GB.ResumeLayout(false);
+            this.Wire5GB.PerformLayout();
+            this.Wire6GB.ResumeLayout(false);
+            this.Wire6GB.PerformLayout();
+            this.Wire7GB.ResumeLayout(false);
+            this.Wire7GB.PerformLayout();
+            this.Wire8GB.ResumeLayout(false);
+            this.Wire8GB.PerformLayout();
+            this.Wire9GB.ResumeLayout(false);
+            this.Wire9GB.PerformLayout();
+            this.TestCanfigurationTabPage.ResumeLayout(false);
+            this.TestCanfigurationTabPage.PerformLayout();
+            this.Config1groupBox.ResumeLayout(false);
+            this.Config1groupBox.PerformLayout();
+            this.Config2groupBox.ResumeLayout(false);
+            this.Config2groupBox.PerformLayout();
+            this.Config3groupBox.ResumeLayout(false);
+            this.Config3groupBox.PerformLayout();
+            this.Config7groupBox.ResumeLayout(false);
+            this.Config7groupBox.PerformLayout();
+            this.EventTriggergroupBox.ResumeLayout(false);
+            this.EventTriggergroupBox.PerformLayout();
+            this.eventBtriggerGB.ResumeLayout(false);
+            this.eventBtriggerGB.PerformLayout();
             this.DatatypeCollection.ResumeLayout(false);
             this.DatatypeCollection.PerformLayout();
             this.pnlDatatypeDependencyTree.ResumeLayout(false);
