@@ -146,7 +146,7 @@ namespace IODD_Generator.Tests
             return findings;
         }
 
-        static XmlNodeList Select(string file, string xpath)
+        static XmlNodeList Nodes(string file, string xpath)
         {
             var doc = new XmlDocument();
             doc.Load(file);
@@ -157,14 +157,13 @@ namespace IODD_Generator.Tests
 
         static string[] Values(string file, string xpath)
         {
-            return Select(file, xpath).Cast<XmlNode>().Select(x => x.Value ?? x.InnerText).ToArray();
+            return Nodes(file, xpath).Cast<XmlNode>().Select(x => x.Value ?? x.InnerText).ToArray();
         }
 
         // the project's data as Form1 holds it: identity, variants, datatypes, variables, process data, events, errors, menus, the end page's
         // communication summary, the texts of each language
         static List<string> Project(Form1 form)
         {
-            var texts = FormDriver.Get<ExternalTextCollection_t>(form, "externaltexts").externaltexts;
             Func<External_Text_Collection_t, string> text = t => t == null ? "" : t.textId + "=" + t.value;
             var identity = FormDriver.Get<DeviceIdentity_t>(form, "device_identity");
             var project = new List<string> { identity.Vendor_Id, identity.Vendor_Name, identity.Device_Id, text(identity.Device_Name), text(identity.Device_Family) };
@@ -235,8 +234,8 @@ namespace IODD_Generator.Tests
                 Assert.Equal(new[] { "Browse For Folder", "file options" }, shown);
                 var file = Path.Combine(dir, "Acme-Distance Sensor-20240501-IODD1.0.1.xml");
                 Assert.Equal(file.Replace('/', '\\'), Form1.iodd_path_v101.Replace('/', '\\'));
-                Assert.Equal("http://www.io-link.com/IODD/2009/11", Select(file, "/*")[0].NamespaceURI);
-                Assert.Empty(Select(file, "//i:DeviceName|//i:ExternalTextCollection/i:Language"));
+                Assert.Equal("http://www.io-link.com/IODD/2009/11", Nodes(file, "/*")[0].NamespaceURI);
+                Assert.Empty(Nodes(file, "//i:DeviceName|//i:ExternalTextCollection/i:Language"));
                 Assert.Equal(new[] { "Distance Sensor DS100", "Distance Sensor DS200" }, Values(file, "//i:Text[@id=//i:DeviceVariant/i:ProductName/@textId]/@value"));
                 Assert.Equal(new[] { "V_Level", "V_Tag" }, Values(file, "//i:VariableCollection/i:Variable/@id").Where(x => x == "V_Level" || x == "V_Tag"));
                 Assert.Equal(new[] { "D_Level" }, Values(file, "//i:DatatypeCollection/i:Datatype/@id"));
