@@ -192,6 +192,8 @@ namespace IODD_Generator
         private System.Windows.Forms.Label label95;
         private System.Windows.Forms.Label label94;
         private System.Windows.Forms.DataGridView AddedEvents;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn303;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn304;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
         private System.Windows.Forms.DataGridView externaltextdatagridview;
@@ -366,6 +368,9 @@ namespace IODD_Generator
         private System.Windows.Forms.ComboBox OperateTypecomboBox;
         private System.Windows.Forms.ComboBox ISDUcomboBox;
         private System.Windows.Forms.DataGridView StandardEventGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn300;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn301;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn302;
         private System.Windows.Forms.Button RemoveProductId;
         private System.Windows.Forms.Button AddProductId;
         private System.Windows.Forms.TreeView ProcessDataCollectionTreeView;
@@ -402,8 +407,13 @@ namespace IODD_Generator
         private System.Windows.Forms.TabPage ErrorCollection;
         private System.Windows.Forms.GroupBox errorCollectionGB;
         private System.Windows.Forms.DataGridView StandardErrorGridViewView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn305;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn306;
         private System.Windows.Forms.Button DeletAddedError;
         private System.Windows.Forms.DataGridView AddedErrors;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn307;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn308;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn309;
         private System.Windows.Forms.TextBox additionalCodeErrorBox;
         private System.Windows.Forms.Button AddNewError;
         private System.Windows.Forms.RichTextBox errorRichTextBox;

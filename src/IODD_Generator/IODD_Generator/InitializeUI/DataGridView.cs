@@ -661,6 +661,61 @@ namespace IODD_Generator
             EditProcessData.Enabled = false;
             DeletProcessData.Enabled = false;
         }
+        private bool ProcessDataFieldsEmpty()
+        {
+            return (ProcessDataId.Text == "" || ProcessDataId.Text == "PD_")
+                && PDinID.Text == "" && PDinBitlength.Text == "" && PDinName.Text == ""
+                && PDoutId.Text == "" && PDoutBitlength.Text == "" && PDoutName.Text == ""
+                && proces_data.processdatain == null && proces_data.processdataout == null
+                && PDCValue.Text == ""
+                && (ProcessDataCommentTextBox.Text == "" || ProcessDataCommentTextBox.Text == "Leave a comment:");
+        }
+        private void ProcessDataCollectionTreeView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (ProcessDataCollectionTreeView.SelectedNode == null) return;
+
+            errorRTB.ResetText();
+            proces_data = Clone(proces_data_collection.processdata[ProcessDataCollectionTreeView.SelectedNode.Index]);
+            ShowProcessData();
+
+            EditProcessData.Enabled = true;
+            DeletProcessData.Enabled = true;
+        }
+        private void ShowProcessData()
+        {
+            panel22.Enabled = false;
+            ClearPDstep(PDinID, PDinBitlength, PDinName, PDinINFO);
+            ClearPDstep(PDoutId, PDoutBitlength, PDoutName, PDoutINFO);
+            PdconditionVariableIds.SelectedItem = null;
+            PDCSubindex.SelectedItem = null;
+            PDCValue.ResetText();
+            ProcessDataCommentTextBox.Text = "Leave a comment:";
+
+            ProcessDataId.Text = proces_data.id;
+            if (proces_data.processdatain != null)
+            {
+                PDinID.Text = proces_data.processdatain.id;
+                PDinBitlength.Text = proces_data.processdatain.bitLength;
+                PDinName.Text = proces_data.processdatain.name.value;
+                WriteInformation(PDinINFO, proces_data.processdatain.datatype);
+                PDinBitlength.Enabled = false;
+            }
+            if (proces_data.processdataout != null)
+            {
+                PDoutId.Text = proces_data.processdataout.id;
+                PDoutBitlength.Text = proces_data.processdataout.bitLength;
+                PDoutName.Text = proces_data.processdataout.name.value;
+                WriteInformation(PDoutINFO, proces_data.processdataout.datatype);
+                PDoutBitlength.Enabled = false;
+            }
+            if (proces_data.condition != null)
+            {
+                PdconditionVariableIds.SelectedItem = proces_data.condition.variableid;
+                PDCSubindex.SelectedItem = proces_data.condition.subindex;
+                PDCValue.Text = proces_data.condition.value;
+            }
+            if (proces_data.userComment != null) ProcessDataCommentTextBox.Text = proces_data.userComment;
+        }
         #endregion
 
         #region MENU
