@@ -237,6 +237,8 @@ namespace IODD_Generator
         private System.Windows.Forms.TabPage DirectParameterOverlay;
         private System.Windows.Forms.Button DeleteAddedEvent;
         private System.Windows.Forms.DataGridView AddedStandardVariableGridView;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn260;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn261;
         private System.Windows.Forms.Button AddStandardVariableButton;
         private System.Windows.Forms.DataGridView StdValueRangeView;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn73;
@@ -461,6 +463,7 @@ namespace IODD_Generator
         private System.Windows.Forms.Label label196;
         private System.Windows.Forms.Label label197;
         private System.Windows.Forms.TextBox PDRUnitCode;
+        private System.Windows.Forms.Label label357;
         private System.Windows.Forms.Label label198;
         private System.Windows.Forms.TextBox PDRGradient;
         private System.Windows.Forms.Label label199;

@@ -583,6 +583,20 @@ namespace IODD_Generator
             InitializeDependencyTreeView(VariableDepencendyTreeView);
             VariablesTreeView.SelectedNode = null;
         }
+        private bool VariableFieldsEmpty()
+        {
+            return (varID.Text == "" || varID.Text == "V_") && varINDEX.Text == "" && varNameBox.Text == "" && varDescriptionBox.Text == "" &&
+                defaultValuevarBox.Text == "" && !ReadcheckBox.Checked && !WritecheckBox.Checked && local_var.data == null &&
+                (VariableCommentTextBox.Text == "" || VariableCommentTextBox.Text == "Leave a comment:");
+        }
+        private void VariablesTreeView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            if (e.Node == null || !variable_collection.variables.Exists(x => x.GetTreeViewName() == e.Node.Text))
+                return;
+            errorRTB.ResetText();
+            local_var = Clone(variable_collection.variables.Find(x => x.GetTreeViewName() == e.Node.Text));
+            ShowVariable();
+        }
         private void ShowVariable()
         {
             panel38.Enabled = false;
@@ -782,6 +796,38 @@ namespace IODD_Generator
             MenuId.Text = "M_";
             ResetMenuWizard();
 
+        }
+        private bool MenuFieldsEmpty()
+        {
+            if ((MenuId.Text == "" || MenuId.Text == "M_") && MenuName.Text == "" && AddedReferences.Rows.Count == 0
+                && (MenuCommentTextBox.Text == "" || MenuCommentTextBox.Text == "Leave a comment:"))
+                return true;
+            return false;
+        }
+        private void AddedMenusGridView_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            Menu_t menu = null;
+            if (AddedMenusGridView.SelectedNode != null)
+                menu = userInterface.MenuCollection.Find(x => x.id == AddedMenusGridView.SelectedNode.Text);
+            if (menu != null)
+            {
+                MenuCollectionWizard.Enabled = false;
+                errorRTB.ResetText();
+                local_menu = Clone(menu);
+                local_menu.InitializeOrder();
+
+                MenuId.Text = local_menu.id;
+                MenuName.ResetText();
+                if (local_menu.name != null) MenuName.Text = local_menu.name.value;
+                MenuCommentTextBox.Text = "Leave a comment:";
+                if (local_menu.userComment != null) MenuCommentTextBox.Text = local_menu.userComment;
+                UpdateReferencesView();
+                ResetRefParameterView();
+                ResetRefButtonParameterView();
+
+                EditMenuButton.Enabled = true;
+                DeletMenu.Enabled = true;
+            }
         }
 
         public void ClearConditionReferences(string datatypeID)
