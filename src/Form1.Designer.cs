@@ -209,6 +209,11 @@ namespace IODD_Generator
             this.AddDeviceVariantButton = new System.Windows.Forms.Button();
             this.button6 = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
+            this.ApplyDeviceIdentityParameters = new System.Windows.Forms.Button();
+            this.UnLockDeviceIdentityParameters = new System.Windows.Forms.Button();
+            this.ApplyDocumentInfo = new System.Windows.Forms.Button();
+            this.UnLockDocumentInfo = new System.Windows.Forms.Button();
+            this.EditDeviceVariant = new System.Windows.Forms.Button();
             System.Windows.Forms.TreeNode treeNode260 = new System.Windows.Forms.TreeNode("Referenced in menus");
             System.Windows.Forms.TreeNode treeNode261 = new System.Windows.Forms.TreeNode("Variables");
             System.Windows.Forms.TreeNode treeNode262 = new System.Windows.Forms.TreeNode("Binary Data Channels");
@@ -397,6 +402,112 @@ namespace IODD_Generator
             this.ClearDPOdatatype = new System.Windows.Forms.LinkLabel();
             this.label218 = new System.Windows.Forms.Label();
             this.DPOInformationsRTB = new System.Windows.Forms.RichTextBox();
+            this.ProcessDataCollection = new System.Windows.Forms.TabPage();
+            this.label9 = new System.Windows.Forms.Label();
+            this.ProcessDataCollectionTreeView = new System.Windows.Forms.TreeView();
+            this.btnNewProcessData = new System.Windows.Forms.Button();
+            this.EditProcessData = new System.Windows.Forms.Button();
+            this.DeletProcessData = new System.Windows.Forms.Button();
+            this.CancelEditingProcessDataButton = new System.Windows.Forms.Button();
+            this.panel22 = new System.Windows.Forms.Panel();
+            this.label28 = new System.Windows.Forms.Label();
+            this.ProcessDataId = new System.Windows.Forms.TextBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.ProcessDataCommentTextBox = new System.Windows.Forms.TextBox();
+            this.panel17 = new System.Windows.Forms.Panel();
+            this.label111 = new System.Windows.Forms.Label();
+            this.label38 = new System.Windows.Forms.Label();
+            this.PDinID = new System.Windows.Forms.TextBox();
+            this.label252 = new System.Windows.Forms.Label();
+            this.PDinBitlength = new System.Windows.Forms.TextBox();
+            this.label244 = new System.Windows.Forms.Label();
+            this.PDinName = new System.Windows.Forms.TextBox();
+            this.btnCreatePDINdatatype = new System.Windows.Forms.Button();
+            this.btnEditPDINdatatype = new System.Windows.Forms.Button();
+            this.btnClearPDINdatatype = new System.Windows.Forms.Button();
+            this.PDinMakeDatatype = new System.Windows.Forms.LinkLabel();
+            this.EditPDinDatatype = new System.Windows.Forms.LinkLabel();
+            this.ClearPDinDatatype = new System.Windows.Forms.LinkLabel();
+            this.label232 = new System.Windows.Forms.Label();
+            this.PDinINFO = new System.Windows.Forms.RichTextBox();
+            this.panel21 = new System.Windows.Forms.Panel();
+            this.label122 = new System.Windows.Forms.Label();
+            this.label63 = new System.Windows.Forms.Label();
+            this.PDoutId = new System.Windows.Forms.TextBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.PDoutBitlength = new System.Windows.Forms.TextBox();
+            this.label197 = new System.Windows.Forms.Label();
+            this.PDoutName = new System.Windows.Forms.TextBox();
+            this.btnCreatePDOUTdatatype = new System.Windows.Forms.Button();
+            this.btnEditPDOUTdatatype = new System.Windows.Forms.Button();
+            this.btnClearPDOUTdatatype = new System.Windows.Forms.Button();
+            this.PDoutMakeDatatype = new System.Windows.Forms.LinkLabel();
+            this.EditPDoutDatatype = new System.Windows.Forms.LinkLabel();
+            this.ClearPDoutDatatype = new System.Windows.Forms.LinkLabel();
+            this.label51 = new System.Windows.Forms.Label();
+            this.PDoutINFO = new System.Windows.Forms.RichTextBox();
+            this.panel41 = new System.Windows.Forms.Panel();
+            this.label88 = new System.Windows.Forms.Label();
+            this.label223 = new System.Windows.Forms.Label();
+            this.PdconditionVariableIds = new System.Windows.Forms.ComboBox();
+            this.label127 = new System.Windows.Forms.Label();
+            this.PDCSubindex = new System.Windows.Forms.ComboBox();
+            this.label224 = new System.Windows.Forms.Label();
+            this.PDCValue = new System.Windows.Forms.TextBox();
+            this.conditionInfo = new System.Windows.Forms.Label();
+            this.llResetPDCondition = new System.Windows.Forms.LinkLabel();
+            this.AddCondition = new System.Windows.Forms.Button();
+            this.EventCollection = new System.Windows.Forms.TabPage();
+            this.label66 = new System.Windows.Forms.Label();
+            this.StandardEventGridView = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn300 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn301 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn302 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AddStdEventButton = new System.Windows.Forms.Button();
+            this.label93 = new System.Windows.Forms.Label();
+            this.AddedEvents = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn59 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn303 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn304 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DeleteAddedEvent = new System.Windows.Forms.Button();
+            this.eventCollectionGB = new System.Windows.Forms.GroupBox();
+            this.label169 = new System.Windows.Forms.Label();
+            this.codeBox = new System.Windows.Forms.TextBox();
+            this.label188 = new System.Windows.Forms.Label();
+            this.eventTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.label227 = new System.Windows.Forms.Label();
+            this.eventNameBox = new System.Windows.Forms.TextBox();
+            this.label279 = new System.Windows.Forms.Label();
+            this.eventDescriptionrichTextBox = new System.Windows.Forms.RichTextBox();
+            this.label272 = new System.Windows.Forms.Label();
+            this.EventCommentTextBox = new System.Windows.Forms.TextBox();
+            this.addNewEventButton = new System.Windows.Forms.Button();
+            this.ErrorCollection = new System.Windows.Forms.TabPage();
+            this.label309 = new System.Windows.Forms.Label();
+            this.StandardErrorGridViewView = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn83 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn305 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn306 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AddErrorButton = new System.Windows.Forms.Button();
+            this.label302 = new System.Windows.Forms.Label();
+            this.AddedErrors = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn307 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn308 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn309 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DeletAddedError = new System.Windows.Forms.Button();
+            this.errorCollectionGB = new System.Windows.Forms.GroupBox();
+            this.label327 = new System.Windows.Forms.Label();
+            this.errorcodeBox = new System.Windows.Forms.TextBox();
+            this.label103 = new System.Windows.Forms.Label();
+            this.additionalCodeErrorBox = new System.Windows.Forms.TextBox();
+            this.label179 = new System.Windows.Forms.Label();
+            this.errorNameBox = new System.Windows.Forms.TextBox();
+            this.label340 = new System.Windows.Forms.Label();
+            this.errorRichTextBox = new System.Windows.Forms.RichTextBox();
+            this.label355 = new System.Windows.Forms.Label();
+            this.ErrorCommentTextBox = new System.Windows.Forms.TextBox();
+            this.AddNewError = new System.Windows.Forms.Button();
             this.label8 = new System.Windows.Forms.Label();
             this.mctBox = new System.Windows.Forms.TextBox();
             this.label32 = new System.Windows.Forms.Label();
@@ -779,7 +890,6 @@ namespace IODD_Generator
             this.button5 = new System.Windows.Forms.Button();
             this.button9 = new System.Windows.Forms.Button();
             this.label12 = new System.Windows.Forms.Label();
-            this.label9 = new System.Windows.Forms.Label();
             this.textBox25 = new System.Windows.Forms.TextBox();
             this.textBox24 = new System.Windows.Forms.TextBox();
             this.textBox23 = new System.Windows.Forms.TextBox();
@@ -788,126 +898,63 @@ namespace IODD_Generator
             this.textBox27 = new System.Windows.Forms.TextBox();
             this.textBox26 = new System.Windows.Forms.TextBox();
             this.label34 = new System.Windows.Forms.Label();
-            this.label28 = new System.Windows.Forms.Label();
             this.textBox21 = new System.Windows.Forms.TextBox();
-            this.label25 = new System.Windows.Forms.Label();
-            this.ProcessDataCollection = new System.Windows.Forms.TabPage();
-            this.PDCValue = new System.Windows.Forms.TextBox();
-            this.EventCollection = new System.Windows.Forms.TabPage();
-            this.eventCollectionGB = new System.Windows.Forms.GroupBox();
-            this.addNewEventButton = new System.Windows.Forms.Button();
-            this.eventDescriptionrichTextBox = new System.Windows.Forms.RichTextBox();
-            this.eventTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.eventNameBox = new System.Windows.Forms.TextBox();
-            this.codeBox = new System.Windows.Forms.TextBox();
             this.label96 = new System.Windows.Forms.Label();
-            this.AddedEvents = new System.Windows.Forms.DataGridView();
-            this.label111 = new System.Windows.Forms.Label();
             this.label107 = new System.Windows.Forms.Label();
             this.deleteDatatype = new System.Windows.Forms.Button();
             this.editCurrent = new System.Windows.Forms.Button();
             this.newDatatypeButton = new System.Windows.Forms.Button();
-            this.label38 = new System.Windows.Forms.Label();
-            this.ProcessDataId = new System.Windows.Forms.TextBox();
             this.label104 = new System.Windows.Forms.Label();
-            this.DeleteAddedEvent = new System.Windows.Forms.Button();
             this.label228 = new System.Windows.Forms.Label();
-            this.label252 = new System.Windows.Forms.Label();
             this.label255 = new System.Windows.Forms.Label();
             this.label239 = new System.Windows.Forms.Label();
             this.label240 = new System.Windows.Forms.Label();
-            this.label244 = new System.Windows.Forms.Label();
             this.label247 = new System.Windows.Forms.Label();
             this.label237 = new System.Windows.Forms.Label();
             this.label238 = new System.Windows.Forms.Label();
-            this.label232 = new System.Windows.Forms.Label();
             this.label226 = new System.Windows.Forms.Label();
             this.label258 = new System.Windows.Forms.Label();
             this.label126 = new System.Windows.Forms.Label();
-            this.label122 = new System.Windows.Forms.Label();
             this.label119 = new System.Windows.Forms.Label();
-            this.ApplyDeviceIdentityParameters = new System.Windows.Forms.Button();
-            this.UnLockDeviceIdentityParameters = new System.Windows.Forms.Button();
             this.DeletVendorLogo = new System.Windows.Forms.Button();
             this.DeviceVariantCollectionTableLayout = new System.Windows.Forms.TableLayoutPanel();
-            this.EditDeviceVariant = new System.Windows.Forms.Button();
             this.label7 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.StandardEventGridView = new System.Windows.Forms.DataGridView();
-            this.ProcessDataCollectionTreeView = new System.Windows.Forms.TreeView();
-            this.ApplyDocumentInfo = new System.Windows.Forms.Button();
-            this.UnLockDocumentInfo = new System.Windows.Forms.Button();
-            this.label63 = new System.Windows.Forms.Label();
             this.label68 = new System.Windows.Forms.Label();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
-            this.ErrorCollection = new System.Windows.Forms.TabPage();
-            this.errorCollectionGB = new System.Windows.Forms.GroupBox();
-            this.StandardErrorGridViewView = new System.Windows.Forms.DataGridView();
-            this.DeletAddedError = new System.Windows.Forms.Button();
-            this.AddedErrors = new System.Windows.Forms.DataGridView();
-            this.additionalCodeErrorBox = new System.Windows.Forms.TextBox();
-            this.AddNewError = new System.Windows.Forms.Button();
-            this.errorRichTextBox = new System.Windows.Forms.RichTextBox();
-            this.errorNameBox = new System.Windows.Forms.TextBox();
-            this.errorcodeBox = new System.Windows.Forms.TextBox();
             this.label99 = new System.Windows.Forms.Label();
             this.label100 = new System.Windows.Forms.Label();
             this.tableLayoutPanel9 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel8 = new System.Windows.Forms.TableLayoutPanel();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.label17 = new System.Windows.Forms.Label();
             this.label74 = new System.Windows.Forms.Label();
             this.label77 = new System.Windows.Forms.Label();
             this.label78 = new System.Windows.Forms.Label();
-            this.label197 = new System.Windows.Forms.Label();
             this.label195 = new System.Windows.Forms.Label();
             this.label193 = new System.Windows.Forms.Label();
             this.label191 = new System.Windows.Forms.Label();
-            this.label51 = new System.Windows.Forms.Label();
-            this.PDoutMakeDatatype = new System.Windows.Forms.LinkLabel();
-            this.PDoutINFO = new System.Windows.Forms.RichTextBox();
-            this.PDoutName = new System.Windows.Forms.TextBox();
             this.label84 = new System.Windows.Forms.Label();
-            this.PDoutBitlength = new System.Windows.Forms.TextBox();
-            this.PDoutId = new System.Windows.Forms.TextBox();
             this.label86 = new System.Windows.Forms.Label();
-            this.PdconditionVariableIds = new System.Windows.Forms.ComboBox();
-            this.PDinMakeDatatype = new System.Windows.Forms.LinkLabel();
-            this.PDinINFO = new System.Windows.Forms.RichTextBox();
-            this.PDinName = new System.Windows.Forms.TextBox();
             this.label83 = new System.Windows.Forms.Label();
-            this.PDinBitlength = new System.Windows.Forms.TextBox();
-            this.PDinID = new System.Windows.Forms.TextBox();
-            this.PDCSubindex = new System.Windows.Forms.ComboBox();
-            this.ClearPDoutDatatype = new System.Windows.Forms.LinkLabel();
-            this.ClearPDinDatatype = new System.Windows.Forms.LinkLabel();
-            this.label88 = new System.Windows.Forms.Label();
             this.drawTimer = new System.Windows.Forms.Timer(this.components);
             this.label91 = new System.Windows.Forms.Label();
             this.label208 = new System.Windows.Forms.Label();
             this.label209 = new System.Windows.Forms.Label();
-            this.label223 = new System.Windows.Forms.Label();
             this.label214 = new System.Windows.Forms.Label();
             this.label212 = new System.Windows.Forms.Label();
             this.label92 = new System.Windows.Forms.Label();
             this.label105 = new System.Windows.Forms.Label();
-            this.label127 = new System.Windows.Forms.Label();
             this.label130 = new System.Windows.Forms.Label();
             this.label132 = new System.Windows.Forms.Label();
             this.label133 = new System.Windows.Forms.Label();
             this.label135 = new System.Windows.Forms.Label();
             this.MenuRefValue = new System.Windows.Forms.Label();
-            this.label224 = new System.Windows.Forms.Label();
             this.label136 = new System.Windows.Forms.Label();
             this.label138 = new System.Windows.Forms.Label();
             this.MenuRefCondition = new System.Windows.Forms.GroupBox();
             this.label140 = new System.Windows.Forms.Label();
-            this.EditPDoutDatatype = new System.Windows.Forms.LinkLabel();
-            this.EditPDinDatatype = new System.Windows.Forms.LinkLabel();
-            this.DeletProcessData = new System.Windows.Forms.Button();
-            this.EditProcessData = new System.Windows.Forms.Button();
             this.tableLayoutPanel10 = new System.Windows.Forms.TableLayoutPanel();
             this.button8 = new System.Windows.Forms.Button();
             this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
@@ -917,7 +964,6 @@ namespace IODD_Generator
             this.panel3 = new System.Windows.Forms.Panel();
             this.label67 = new System.Windows.Forms.Label();
             this.panel4 = new System.Windows.Forms.Panel();
-            this.label66 = new System.Windows.Forms.Label();
             this.ProfileHeaderViewPB = new System.Windows.Forms.PictureBox();
             this.label59 = new System.Windows.Forms.Label();
             this.label57 = new System.Windows.Forms.Label();
@@ -934,7 +980,6 @@ namespace IODD_Generator
             this.label149 = new System.Windows.Forms.Label();
             this.label146 = new System.Windows.Forms.Label();
             this.label143 = new System.Windows.Forms.Label();
-            this.label93 = new System.Windows.Forms.Label();
             this.label62 = new System.Windows.Forms.Label();
             this.label53 = new System.Windows.Forms.Label();
             this.label60 = new System.Windows.Forms.Label();
@@ -952,29 +997,22 @@ namespace IODD_Generator
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.d = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Type = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn15 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn59 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.groupBox7 = new System.Windows.Forms.GroupBox();
             this.label158 = new System.Windows.Forms.Label();
             this.label159 = new System.Windows.Forms.Label();
             this.dataGridViewTextBoxColumn17 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.newValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.AddErrorButton = new System.Windows.Forms.Button();
-            this.AddStdEventButton = new System.Windows.Forms.Button();
-            this.CancelEditingProcessDataButton = new System.Windows.Forms.Button();
             this.Column5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tableLayoutPanel7 = new System.Windows.Forms.TableLayoutPanel();
             this.label163 = new System.Windows.Forms.Label();
             this.label166 = new System.Windows.Forms.Label();
             this.label168 = new System.Windows.Forms.Label();
-            this.label169 = new System.Windows.Forms.Label();
             this.tableLayoutPanel11 = new System.Windows.Forms.TableLayoutPanel();
             this.label171 = new System.Windows.Forms.Label();
-            this.ProcessDataCommentTextBox = new System.Windows.Forms.TextBox();
             this.tableLayoutPanel14 = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel15 = new System.Windows.Forms.TableLayoutPanel();
             this.label181 = new System.Windows.Forms.Label();
@@ -982,7 +1020,6 @@ namespace IODD_Generator
             this.label183 = new System.Windows.Forms.Label();
             this.label184 = new System.Windows.Forms.Label();
             this.label186 = new System.Windows.Forms.Label();
-            this.label188 = new System.Windows.Forms.Label();
             this.label190 = new System.Windows.Forms.Label();
             this.label192 = new System.Windows.Forms.Label();
             this.label201 = new System.Windows.Forms.Label();
@@ -990,7 +1027,6 @@ namespace IODD_Generator
             this.label205 = new System.Windows.Forms.Label();
             this.tableLayoutPanel16 = new System.Windows.Forms.TableLayoutPanel();
             this.label211 = new System.Windows.Forms.Label();
-            this.label227 = new System.Windows.Forms.Label();
             this.label261 = new System.Windows.Forms.Label();
             this.label263 = new System.Windows.Forms.Label();
             this.label264 = new System.Windows.Forms.Label();
@@ -1003,7 +1039,6 @@ namespace IODD_Generator
             this.label287 = new System.Windows.Forms.Label();
             this.label285 = new System.Windows.Forms.Label();
             this.label280 = new System.Windows.Forms.Label();
-            this.label279 = new System.Windows.Forms.Label();
             this.label278 = new System.Windows.Forms.Label();
             this.tableLayoutPanel17 = new System.Windows.Forms.TableLayoutPanel();
             this.label270 = new System.Windows.Forms.Label();
@@ -1011,19 +1046,13 @@ namespace IODD_Generator
             this.label266 = new System.Windows.Forms.Label();
             this.label273 = new System.Windows.Forms.Label();
             this.label274 = new System.Windows.Forms.Label();
-            this.label272 = new System.Windows.Forms.Label();
             this.label267 = new System.Windows.Forms.Label();
             this.label268 = new System.Windows.Forms.Label();
-            this.EventCommentTextBox = new System.Windows.Forms.TextBox();
-            this.ErrorCommentTextBox = new System.Windows.Forms.TextBox();
             this.panel13 = new System.Windows.Forms.Panel();
             this.panel12 = new System.Windows.Forms.Panel();
             this.label139 = new System.Windows.Forms.Label();
             this.label304 = new System.Windows.Forms.Label();
-            this.dataGridViewTextBoxColumn83 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.conditionInfo = new System.Windows.Forms.Label();
-            this.panel17 = new System.Windows.Forms.Panel();
             this.label307 = new System.Windows.Forms.Label();
             this.panel16 = new System.Windows.Forms.Panel();
             this.label306 = new System.Windows.Forms.Label();
@@ -1031,21 +1060,17 @@ namespace IODD_Generator
             this.panel20 = new System.Windows.Forms.Panel();
             this.label310 = new System.Windows.Forms.Label();
             this.panel19 = new System.Windows.Forms.Panel();
-            this.label309 = new System.Windows.Forms.Label();
             this.dataGridViewTextBoxColumn58 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.panel18 = new System.Windows.Forms.Panel();
             this.label308 = new System.Windows.Forms.Label();
-            this.panel22 = new System.Windows.Forms.Panel();
             this.panel26 = new System.Windows.Forms.Panel();
             this.label297 = new System.Windows.Forms.Label();
-            this.AddCondition = new System.Windows.Forms.Button();
             this.panel25 = new System.Windows.Forms.Panel();
             this.label296 = new System.Windows.Forms.Label();
             this.panel24 = new System.Windows.Forms.Panel();
             this.panel23 = new System.Windows.Forms.Panel();
             this.label313 = new System.Windows.Forms.Label();
             this.label312 = new System.Windows.Forms.Label();
-            this.panel21 = new System.Windows.Forms.Panel();
             this.label311 = new System.Windows.Forms.Label();
             this.panel27 = new System.Windows.Forms.Panel();
             this.label298 = new System.Windows.Forms.Label();
@@ -1060,7 +1085,6 @@ namespace IODD_Generator
             this.label315 = new System.Windows.Forms.Label();
             this.panel31 = new System.Windows.Forms.Panel();
             this.label303 = new System.Windows.Forms.Label();
-            this.label302 = new System.Windows.Forms.Label();
             this.panel36 = new System.Windows.Forms.Panel();
             this.label319 = new System.Windows.Forms.Label();
             this.panel35 = new System.Windows.Forms.Panel();
@@ -1068,14 +1092,12 @@ namespace IODD_Generator
             this.label317 = new System.Windows.Forms.Label();
             this.label320 = new System.Windows.Forms.Label();
             this.label321 = new System.Windows.Forms.Label();
-            this.panel41 = new System.Windows.Forms.Panel();
             this.panel40 = new System.Windows.Forms.Panel();
             this.label325 = new System.Windows.Forms.Label();
             this.panel39 = new System.Windows.Forms.Panel();
             this.label324 = new System.Windows.Forms.Label();
             this.panel37 = new System.Windows.Forms.Panel();
             this.label322 = new System.Windows.Forms.Label();
-            this.label327 = new System.Windows.Forms.Label();
             this.panel42 = new System.Windows.Forms.Panel();
             this.label326 = new System.Windows.Forms.Label();
             this.panel46 = new System.Windows.Forms.Panel();
@@ -1091,16 +1113,8 @@ namespace IODD_Generator
             this.label334 = new System.Windows.Forms.Label();
             this.panel49 = new System.Windows.Forms.Panel();
             this.label335 = new System.Windows.Forms.Label();
-            this.btnCreatePDOUTdatatype = new System.Windows.Forms.Button();
-            this.btnClearPDOUTdatatype = new System.Windows.Forms.Button();
-            this.btnEditPDOUTdatatype = new System.Windows.Forms.Button();
-            this.btnCreatePDINdatatype = new System.Windows.Forms.Button();
-            this.btnClearPDINdatatype = new System.Windows.Forms.Button();
-            this.btnEditPDINdatatype = new System.Windows.Forms.Button();
             this.panel51 = new System.Windows.Forms.Panel();
-            this.label103 = new System.Windows.Forms.Label();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.btnNewProcessData = new System.Windows.Forms.Button();
             this.label155 = new System.Windows.Forms.Label();
             this.panel52 = new System.Windows.Forms.Panel();
             this.tabControl5 = new System.Windows.Forms.TabControl();
@@ -1119,11 +1133,9 @@ namespace IODD_Generator
             this.label295 = new System.Windows.Forms.Label();
             this.label294 = new System.Windows.Forms.Label();
             this.label178 = new System.Windows.Forms.Label();
-            this.label179 = new System.Windows.Forms.Label();
             this.label336 = new System.Windows.Forms.Label();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.panel54 = new System.Windows.Forms.Panel();
-            this.llResetPDCondition = new System.Windows.Forms.LinkLabel();
             this.panel57 = new System.Windows.Forms.Panel();
             this.tableLayoutPanel19 = new System.Windows.Forms.TableLayoutPanel();
             this.label346 = new System.Windows.Forms.Label();
@@ -1135,7 +1147,6 @@ namespace IODD_Generator
             this.panel55 = new System.Windows.Forms.Panel();
             this.tableLayoutPanel13 = new System.Windows.Forms.TableLayoutPanel();
             this.label339 = new System.Windows.Forms.Label();
-            this.label340 = new System.Windows.Forms.Label();
             this.label342 = new System.Windows.Forms.Label();
             this.label338 = new System.Windows.Forms.Label();
             this.label351 = new System.Windows.Forms.Label();
@@ -1149,7 +1160,6 @@ namespace IODD_Generator
             this.button18 = new System.Windows.Forms.Button();
             this.label203 = new System.Windows.Forms.Label();
             this.button19 = new System.Windows.Forms.Button();
-            this.label355 = new System.Windows.Forms.Label();
             this.label354 = new System.Windows.Forms.Label();
             this.tableLayoutPanel21 = new System.Windows.Forms.TableLayoutPanel();
             this.label352 = new System.Windows.Forms.Label();
@@ -1233,6 +1243,19 @@ namespace IODD_Generator
             this.dpotable1.SuspendLayout();
             this.panel14.SuspendLayout();
             this.panel44.SuspendLayout();
+            this.ProcessDataCollection.SuspendLayout();
+            this.panel22.SuspendLayout();
+            this.panel17.SuspendLayout();
+            this.panel21.SuspendLayout();
+            this.panel41.SuspendLayout();
+            this.EventCollection.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.StandardEventGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AddedEvents)).BeginInit();
+            this.eventCollectionGB.SuspendLayout();
+            this.ErrorCollection.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.StandardErrorGridViewView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AddedErrors)).BeginInit();
+            this.errorCollectionGB.SuspendLayout();
             this.CommunicatonTabControl.SuspendLayout();
             this.CommunicationTabControl.SuspendLayout();
             this.ConnectionTabPage.SuspendLayout();
@@ -2477,6 +2500,11 @@ namespace IODD_Generator
             this.device.Controls.Add(this.DeviceVariantCollectionGroupBox);
             this.device.Controls.Add(this.button6);
             this.device.Controls.Add(this.button4);
+            this.device.Controls.Add(this.ApplyDeviceIdentityParameters);
+            this.device.Controls.Add(this.UnLockDeviceIdentityParameters);
+            this.device.Controls.Add(this.ApplyDocumentInfo);
+            this.device.Controls.Add(this.UnLockDocumentInfo);
+            this.device.Controls.Add(this.EditDeviceVariant);
             this.device.Location = new System.Drawing.Point(4, 22);
             this.device.Name = "device";
             this.device.Padding = new System.Windows.Forms.Padding(3);
@@ -3100,6 +3128,56 @@ namespace IODD_Generator
             this.button4.Text = "Next";
             this.button4.UseVisualStyleBackColor = true;
             this.button4.Click += new System.EventHandler(this.button4_Click_1);
+            // 
+            // ApplyDeviceIdentityParameters
+            // 
+            this.ApplyDeviceIdentityParameters.Location = new System.Drawing.Point(300, 650);
+            this.ApplyDeviceIdentityParameters.Name = "ApplyDeviceIdentityParameters";
+            this.ApplyDeviceIdentityParameters.Size = new System.Drawing.Size(75, 23);
+            this.ApplyDeviceIdentityParameters.TabIndex = 50;
+            this.ApplyDeviceIdentityParameters.Text = "Apply";
+            this.ApplyDeviceIdentityParameters.UseVisualStyleBackColor = true;
+            this.ApplyDeviceIdentityParameters.Visible = false;
+            // 
+            // UnLockDeviceIdentityParameters
+            // 
+            this.UnLockDeviceIdentityParameters.Location = new System.Drawing.Point(380, 650);
+            this.UnLockDeviceIdentityParameters.Name = "UnLockDeviceIdentityParameters";
+            this.UnLockDeviceIdentityParameters.Size = new System.Drawing.Size(75, 23);
+            this.UnLockDeviceIdentityParameters.TabIndex = 51;
+            this.UnLockDeviceIdentityParameters.Text = "Unlock";
+            this.UnLockDeviceIdentityParameters.UseVisualStyleBackColor = true;
+            this.UnLockDeviceIdentityParameters.Visible = false;
+            // 
+            // ApplyDocumentInfo
+            // 
+            this.ApplyDocumentInfo.Location = new System.Drawing.Point(460, 650);
+            this.ApplyDocumentInfo.Name = "ApplyDocumentInfo";
+            this.ApplyDocumentInfo.Size = new System.Drawing.Size(75, 23);
+            this.ApplyDocumentInfo.TabIndex = 52;
+            this.ApplyDocumentInfo.Text = "Apply";
+            this.ApplyDocumentInfo.UseVisualStyleBackColor = true;
+            this.ApplyDocumentInfo.Visible = false;
+            // 
+            // UnLockDocumentInfo
+            // 
+            this.UnLockDocumentInfo.Location = new System.Drawing.Point(540, 650);
+            this.UnLockDocumentInfo.Name = "UnLockDocumentInfo";
+            this.UnLockDocumentInfo.Size = new System.Drawing.Size(75, 23);
+            this.UnLockDocumentInfo.TabIndex = 53;
+            this.UnLockDocumentInfo.Text = "Unlock";
+            this.UnLockDocumentInfo.UseVisualStyleBackColor = true;
+            this.UnLockDocumentInfo.Visible = false;
+            // 
+            // EditDeviceVariant
+            // 
+            this.EditDeviceVariant.Location = new System.Drawing.Point(620, 650);
+            this.EditDeviceVariant.Name = "EditDeviceVariant";
+            this.EditDeviceVariant.Size = new System.Drawing.Size(75, 23);
+            this.EditDeviceVariant.TabIndex = 54;
+            this.EditDeviceVariant.Text = "Edit";
+            this.EditDeviceVariant.UseVisualStyleBackColor = true;
+            this.EditDeviceVariant.Visible = false;
             // 
             // devicefunction
             // 
@@ -4997,6 +5075,1089 @@ namespace IODD_Generator
             this.DPOInformationsRTB.ReadOnly = true;
             this.DPOInformationsRTB.Size = new System.Drawing.Size(477, 509);
             this.DPOInformationsRTB.TabIndex = 4;
+            // 
+            // ProcessDataCollection
+            // 
+            this.ProcessDataCollection.Controls.Add(this.label9);
+            this.ProcessDataCollection.Controls.Add(this.ProcessDataCollectionTreeView);
+            this.ProcessDataCollection.Controls.Add(this.btnNewProcessData);
+            this.ProcessDataCollection.Controls.Add(this.EditProcessData);
+            this.ProcessDataCollection.Controls.Add(this.DeletProcessData);
+            this.ProcessDataCollection.Controls.Add(this.CancelEditingProcessDataButton);
+            this.ProcessDataCollection.Controls.Add(this.panel22);
+            this.ProcessDataCollection.Location = new System.Drawing.Point(4, 22);
+            this.ProcessDataCollection.Name = "ProcessDataCollection";
+            this.ProcessDataCollection.Padding = new System.Windows.Forms.Padding(3);
+            this.ProcessDataCollection.Size = new System.Drawing.Size(961, 604);
+            this.ProcessDataCollection.TabIndex = 4;
+            this.ProcessDataCollection.Text = "Process Data";
+            this.ProcessDataCollection.UseVisualStyleBackColor = true;
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(6, 8);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(152, 13);
+            this.label9.TabIndex = 0;
+            this.label9.Text = "Process data collection:";
+            // 
+            // ProcessDataCollectionTreeView
+            // 
+            this.ProcessDataCollectionTreeView.HideSelection = false;
+            this.ProcessDataCollectionTreeView.Location = new System.Drawing.Point(6, 26);
+            this.ProcessDataCollectionTreeView.Name = "ProcessDataCollectionTreeView";
+            this.ProcessDataCollectionTreeView.Size = new System.Drawing.Size(230, 420);
+            this.ProcessDataCollectionTreeView.TabIndex = 1;
+            this.ProcessDataCollectionTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.ProcessDataCollectionTreeView_AfterSelect);
+            // 
+            // btnNewProcessData
+            // 
+            this.btnNewProcessData.Location = new System.Drawing.Point(6, 452);
+            this.btnNewProcessData.Name = "btnNewProcessData";
+            this.btnNewProcessData.Size = new System.Drawing.Size(112, 27);
+            this.btnNewProcessData.TabIndex = 2;
+            this.btnNewProcessData.Text = "New process data";
+            this.btnNewProcessData.UseVisualStyleBackColor = true;
+            this.btnNewProcessData.Click += new System.EventHandler(this.btnNewProcessData_Click);
+            // 
+            // EditProcessData
+            // 
+            this.EditProcessData.Enabled = false;
+            this.EditProcessData.Location = new System.Drawing.Point(124, 452);
+            this.EditProcessData.Name = "EditProcessData";
+            this.EditProcessData.Size = new System.Drawing.Size(112, 27);
+            this.EditProcessData.TabIndex = 3;
+            this.EditProcessData.Text = "Edit";
+            this.EditProcessData.UseVisualStyleBackColor = true;
+            this.EditProcessData.Click += new System.EventHandler(this.EditProcessData_Click);
+            // 
+            // DeletProcessData
+            // 
+            this.DeletProcessData.Enabled = false;
+            this.DeletProcessData.Location = new System.Drawing.Point(6, 485);
+            this.DeletProcessData.Name = "DeletProcessData";
+            this.DeletProcessData.Size = new System.Drawing.Size(112, 27);
+            this.DeletProcessData.TabIndex = 4;
+            this.DeletProcessData.Text = "Delete";
+            this.DeletProcessData.UseVisualStyleBackColor = true;
+            this.DeletProcessData.Click += new System.EventHandler(this.DeletProcessData_Click);
+            // 
+            // CancelEditingProcessDataButton
+            // 
+            this.CancelEditingProcessDataButton.Enabled = false;
+            this.CancelEditingProcessDataButton.Location = new System.Drawing.Point(124, 485);
+            this.CancelEditingProcessDataButton.Name = "CancelEditingProcessDataButton";
+            this.CancelEditingProcessDataButton.Size = new System.Drawing.Size(112, 27);
+            this.CancelEditingProcessDataButton.TabIndex = 5;
+            this.CancelEditingProcessDataButton.Text = "Cancel editing";
+            this.CancelEditingProcessDataButton.UseVisualStyleBackColor = true;
+            this.CancelEditingProcessDataButton.Click += new System.EventHandler(this.CancelEditingProcessDataButton_Click);
+            // 
+            // panel22
+            // 
+            this.panel22.Controls.Add(this.label28);
+            this.panel22.Controls.Add(this.ProcessDataId);
+            this.panel22.Controls.Add(this.label25);
+            this.panel22.Controls.Add(this.ProcessDataCommentTextBox);
+            this.panel22.Controls.Add(this.panel17);
+            this.panel22.Controls.Add(this.panel21);
+            this.panel22.Controls.Add(this.panel41);
+            this.panel22.Controls.Add(this.AddCondition);
+            this.panel22.Location = new System.Drawing.Point(245, 6);
+            this.panel22.Name = "panel22";
+            this.panel22.Size = new System.Drawing.Size(690, 575);
+            this.panel22.TabIndex = 6;
+            // 
+            // label28
+            // 
+            this.label28.AutoSize = true;
+            this.label28.Location = new System.Drawing.Point(3, 8);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(22, 13);
+            this.label28.TabIndex = 0;
+            this.label28.Text = "Id:";
+            // 
+            // ProcessDataId
+            // 
+            this.ProcessDataId.Location = new System.Drawing.Point(100, 5);
+            this.ProcessDataId.Name = "ProcessDataId";
+            this.ProcessDataId.Size = new System.Drawing.Size(200, 20);
+            this.ProcessDataId.TabIndex = 1;
+            this.ProcessDataId.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label25
+            // 
+            this.label25.AutoSize = true;
+            this.label25.Location = new System.Drawing.Point(320, 8);
+            this.label25.Name = "label25";
+            this.label25.Size = new System.Drawing.Size(53, 13);
+            this.label25.TabIndex = 2;
+            this.label25.Text = "Comment:";
+            // 
+            // ProcessDataCommentTextBox
+            // 
+            this.ProcessDataCommentTextBox.Location = new System.Drawing.Point(390, 5);
+            this.ProcessDataCommentTextBox.Name = "ProcessDataCommentTextBox";
+            this.ProcessDataCommentTextBox.Size = new System.Drawing.Size(290, 20);
+            this.ProcessDataCommentTextBox.TabIndex = 3;
+            this.ProcessDataCommentTextBox.Text = "Leave a comment:";
+            // 
+            // panel17
+            // 
+            this.panel17.Controls.Add(this.label111);
+            this.panel17.Controls.Add(this.label38);
+            this.panel17.Controls.Add(this.PDinID);
+            this.panel17.Controls.Add(this.label252);
+            this.panel17.Controls.Add(this.PDinBitlength);
+            this.panel17.Controls.Add(this.label244);
+            this.panel17.Controls.Add(this.PDinName);
+            this.panel17.Controls.Add(this.btnCreatePDINdatatype);
+            this.panel17.Controls.Add(this.btnEditPDINdatatype);
+            this.panel17.Controls.Add(this.btnClearPDINdatatype);
+            this.panel17.Controls.Add(this.PDinMakeDatatype);
+            this.panel17.Controls.Add(this.EditPDinDatatype);
+            this.panel17.Controls.Add(this.ClearPDinDatatype);
+            this.panel17.Controls.Add(this.label232);
+            this.panel17.Controls.Add(this.PDinINFO);
+            this.panel17.Location = new System.Drawing.Point(3, 32);
+            this.panel17.Name = "panel17";
+            this.panel17.Size = new System.Drawing.Size(684, 182);
+            this.panel17.TabIndex = 4;
+            // 
+            // label111
+            // 
+            this.label111.AutoSize = true;
+            this.label111.Location = new System.Drawing.Point(3, 3);
+            this.label111.Name = "label111";
+            this.label111.Size = new System.Drawing.Size(97, 13);
+            this.label111.TabIndex = 0;
+            this.label111.Text = "Process data in";
+            // 
+            // label38
+            // 
+            this.label38.AutoSize = true;
+            this.label38.Location = new System.Drawing.Point(3, 28);
+            this.label38.Name = "label38";
+            this.label38.Size = new System.Drawing.Size(22, 13);
+            this.label38.TabIndex = 1;
+            this.label38.Text = "Id:";
+            // 
+            // PDinID
+            // 
+            this.PDinID.Location = new System.Drawing.Point(97, 25);
+            this.PDinID.Name = "PDinID";
+            this.PDinID.Size = new System.Drawing.Size(200, 20);
+            this.PDinID.TabIndex = 2;
+            this.PDinID.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label252
+            // 
+            this.label252.AutoSize = true;
+            this.label252.Location = new System.Drawing.Point(3, 54);
+            this.label252.Name = "label252";
+            this.label252.Size = new System.Drawing.Size(72, 13);
+            this.label252.TabIndex = 3;
+            this.label252.Text = "Bit length:";
+            // 
+            // PDinBitlength
+            // 
+            this.PDinBitlength.Location = new System.Drawing.Point(97, 51);
+            this.PDinBitlength.Name = "PDinBitlength";
+            this.PDinBitlength.Size = new System.Drawing.Size(80, 20);
+            this.PDinBitlength.TabIndex = 4;
+            this.PDinBitlength.Enter += new System.EventHandler(this.onFocusInfo);
+            this.PDinBitlength.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PDinBitlength_KeyPress);
+            // 
+            // label244
+            // 
+            this.label244.AutoSize = true;
+            this.label244.Location = new System.Drawing.Point(3, 80);
+            this.label244.Name = "label244";
+            this.label244.Size = new System.Drawing.Size(35, 13);
+            this.label244.TabIndex = 5;
+            this.label244.Text = "Name:";
+            // 
+            // PDinName
+            // 
+            this.PDinName.Location = new System.Drawing.Point(97, 77);
+            this.PDinName.Name = "PDinName";
+            this.PDinName.Size = new System.Drawing.Size(200, 20);
+            this.PDinName.TabIndex = 6;
+            this.PDinName.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // btnCreatePDINdatatype
+            // 
+            this.btnCreatePDINdatatype.Location = new System.Drawing.Point(3, 108);
+            this.btnCreatePDINdatatype.Name = "btnCreatePDINdatatype";
+            this.btnCreatePDINdatatype.Size = new System.Drawing.Size(95, 25);
+            this.btnCreatePDINdatatype.TabIndex = 7;
+            this.btnCreatePDINdatatype.Text = "Make datatype";
+            this.btnCreatePDINdatatype.UseVisualStyleBackColor = true;
+            this.btnCreatePDINdatatype.Click += new System.EventHandler(this.btnCreatePDINdatatype_Click);
+            // 
+            // btnEditPDINdatatype
+            // 
+            this.btnEditPDINdatatype.Location = new System.Drawing.Point(102, 108);
+            this.btnEditPDINdatatype.Name = "btnEditPDINdatatype";
+            this.btnEditPDINdatatype.Size = new System.Drawing.Size(95, 25);
+            this.btnEditPDINdatatype.TabIndex = 8;
+            this.btnEditPDINdatatype.Text = "Edit datatype";
+            this.btnEditPDINdatatype.UseVisualStyleBackColor = true;
+            this.btnEditPDINdatatype.Click += new System.EventHandler(this.btnEditPDINdatatype_Click);
+            // 
+            // btnClearPDINdatatype
+            // 
+            this.btnClearPDINdatatype.Location = new System.Drawing.Point(201, 108);
+            this.btnClearPDINdatatype.Name = "btnClearPDINdatatype";
+            this.btnClearPDINdatatype.Size = new System.Drawing.Size(96, 25);
+            this.btnClearPDINdatatype.TabIndex = 9;
+            this.btnClearPDINdatatype.Text = "Clear datatype";
+            this.btnClearPDINdatatype.UseVisualStyleBackColor = true;
+            this.btnClearPDINdatatype.Click += new System.EventHandler(this.btnClearPDINdatatype_Click);
+            // 
+            // PDinMakeDatatype
+            // 
+            this.PDinMakeDatatype.AutoSize = true;
+            this.PDinMakeDatatype.Location = new System.Drawing.Point(3, 148);
+            this.PDinMakeDatatype.Name = "PDinMakeDatatype";
+            this.PDinMakeDatatype.Size = new System.Drawing.Size(134, 13);
+            this.PDinMakeDatatype.TabIndex = 10;
+            this.PDinMakeDatatype.TabStop = true;
+            this.PDinMakeDatatype.Text = "Clear process data in";
+            this.PDinMakeDatatype.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.PDinMakeDatatype_LinkClicked);
+            // 
+            // EditPDinDatatype
+            // 
+            this.EditPDinDatatype.AutoSize = true;
+            this.EditPDinDatatype.Location = new System.Drawing.Point(155, 148);
+            this.EditPDinDatatype.Name = "EditPDinDatatype";
+            this.EditPDinDatatype.Size = new System.Drawing.Size(84, 13);
+            this.EditPDinDatatype.TabIndex = 11;
+            this.EditPDinDatatype.TabStop = true;
+            this.EditPDinDatatype.Text = "Edit datatype";
+            this.EditPDinDatatype.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.EditPDinDatatype_LinkClicked);
+            // 
+            // ClearPDinDatatype
+            // 
+            this.ClearPDinDatatype.AutoSize = true;
+            this.ClearPDinDatatype.Location = new System.Drawing.Point(245, 148);
+            this.ClearPDinDatatype.Name = "ClearPDinDatatype";
+            this.ClearPDinDatatype.Size = new System.Drawing.Size(90, 13);
+            this.ClearPDinDatatype.TabIndex = 12;
+            this.ClearPDinDatatype.TabStop = true;
+            this.ClearPDinDatatype.Text = "Clear datatype";
+            this.ClearPDinDatatype.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.ClearPDinDatatype_LinkClicked);
+            // 
+            // label232
+            // 
+            this.label232.AutoSize = true;
+            this.label232.Location = new System.Drawing.Point(310, 3);
+            this.label232.Name = "label232";
+            this.label232.Size = new System.Drawing.Size(59, 13);
+            this.label232.TabIndex = 13;
+            this.label232.Text = "Datatype:";
+            // 
+            // PDinINFO
+            // 
+            this.PDinINFO.Location = new System.Drawing.Point(310, 21);
+            this.PDinINFO.Name = "PDinINFO";
+            this.PDinINFO.ReadOnly = true;
+            this.PDinINFO.Size = new System.Drawing.Size(368, 155);
+            this.PDinINFO.TabIndex = 14;
+            this.PDinINFO.Text = "";
+            // 
+            // panel21
+            // 
+            this.panel21.Controls.Add(this.label122);
+            this.panel21.Controls.Add(this.label63);
+            this.panel21.Controls.Add(this.PDoutId);
+            this.panel21.Controls.Add(this.label17);
+            this.panel21.Controls.Add(this.PDoutBitlength);
+            this.panel21.Controls.Add(this.label197);
+            this.panel21.Controls.Add(this.PDoutName);
+            this.panel21.Controls.Add(this.btnCreatePDOUTdatatype);
+            this.panel21.Controls.Add(this.btnEditPDOUTdatatype);
+            this.panel21.Controls.Add(this.btnClearPDOUTdatatype);
+            this.panel21.Controls.Add(this.PDoutMakeDatatype);
+            this.panel21.Controls.Add(this.EditPDoutDatatype);
+            this.panel21.Controls.Add(this.ClearPDoutDatatype);
+            this.panel21.Controls.Add(this.label51);
+            this.panel21.Controls.Add(this.PDoutINFO);
+            this.panel21.Location = new System.Drawing.Point(3, 218);
+            this.panel21.Name = "panel21";
+            this.panel21.Size = new System.Drawing.Size(684, 182);
+            this.panel21.TabIndex = 5;
+            // 
+            // label122
+            // 
+            this.label122.AutoSize = true;
+            this.label122.Location = new System.Drawing.Point(3, 3);
+            this.label122.Name = "label122";
+            this.label122.Size = new System.Drawing.Size(103, 13);
+            this.label122.TabIndex = 0;
+            this.label122.Text = "Process data out";
+            // 
+            // label63
+            // 
+            this.label63.AutoSize = true;
+            this.label63.Location = new System.Drawing.Point(3, 28);
+            this.label63.Name = "label63";
+            this.label63.Size = new System.Drawing.Size(22, 13);
+            this.label63.TabIndex = 1;
+            this.label63.Text = "Id:";
+            // 
+            // PDoutId
+            // 
+            this.PDoutId.Location = new System.Drawing.Point(97, 25);
+            this.PDoutId.Name = "PDoutId";
+            this.PDoutId.Size = new System.Drawing.Size(200, 20);
+            this.PDoutId.TabIndex = 2;
+            this.PDoutId.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label17
+            // 
+            this.label17.AutoSize = true;
+            this.label17.Location = new System.Drawing.Point(3, 54);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(72, 13);
+            this.label17.TabIndex = 3;
+            this.label17.Text = "Bit length:";
+            // 
+            // PDoutBitlength
+            // 
+            this.PDoutBitlength.Location = new System.Drawing.Point(97, 51);
+            this.PDoutBitlength.Name = "PDoutBitlength";
+            this.PDoutBitlength.Size = new System.Drawing.Size(80, 20);
+            this.PDoutBitlength.TabIndex = 4;
+            this.PDoutBitlength.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label197
+            // 
+            this.label197.AutoSize = true;
+            this.label197.Location = new System.Drawing.Point(3, 80);
+            this.label197.Name = "label197";
+            this.label197.Size = new System.Drawing.Size(35, 13);
+            this.label197.TabIndex = 5;
+            this.label197.Text = "Name:";
+            // 
+            // PDoutName
+            // 
+            this.PDoutName.Location = new System.Drawing.Point(97, 77);
+            this.PDoutName.Name = "PDoutName";
+            this.PDoutName.Size = new System.Drawing.Size(200, 20);
+            this.PDoutName.TabIndex = 6;
+            this.PDoutName.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // btnCreatePDOUTdatatype
+            // 
+            this.btnCreatePDOUTdatatype.Location = new System.Drawing.Point(3, 108);
+            this.btnCreatePDOUTdatatype.Name = "btnCreatePDOUTdatatype";
+            this.btnCreatePDOUTdatatype.Size = new System.Drawing.Size(95, 25);
+            this.btnCreatePDOUTdatatype.TabIndex = 7;
+            this.btnCreatePDOUTdatatype.Text = "Make datatype";
+            this.btnCreatePDOUTdatatype.UseVisualStyleBackColor = true;
+            this.btnCreatePDOUTdatatype.Click += new System.EventHandler(this.btnCreatePDOUTdatatype_Click);
+            // 
+            // btnEditPDOUTdatatype
+            // 
+            this.btnEditPDOUTdatatype.Location = new System.Drawing.Point(102, 108);
+            this.btnEditPDOUTdatatype.Name = "btnEditPDOUTdatatype";
+            this.btnEditPDOUTdatatype.Size = new System.Drawing.Size(95, 25);
+            this.btnEditPDOUTdatatype.TabIndex = 8;
+            this.btnEditPDOUTdatatype.Text = "Edit datatype";
+            this.btnEditPDOUTdatatype.UseVisualStyleBackColor = true;
+            this.btnEditPDOUTdatatype.Click += new System.EventHandler(this.btnEditPDOUTdatatype_Click);
+            // 
+            // btnClearPDOUTdatatype
+            // 
+            this.btnClearPDOUTdatatype.Location = new System.Drawing.Point(201, 108);
+            this.btnClearPDOUTdatatype.Name = "btnClearPDOUTdatatype";
+            this.btnClearPDOUTdatatype.Size = new System.Drawing.Size(96, 25);
+            this.btnClearPDOUTdatatype.TabIndex = 9;
+            this.btnClearPDOUTdatatype.Text = "Clear datatype";
+            this.btnClearPDOUTdatatype.UseVisualStyleBackColor = true;
+            this.btnClearPDOUTdatatype.Click += new System.EventHandler(this.btnClearPDOUTdatatype_Click);
+            // 
+            // PDoutMakeDatatype
+            // 
+            this.PDoutMakeDatatype.AutoSize = true;
+            this.PDoutMakeDatatype.Location = new System.Drawing.Point(3, 148);
+            this.PDoutMakeDatatype.Name = "PDoutMakeDatatype";
+            this.PDoutMakeDatatype.Size = new System.Drawing.Size(140, 13);
+            this.PDoutMakeDatatype.TabIndex = 10;
+            this.PDoutMakeDatatype.TabStop = true;
+            this.PDoutMakeDatatype.Text = "Clear process data out";
+            this.PDoutMakeDatatype.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.PDoutMakeDatatype_LinkClicked);
+            // 
+            // EditPDoutDatatype
+            // 
+            this.EditPDoutDatatype.AutoSize = true;
+            this.EditPDoutDatatype.Location = new System.Drawing.Point(155, 148);
+            this.EditPDoutDatatype.Name = "EditPDoutDatatype";
+            this.EditPDoutDatatype.Size = new System.Drawing.Size(84, 13);
+            this.EditPDoutDatatype.TabIndex = 11;
+            this.EditPDoutDatatype.TabStop = true;
+            this.EditPDoutDatatype.Text = "Edit datatype";
+            this.EditPDoutDatatype.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.EditPDoutDatatype_LinkClicked);
+            // 
+            // ClearPDoutDatatype
+            // 
+            this.ClearPDoutDatatype.AutoSize = true;
+            this.ClearPDoutDatatype.Location = new System.Drawing.Point(245, 148);
+            this.ClearPDoutDatatype.Name = "ClearPDoutDatatype";
+            this.ClearPDoutDatatype.Size = new System.Drawing.Size(90, 13);
+            this.ClearPDoutDatatype.TabIndex = 12;
+            this.ClearPDoutDatatype.TabStop = true;
+            this.ClearPDoutDatatype.Text = "Clear datatype";
+            this.ClearPDoutDatatype.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.ClearPDoutDatatype_LinkClicked);
+            // 
+            // label51
+            // 
+            this.label51.AutoSize = true;
+            this.label51.Location = new System.Drawing.Point(310, 3);
+            this.label51.Name = "label51";
+            this.label51.Size = new System.Drawing.Size(59, 13);
+            this.label51.TabIndex = 13;
+            this.label51.Text = "Datatype:";
+            // 
+            // PDoutINFO
+            // 
+            this.PDoutINFO.Location = new System.Drawing.Point(310, 21);
+            this.PDoutINFO.Name = "PDoutINFO";
+            this.PDoutINFO.ReadOnly = true;
+            this.PDoutINFO.Size = new System.Drawing.Size(368, 155);
+            this.PDoutINFO.TabIndex = 14;
+            this.PDoutINFO.Text = "";
+            // 
+            // panel41
+            // 
+            this.panel41.Controls.Add(this.label88);
+            this.panel41.Controls.Add(this.label223);
+            this.panel41.Controls.Add(this.PdconditionVariableIds);
+            this.panel41.Controls.Add(this.label127);
+            this.panel41.Controls.Add(this.PDCSubindex);
+            this.panel41.Controls.Add(this.label224);
+            this.panel41.Controls.Add(this.PDCValue);
+            this.panel41.Controls.Add(this.conditionInfo);
+            this.panel41.Controls.Add(this.llResetPDCondition);
+            this.panel41.Location = new System.Drawing.Point(3, 404);
+            this.panel41.Name = "panel41";
+            this.panel41.Size = new System.Drawing.Size(684, 118);
+            this.panel41.TabIndex = 6;
+            // 
+            // label88
+            // 
+            this.label88.AutoSize = true;
+            this.label88.Location = new System.Drawing.Point(3, 3);
+            this.label88.Name = "label88";
+            this.label88.Size = new System.Drawing.Size(456, 13);
+            this.label88.TabIndex = 0;
+            this.label88.Text = "Condition (required when the collection holds more than one process data)";
+            // 
+            // label223
+            // 
+            this.label223.AutoSize = true;
+            this.label223.Location = new System.Drawing.Point(3, 28);
+            this.label223.Name = "label223";
+            this.label223.Size = new System.Drawing.Size(59, 13);
+            this.label223.TabIndex = 1;
+            this.label223.Text = "Variable:";
+            // 
+            // PdconditionVariableIds
+            // 
+            this.PdconditionVariableIds.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.PdconditionVariableIds.FormattingEnabled = true;
+            this.PdconditionVariableIds.Location = new System.Drawing.Point(97, 25);
+            this.PdconditionVariableIds.Name = "PdconditionVariableIds";
+            this.PdconditionVariableIds.Size = new System.Drawing.Size(200, 21);
+            this.PdconditionVariableIds.TabIndex = 2;
+            this.PdconditionVariableIds.Enter += new System.EventHandler(this.onFocusInfo);
+            this.PdconditionVariableIds.SelectedIndexChanged += new System.EventHandler(this.PdconditionVariableIds_SelectedIndexChanged);
+            // 
+            // label127
+            // 
+            this.label127.AutoSize = true;
+            this.label127.Location = new System.Drawing.Point(3, 55);
+            this.label127.Name = "label127";
+            this.label127.Size = new System.Drawing.Size(59, 13);
+            this.label127.TabIndex = 3;
+            this.label127.Text = "Subindex:";
+            // 
+            // PDCSubindex
+            // 
+            this.PDCSubindex.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.PDCSubindex.FormattingEnabled = true;
+            this.PDCSubindex.Location = new System.Drawing.Point(97, 52);
+            this.PDCSubindex.Name = "PDCSubindex";
+            this.PDCSubindex.Size = new System.Drawing.Size(80, 21);
+            this.PDCSubindex.TabIndex = 4;
+            this.PDCSubindex.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label224
+            // 
+            this.label224.AutoSize = true;
+            this.label224.Location = new System.Drawing.Point(3, 82);
+            this.label224.Name = "label224";
+            this.label224.Size = new System.Drawing.Size(41, 13);
+            this.label224.TabIndex = 5;
+            this.label224.Text = "Value:";
+            // 
+            // PDCValue
+            // 
+            this.PDCValue.Location = new System.Drawing.Point(97, 79);
+            this.PDCValue.Name = "PDCValue";
+            this.PDCValue.Size = new System.Drawing.Size(80, 20);
+            this.PDCValue.TabIndex = 6;
+            this.PDCValue.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // conditionInfo
+            // 
+            this.conditionInfo.AutoSize = true;
+            this.conditionInfo.Location = new System.Drawing.Point(310, 28);
+            this.conditionInfo.Name = "conditionInfo";
+            this.conditionInfo.Size = new System.Drawing.Size(0, 13);
+            this.conditionInfo.TabIndex = 7;
+            // 
+            // llResetPDCondition
+            // 
+            this.llResetPDCondition.AutoSize = true;
+            this.llResetPDCondition.Location = new System.Drawing.Point(310, 82);
+            this.llResetPDCondition.Name = "llResetPDCondition";
+            this.llResetPDCondition.Size = new System.Drawing.Size(97, 13);
+            this.llResetPDCondition.TabIndex = 8;
+            this.llResetPDCondition.TabStop = true;
+            this.llResetPDCondition.Text = "Reset condition";
+            this.llResetPDCondition.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llResetPDCondition_LinkClicked);
+            // 
+            // AddCondition
+            // 
+            this.AddCondition.Location = new System.Drawing.Point(3, 532);
+            this.AddCondition.Name = "AddCondition";
+            this.AddCondition.Size = new System.Drawing.Size(250, 30);
+            this.AddCondition.TabIndex = 7;
+            this.AddCondition.Text = "<< Add to collection";
+            this.AddCondition.UseVisualStyleBackColor = true;
+            this.AddCondition.Click += new System.EventHandler(this.AddCondition_Click);
+            // 
+            // EventCollection
+            // 
+            this.EventCollection.Controls.Add(this.label66);
+            this.EventCollection.Controls.Add(this.StandardEventGridView);
+            this.EventCollection.Controls.Add(this.AddStdEventButton);
+            this.EventCollection.Controls.Add(this.label93);
+            this.EventCollection.Controls.Add(this.AddedEvents);
+            this.EventCollection.Controls.Add(this.DeleteAddedEvent);
+            this.EventCollection.Controls.Add(this.eventCollectionGB);
+            this.EventCollection.Location = new System.Drawing.Point(4, 22);
+            this.EventCollection.Name = "EventCollection";
+            this.EventCollection.Padding = new System.Windows.Forms.Padding(3);
+            this.EventCollection.Size = new System.Drawing.Size(961, 604);
+            this.EventCollection.TabIndex = 5;
+            this.EventCollection.Text = "Events";
+            this.EventCollection.UseVisualStyleBackColor = true;
+            // 
+            // label66
+            // 
+            this.label66.AutoSize = true;
+            this.label66.Location = new System.Drawing.Point(6, 8);
+            this.label66.Name = "label66";
+            this.label66.Size = new System.Drawing.Size(103, 13);
+            this.label66.TabIndex = 0;
+            this.label66.Text = "Standard events:";
+            // 
+            // StandardEventGridView
+            // 
+            this.StandardEventGridView.AllowUserToAddRows = false;
+            this.StandardEventGridView.AllowUserToDeleteRows = false;
+            this.StandardEventGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.StandardEventGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn10,
+            this.dataGridViewTextBoxColumn300,
+            this.dataGridViewTextBoxColumn301,
+            this.dataGridViewTextBoxColumn302});
+            this.StandardEventGridView.Location = new System.Drawing.Point(6, 26);
+            this.StandardEventGridView.MultiSelect = false;
+            this.StandardEventGridView.Name = "StandardEventGridView";
+            this.StandardEventGridView.ReadOnly = true;
+            this.StandardEventGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.StandardEventGridView.Size = new System.Drawing.Size(700, 230);
+            this.StandardEventGridView.TabIndex = 1;
+            this.StandardEventGridView.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.StandardEventGridView_CellMouseDoubleClick);
+            // 
+            // dataGridViewTextBoxColumn10
+            // 
+            this.dataGridViewTextBoxColumn10.HeaderText = "Code";
+            this.dataGridViewTextBoxColumn10.Name = "dataGridViewTextBoxColumn10";
+            this.dataGridViewTextBoxColumn10.ReadOnly = true;
+            this.dataGridViewTextBoxColumn10.Width = 70;
+            // 
+            // dataGridViewTextBoxColumn300
+            // 
+            this.dataGridViewTextBoxColumn300.HeaderText = "Type";
+            this.dataGridViewTextBoxColumn300.Name = "dataGridViewTextBoxColumn300";
+            this.dataGridViewTextBoxColumn300.ReadOnly = true;
+            this.dataGridViewTextBoxColumn300.Width = 90;
+            // 
+            // dataGridViewTextBoxColumn301
+            // 
+            this.dataGridViewTextBoxColumn301.HeaderText = "Name";
+            this.dataGridViewTextBoxColumn301.Name = "dataGridViewTextBoxColumn301";
+            this.dataGridViewTextBoxColumn301.ReadOnly = true;
+            this.dataGridViewTextBoxColumn301.Width = 260;
+            // 
+            // dataGridViewTextBoxColumn302
+            // 
+            this.dataGridViewTextBoxColumn302.HeaderText = "Remedy";
+            this.dataGridViewTextBoxColumn302.Name = "dataGridViewTextBoxColumn302";
+            this.dataGridViewTextBoxColumn302.ReadOnly = true;
+            this.dataGridViewTextBoxColumn302.Width = 230;
+            // 
+            // AddStdEventButton
+            // 
+            this.AddStdEventButton.Location = new System.Drawing.Point(715, 26);
+            this.AddStdEventButton.Name = "AddStdEventButton";
+            this.AddStdEventButton.Size = new System.Drawing.Size(215, 27);
+            this.AddStdEventButton.TabIndex = 2;
+            this.AddStdEventButton.Text = "Add standard event";
+            this.AddStdEventButton.UseVisualStyleBackColor = true;
+            this.AddStdEventButton.Click += new System.EventHandler(this.AddStdEventButton_Click);
+            // 
+            // label93
+            // 
+            this.label93.AutoSize = true;
+            this.label93.Location = new System.Drawing.Point(6, 264);
+            this.label93.Name = "label93";
+            this.label93.Size = new System.Drawing.Size(84, 13);
+            this.label93.TabIndex = 3;
+            this.label93.Text = "Added events:";
+            // 
+            // AddedEvents
+            // 
+            this.AddedEvents.AllowUserToAddRows = false;
+            this.AddedEvents.AllowUserToDeleteRows = false;
+            this.AddedEvents.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.AddedEvents.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn59,
+            this.dataGridViewTextBoxColumn303,
+            this.dataGridViewTextBoxColumn304});
+            this.AddedEvents.Location = new System.Drawing.Point(6, 282);
+            this.AddedEvents.MultiSelect = false;
+            this.AddedEvents.Name = "AddedEvents";
+            this.AddedEvents.ReadOnly = true;
+            this.AddedEvents.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.AddedEvents.Size = new System.Drawing.Size(700, 160);
+            this.AddedEvents.TabIndex = 4;
+            this.AddedEvents.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.AddedEvents_CellMouseClick);
+            this.AddedEvents.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.AddedEvents_CellMouseDoubleClick);
+            // 
+            // dataGridViewTextBoxColumn59
+            // 
+            this.dataGridViewTextBoxColumn59.HeaderText = "Code";
+            this.dataGridViewTextBoxColumn59.Name = "dataGridViewTextBoxColumn59";
+            this.dataGridViewTextBoxColumn59.ReadOnly = true;
+            this.dataGridViewTextBoxColumn59.Width = 70;
+            // 
+            // dataGridViewTextBoxColumn303
+            // 
+            this.dataGridViewTextBoxColumn303.HeaderText = "Type";
+            this.dataGridViewTextBoxColumn303.Name = "dataGridViewTextBoxColumn303";
+            this.dataGridViewTextBoxColumn303.ReadOnly = true;
+            this.dataGridViewTextBoxColumn303.Width = 90;
+            // 
+            // dataGridViewTextBoxColumn304
+            // 
+            this.dataGridViewTextBoxColumn304.HeaderText = "Name";
+            this.dataGridViewTextBoxColumn304.Name = "dataGridViewTextBoxColumn304";
+            this.dataGridViewTextBoxColumn304.ReadOnly = true;
+            this.dataGridViewTextBoxColumn304.Width = 490;
+            // 
+            // DeleteAddedEvent
+            // 
+            this.DeleteAddedEvent.Enabled = false;
+            this.DeleteAddedEvent.Location = new System.Drawing.Point(715, 282);
+            this.DeleteAddedEvent.Name = "DeleteAddedEvent";
+            this.DeleteAddedEvent.Size = new System.Drawing.Size(215, 27);
+            this.DeleteAddedEvent.TabIndex = 5;
+            this.DeleteAddedEvent.Text = "Delete event";
+            this.DeleteAddedEvent.UseVisualStyleBackColor = true;
+            this.DeleteAddedEvent.Click += new System.EventHandler(this.DeleteAddedEvent_Click);
+            // 
+            // eventCollectionGB
+            // 
+            this.eventCollectionGB.Controls.Add(this.label169);
+            this.eventCollectionGB.Controls.Add(this.codeBox);
+            this.eventCollectionGB.Controls.Add(this.label188);
+            this.eventCollectionGB.Controls.Add(this.eventTypeComboBox);
+            this.eventCollectionGB.Controls.Add(this.label227);
+            this.eventCollectionGB.Controls.Add(this.eventNameBox);
+            this.eventCollectionGB.Controls.Add(this.label279);
+            this.eventCollectionGB.Controls.Add(this.eventDescriptionrichTextBox);
+            this.eventCollectionGB.Controls.Add(this.label272);
+            this.eventCollectionGB.Controls.Add(this.EventCommentTextBox);
+            this.eventCollectionGB.Controls.Add(this.addNewEventButton);
+            this.eventCollectionGB.Location = new System.Drawing.Point(6, 450);
+            this.eventCollectionGB.Name = "eventCollectionGB";
+            this.eventCollectionGB.Size = new System.Drawing.Size(924, 125);
+            this.eventCollectionGB.TabIndex = 6;
+            this.eventCollectionGB.TabStop = false;
+            this.eventCollectionGB.Text = "New event";
+            // 
+            // label169
+            // 
+            this.label169.AutoSize = true;
+            this.label169.Location = new System.Drawing.Point(6, 22);
+            this.label169.Name = "label169";
+            this.label169.Size = new System.Drawing.Size(35, 13);
+            this.label169.TabIndex = 0;
+            this.label169.Text = "Code:";
+            // 
+            // codeBox
+            // 
+            this.codeBox.Location = new System.Drawing.Point(90, 19);
+            this.codeBox.Name = "codeBox";
+            this.codeBox.Size = new System.Drawing.Size(100, 20);
+            this.codeBox.TabIndex = 1;
+            this.codeBox.Enter += new System.EventHandler(this.onFocusInfo);
+            this.codeBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.codeBox_KeyPress);
+            // 
+            // label188
+            // 
+            this.label188.AutoSize = true;
+            this.label188.Location = new System.Drawing.Point(6, 48);
+            this.label188.Name = "label188";
+            this.label188.Size = new System.Drawing.Size(35, 13);
+            this.label188.TabIndex = 2;
+            this.label188.Text = "Type:";
+            // 
+            // eventTypeComboBox
+            // 
+            this.eventTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.eventTypeComboBox.FormattingEnabled = true;
+            this.eventTypeComboBox.Items.AddRange(new object[] {
+            "Notification",
+            "Warning",
+            "Error"});
+            this.eventTypeComboBox.Location = new System.Drawing.Point(90, 45);
+            this.eventTypeComboBox.Name = "eventTypeComboBox";
+            this.eventTypeComboBox.Size = new System.Drawing.Size(100, 21);
+            this.eventTypeComboBox.TabIndex = 3;
+            this.eventTypeComboBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label227
+            // 
+            this.label227.AutoSize = true;
+            this.label227.Location = new System.Drawing.Point(6, 75);
+            this.label227.Name = "label227";
+            this.label227.Size = new System.Drawing.Size(35, 13);
+            this.label227.TabIndex = 4;
+            this.label227.Text = "Name:";
+            // 
+            // eventNameBox
+            // 
+            this.eventNameBox.Location = new System.Drawing.Point(90, 72);
+            this.eventNameBox.Name = "eventNameBox";
+            this.eventNameBox.Size = new System.Drawing.Size(250, 20);
+            this.eventNameBox.TabIndex = 5;
+            this.eventNameBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label279
+            // 
+            this.label279.AutoSize = true;
+            this.label279.Location = new System.Drawing.Point(360, 22);
+            this.label279.Name = "label279";
+            this.label279.Size = new System.Drawing.Size(78, 13);
+            this.label279.TabIndex = 6;
+            this.label279.Text = "Description:";
+            // 
+            // eventDescriptionrichTextBox
+            // 
+            this.eventDescriptionrichTextBox.Location = new System.Drawing.Point(450, 19);
+            this.eventDescriptionrichTextBox.Name = "eventDescriptionrichTextBox";
+            this.eventDescriptionrichTextBox.Size = new System.Drawing.Size(300, 60);
+            this.eventDescriptionrichTextBox.TabIndex = 7;
+            this.eventDescriptionrichTextBox.Text = "";
+            this.eventDescriptionrichTextBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label272
+            // 
+            this.label272.AutoSize = true;
+            this.label272.Location = new System.Drawing.Point(360, 88);
+            this.label272.Name = "label272";
+            this.label272.Size = new System.Drawing.Size(53, 13);
+            this.label272.TabIndex = 8;
+            this.label272.Text = "Comment:";
+            // 
+            // EventCommentTextBox
+            // 
+            this.EventCommentTextBox.Location = new System.Drawing.Point(450, 85);
+            this.EventCommentTextBox.Name = "EventCommentTextBox";
+            this.EventCommentTextBox.Size = new System.Drawing.Size(300, 20);
+            this.EventCommentTextBox.TabIndex = 9;
+            this.EventCommentTextBox.Text = "Leave a comment:";
+            // 
+            // addNewEventButton
+            // 
+            this.addNewEventButton.Location = new System.Drawing.Point(770, 19);
+            this.addNewEventButton.Name = "addNewEventButton";
+            this.addNewEventButton.Size = new System.Drawing.Size(145, 27);
+            this.addNewEventButton.TabIndex = 10;
+            this.addNewEventButton.Text = "Add new event";
+            this.addNewEventButton.UseVisualStyleBackColor = true;
+            this.addNewEventButton.Click += new System.EventHandler(this.addNewEventButton_Click);
+            // 
+            // ErrorCollection
+            // 
+            this.ErrorCollection.Controls.Add(this.label309);
+            this.ErrorCollection.Controls.Add(this.StandardErrorGridViewView);
+            this.ErrorCollection.Controls.Add(this.AddErrorButton);
+            this.ErrorCollection.Controls.Add(this.label302);
+            this.ErrorCollection.Controls.Add(this.AddedErrors);
+            this.ErrorCollection.Controls.Add(this.DeletAddedError);
+            this.ErrorCollection.Controls.Add(this.errorCollectionGB);
+            this.ErrorCollection.Location = new System.Drawing.Point(4, 22);
+            this.ErrorCollection.Name = "ErrorCollection";
+            this.ErrorCollection.Padding = new System.Windows.Forms.Padding(3);
+            this.ErrorCollection.Size = new System.Drawing.Size(961, 604);
+            this.ErrorCollection.TabIndex = 6;
+            this.ErrorCollection.Text = "Errors";
+            this.ErrorCollection.UseVisualStyleBackColor = true;
+            // 
+            // label309
+            // 
+            this.label309.AutoSize = true;
+            this.label309.Location = new System.Drawing.Point(6, 8);
+            this.label309.Name = "label309";
+            this.label309.Size = new System.Drawing.Size(103, 13);
+            this.label309.TabIndex = 0;
+            this.label309.Text = "Standard errors:";
+            // 
+            // StandardErrorGridViewView
+            // 
+            this.StandardErrorGridViewView.AllowUserToAddRows = false;
+            this.StandardErrorGridViewView.AllowUserToDeleteRows = false;
+            this.StandardErrorGridViewView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.StandardErrorGridViewView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn83,
+            this.dataGridViewTextBoxColumn305,
+            this.dataGridViewTextBoxColumn306});
+            this.StandardErrorGridViewView.Location = new System.Drawing.Point(6, 26);
+            this.StandardErrorGridViewView.MultiSelect = false;
+            this.StandardErrorGridViewView.Name = "StandardErrorGridViewView";
+            this.StandardErrorGridViewView.ReadOnly = true;
+            this.StandardErrorGridViewView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.StandardErrorGridViewView.Size = new System.Drawing.Size(700, 230);
+            this.StandardErrorGridViewView.TabIndex = 1;
+            this.StandardErrorGridViewView.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.StandardErrorGridViewView_CellMouseDoubleClick);
+            // 
+            // dataGridViewTextBoxColumn83
+            // 
+            this.dataGridViewTextBoxColumn83.HeaderText = "Code";
+            this.dataGridViewTextBoxColumn83.Name = "dataGridViewTextBoxColumn83";
+            this.dataGridViewTextBoxColumn83.ReadOnly = true;
+            this.dataGridViewTextBoxColumn83.Width = 70;
+            // 
+            // dataGridViewTextBoxColumn305
+            // 
+            this.dataGridViewTextBoxColumn305.HeaderText = "Additional code";
+            this.dataGridViewTextBoxColumn305.Name = "dataGridViewTextBoxColumn305";
+            this.dataGridViewTextBoxColumn305.ReadOnly = true;
+            this.dataGridViewTextBoxColumn305.Width = 110;
+            // 
+            // dataGridViewTextBoxColumn306
+            // 
+            this.dataGridViewTextBoxColumn306.HeaderText = "Name";
+            this.dataGridViewTextBoxColumn306.Name = "dataGridViewTextBoxColumn306";
+            this.dataGridViewTextBoxColumn306.ReadOnly = true;
+            this.dataGridViewTextBoxColumn306.Width = 470;
+            // 
+            // AddErrorButton
+            // 
+            this.AddErrorButton.Location = new System.Drawing.Point(715, 26);
+            this.AddErrorButton.Name = "AddErrorButton";
+            this.AddErrorButton.Size = new System.Drawing.Size(215, 27);
+            this.AddErrorButton.TabIndex = 2;
+            this.AddErrorButton.Text = "Add standard error";
+            this.AddErrorButton.UseVisualStyleBackColor = true;
+            this.AddErrorButton.Click += new System.EventHandler(this.AddErrorButton_Click);
+            // 
+            // label302
+            // 
+            this.label302.AutoSize = true;
+            this.label302.Location = new System.Drawing.Point(6, 264);
+            this.label302.Name = "label302";
+            this.label302.Size = new System.Drawing.Size(84, 13);
+            this.label302.TabIndex = 3;
+            this.label302.Text = "Added errors:";
+            // 
+            // AddedErrors
+            // 
+            this.AddedErrors.AllowUserToAddRows = false;
+            this.AddedErrors.AllowUserToDeleteRows = false;
+            this.AddedErrors.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.AddedErrors.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn307,
+            this.dataGridViewTextBoxColumn308,
+            this.dataGridViewTextBoxColumn309});
+            this.AddedErrors.Location = new System.Drawing.Point(6, 282);
+            this.AddedErrors.MultiSelect = false;
+            this.AddedErrors.Name = "AddedErrors";
+            this.AddedErrors.ReadOnly = true;
+            this.AddedErrors.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.AddedErrors.Size = new System.Drawing.Size(700, 160);
+            this.AddedErrors.TabIndex = 4;
+            this.AddedErrors.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.AddedErrors_CellMouseClick);
+            this.AddedErrors.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.AddedErrors_CellMouseDoubleClick);
+            // 
+            // dataGridViewTextBoxColumn307
+            // 
+            this.dataGridViewTextBoxColumn307.HeaderText = "Code";
+            this.dataGridViewTextBoxColumn307.Name = "dataGridViewTextBoxColumn307";
+            this.dataGridViewTextBoxColumn307.ReadOnly = true;
+            this.dataGridViewTextBoxColumn307.Width = 70;
+            // 
+            // dataGridViewTextBoxColumn308
+            // 
+            this.dataGridViewTextBoxColumn308.HeaderText = "Additional code";
+            this.dataGridViewTextBoxColumn308.Name = "dataGridViewTextBoxColumn308";
+            this.dataGridViewTextBoxColumn308.ReadOnly = true;
+            this.dataGridViewTextBoxColumn308.Width = 110;
+            // 
+            // dataGridViewTextBoxColumn309
+            // 
+            this.dataGridViewTextBoxColumn309.HeaderText = "Name";
+            this.dataGridViewTextBoxColumn309.Name = "dataGridViewTextBoxColumn309";
+            this.dataGridViewTextBoxColumn309.ReadOnly = true;
+            this.dataGridViewTextBoxColumn309.Width = 470;
+            // 
+            // DeletAddedError
+            // 
+            this.DeletAddedError.Enabled = false;
+            this.DeletAddedError.Location = new System.Drawing.Point(715, 282);
+            this.DeletAddedError.Name = "DeletAddedError";
+            this.DeletAddedError.Size = new System.Drawing.Size(215, 27);
+            this.DeletAddedError.TabIndex = 5;
+            this.DeletAddedError.Text = "Delete error";
+            this.DeletAddedError.UseVisualStyleBackColor = true;
+            this.DeletAddedError.Click += new System.EventHandler(this.DeletAddedError_Click);
+            // 
+            // errorCollectionGB
+            // 
+            this.errorCollectionGB.Controls.Add(this.label327);
+            this.errorCollectionGB.Controls.Add(this.errorcodeBox);
+            this.errorCollectionGB.Controls.Add(this.label103);
+            this.errorCollectionGB.Controls.Add(this.additionalCodeErrorBox);
+            this.errorCollectionGB.Controls.Add(this.label179);
+            this.errorCollectionGB.Controls.Add(this.errorNameBox);
+            this.errorCollectionGB.Controls.Add(this.label340);
+            this.errorCollectionGB.Controls.Add(this.errorRichTextBox);
+            this.errorCollectionGB.Controls.Add(this.label355);
+            this.errorCollectionGB.Controls.Add(this.ErrorCommentTextBox);
+            this.errorCollectionGB.Controls.Add(this.AddNewError);
+            this.errorCollectionGB.Location = new System.Drawing.Point(6, 450);
+            this.errorCollectionGB.Name = "errorCollectionGB";
+            this.errorCollectionGB.Size = new System.Drawing.Size(924, 125);
+            this.errorCollectionGB.TabIndex = 6;
+            this.errorCollectionGB.TabStop = false;
+            this.errorCollectionGB.Text = "New error";
+            // 
+            // label327
+            // 
+            this.label327.AutoSize = true;
+            this.label327.Location = new System.Drawing.Point(6, 22);
+            this.label327.Name = "label327";
+            this.label327.Size = new System.Drawing.Size(35, 13);
+            this.label327.TabIndex = 0;
+            this.label327.Text = "Code:";
+            // 
+            // errorcodeBox
+            // 
+            this.errorcodeBox.Location = new System.Drawing.Point(110, 19);
+            this.errorcodeBox.Name = "errorcodeBox";
+            this.errorcodeBox.ReadOnly = true;
+            this.errorcodeBox.Size = new System.Drawing.Size(100, 20);
+            this.errorcodeBox.TabIndex = 1;
+            this.errorcodeBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label103
+            // 
+            this.label103.AutoSize = true;
+            this.label103.Location = new System.Drawing.Point(6, 48);
+            this.label103.Name = "label103";
+            this.label103.Size = new System.Drawing.Size(103, 13);
+            this.label103.TabIndex = 2;
+            this.label103.Text = "Additional code:";
+            // 
+            // additionalCodeErrorBox
+            // 
+            this.additionalCodeErrorBox.Location = new System.Drawing.Point(110, 45);
+            this.additionalCodeErrorBox.Name = "additionalCodeErrorBox";
+            this.additionalCodeErrorBox.Size = new System.Drawing.Size(100, 20);
+            this.additionalCodeErrorBox.TabIndex = 3;
+            this.additionalCodeErrorBox.Enter += new System.EventHandler(this.onFocusInfo);
+            this.additionalCodeErrorBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.additionalCodeErrorBox_KeyPress);
+            // 
+            // label179
+            // 
+            this.label179.AutoSize = true;
+            this.label179.Location = new System.Drawing.Point(6, 74);
+            this.label179.Name = "label179";
+            this.label179.Size = new System.Drawing.Size(35, 13);
+            this.label179.TabIndex = 4;
+            this.label179.Text = "Name:";
+            // 
+            // errorNameBox
+            // 
+            this.errorNameBox.Location = new System.Drawing.Point(110, 71);
+            this.errorNameBox.Name = "errorNameBox";
+            this.errorNameBox.Size = new System.Drawing.Size(250, 20);
+            this.errorNameBox.TabIndex = 5;
+            this.errorNameBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label340
+            // 
+            this.label340.AutoSize = true;
+            this.label340.Location = new System.Drawing.Point(380, 22);
+            this.label340.Name = "label340";
+            this.label340.Size = new System.Drawing.Size(78, 13);
+            this.label340.TabIndex = 6;
+            this.label340.Text = "Description:";
+            // 
+            // errorRichTextBox
+            // 
+            this.errorRichTextBox.Location = new System.Drawing.Point(470, 19);
+            this.errorRichTextBox.Name = "errorRichTextBox";
+            this.errorRichTextBox.Size = new System.Drawing.Size(290, 60);
+            this.errorRichTextBox.TabIndex = 7;
+            this.errorRichTextBox.Text = "";
+            this.errorRichTextBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label355
+            // 
+            this.label355.AutoSize = true;
+            this.label355.Location = new System.Drawing.Point(380, 88);
+            this.label355.Name = "label355";
+            this.label355.Size = new System.Drawing.Size(53, 13);
+            this.label355.TabIndex = 8;
+            this.label355.Text = "Comment:";
+            // 
+            // ErrorCommentTextBox
+            // 
+            this.ErrorCommentTextBox.Location = new System.Drawing.Point(470, 85);
+            this.ErrorCommentTextBox.Name = "ErrorCommentTextBox";
+            this.ErrorCommentTextBox.Size = new System.Drawing.Size(290, 20);
+            this.ErrorCommentTextBox.TabIndex = 9;
+            this.ErrorCommentTextBox.Text = "Leave a comment:";
+            // 
+            // AddNewError
+            // 
+            this.AddNewError.Location = new System.Drawing.Point(775, 19);
+            this.AddNewError.Name = "AddNewError";
+            this.AddNewError.Size = new System.Drawing.Size(140, 27);
+            this.AddNewError.TabIndex = 10;
+            this.AddNewError.Text = "Add new error";
+            this.AddNewError.UseVisualStyleBackColor = true;
+            this.AddNewError.Click += new System.EventHandler(this.AddNewError_Click);
             // 
             // CommunicatonTabControl
             // 
@@ -9437,6 +10598,28 @@ namespace IODD_Generator
             this.EventTriggergroupBox.PerformLayout();
             this.eventBtriggerGB.ResumeLayout(false);
             this.eventBtriggerGB.PerformLayout();
+            this.ProcessDataCollection.ResumeLayout(false);
+            this.ProcessDataCollection.PerformLayout();
+            this.panel22.ResumeLayout(false);
+            this.panel22.PerformLayout();
+            this.panel17.ResumeLayout(false);
+            this.panel17.PerformLayout();
+            this.panel21.ResumeLayout(false);
+            this.panel21.PerformLayout();
+            this.panel41.ResumeLayout(false);
+            this.panel41.PerformLayout();
+            this.EventCollection.ResumeLayout(false);
+            this.EventCollection.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.StandardEventGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AddedEvents)).EndInit();
+            this.eventCollectionGB.ResumeLayout(false);
+            this.eventCollectionGB.PerformLayout();
+            this.ErrorCollection.ResumeLayout(false);
+            this.ErrorCollection.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.StandardErrorGridViewView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AddedErrors)).EndInit();
+            this.errorCollectionGB.ResumeLayout(false);
+            this.errorCollectionGB.PerformLayout();
             this.DatatypeCollection.ResumeLayout(false);
             this.DatatypeCollection.PerformLayout();
             this.pnlDatatypeDependencyTree.ResumeLayout(false);
