@@ -1677,6 +1677,7 @@ namespace IODD_Generator
             // 
             this.infoNotifyIcon.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
             this.infoNotifyIcon.Text = "IODD Generator";
+            this.infoNotifyIcon.Visible = true;
             this.infoNotifyIcon.BalloonTipClicked += new System.EventHandler(this.infoNotifyIcon_BalloonTipClicked);
             this.infoNotifyIcon.BalloonTipClosed += new System.EventHandler(this.infoNotifyIcon_BalloonTipClosed);
             // 
