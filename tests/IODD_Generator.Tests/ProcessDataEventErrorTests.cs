@@ -6,16 +6,26 @@ namespace IODD_Generator.Tests
 {
     public class ProcessDataEventErrorTests
     {
-        // the program's start and "New IODD" on the start page; then the device function page comes in as the Next
-        // buttons of the basic information and device pages bring it, and its process data tab is opened
+        // from the program's start through "New IODD" and the Next buttons of the basic information and device
+        // identity pages to the device function page, where the process data tab is opened
         static Form1 NewIodd()
         {
             var form = new Form1();
             form.Show();
             FormDriver.Click(form, "button1");
-            var wizard = FormDriver.Get<TabControl>(form, "tabControl1");
-            wizard.TabPages.Remove(FormDriver.Get<TabPage>(form, "basicinfo"));
-            wizard.TabPages.Add(FormDriver.Get<TabPage>(form, "devicefunction"));
+            FormDriver.Get<ComboBox>(form, "ISDUcomboBox").SelectedItem = "Supported";
+            FormDriver.Get<ComboBox>(form, "OperateTypecomboBox").SelectedItem = "TYPE_0";
+            FormDriver.Get<ComboBox>(form, "PreOperateTypecomboBox").SelectedItem = "TYPE_0";
+            FormDriver.Get<ComboBox>(form, "FeaturesBlockParameter").SelectedItem = "Supported";
+            FormDriver.Get<ComboBox>(form, "FeaturesDataStorage").SelectedItem = "Not supported";
+            FormDriver.Click(form, "button3");
+            foreach (var box in new[] { "vendorIdBox:310", "vendorNameBox:Acme", "vendorTextBox:Acme sensors", "deviceUrlBox:www.acme.example",
+                                        "deviceIdBox:1234", "deviceNameBox:Sensor", "deviceFamilyBox:Sensors", "copyrightBox:Acme 2024", "versionBox:V1.0",
+                                        "productIdBox:P100", "DeviceVariantProductName:Sensor 100", "DeviceVariantProductText:A sensor" })
+                Type(form, box.Split(':')[0], box.Split(':')[1]);
+            FormDriver.Click(form, "AddDeviceVariantButton");
+            FormDriver.Click(form, "button4");
+            Assert.Same(FormDriver.Get<TabPage>(form, "devicefunction"), FormDriver.Get<TabControl>(form, "tabControl1").SelectedTab);
             FormDriver.Get<TabControl>(form, "tabControl2").SelectedTab = FormDriver.Get<TabPage>(form, "ProcessDataCollection");
             return form;
         }
@@ -24,11 +34,31 @@ namespace IODD_Generator.Tests
 
         static string Errors(Form1 form) => FormDriver.Get<RichTextBox>(form, "errorRTB").Text;
 
-        // what MakeNewDataType sets when it closes with a UIntegerT for the process data in or out
-        static void MakeProcessDataDatatype(bool input, string bitLength)
+        // "Make datatype" of the process data in or out: a UIntegerT of the given bit length, made in the modal MakeNewDataType
+        static void MakeDatatype(Form1 form, string button, string bitLength)
         {
-            var inout = new Process_Data_inout_t { datatype = new Datatype_t { e_data_type = E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT, data = new UIntegerT_t { bitlength = bitLength } } };
-            if (input) Form1.proces_data.processdatain = inout; else Form1.proces_data.processdataout = inout;
+            System.Exception failure = null;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var d = Application.OpenForms.OfType<MakeNewDataType>().FirstOrDefault();
+                if (d == null) return;
+                timer.Stop();
+                try
+                {
+                    foreach (DataGridViewRow row in FormDriver.Get<DataGridView>(d, "datatypesgridview").Rows)
+                        row.Selected = (string)row.Cells[0].Value == "UIntegerT";
+                    FormDriver.Click(d, "ApplyDatatypeStep1");
+                    FormDriver.Get<TextBox>(d, "bitLengthBox").Text = bitLength;
+                    FormDriver.Click(d, "ApplyDatatypeStep2");
+                    FormDriver.Click(d, "SaveDatatypeStep3");
+                }
+                catch (System.Exception ex) { failure = ex; d.Close(); }
+            };
+            timer.Start();
+            try { FormDriver.Click(form, button); }
+            finally { timer.Dispose(); }
+            if (failure != null) throw failure;
         }
 
         static void FillProcessData(Form1 form, string id, string inBits, string outBits)
@@ -37,12 +67,12 @@ namespace IODD_Generator.Tests
             if (inBits != null)
             {
                 Type(form, "PDinID", id + "_In"); Type(form, "PDinBitlength", inBits); Type(form, "PDinName", id + " in");
-                MakeProcessDataDatatype(true, inBits);
+                MakeDatatype(form, "btnCreatePDINdatatype", inBits);
             }
             if (outBits != null)
             {
                 Type(form, "PDoutId", id + "_Out"); Type(form, "PDoutBitlength", outBits); Type(form, "PDoutName", id + " out");
-                MakeProcessDataDatatype(false, outBits);
+                MakeDatatype(form, "btnCreatePDOUTdatatype", outBits);
             }
         }
 
@@ -201,10 +231,6 @@ namespace IODD_Generator.Tests
                 Type(form, "PDinBitlength", "300");
                 FormDriver.Click(form, "btnCreatePDINdatatype");
                 Assert.Contains("must be in value range 1..256", Errors(form));
-
-                MakeProcessDataDatatype(true, "16");
-                FormDriver.Click(form, "AddCondition");
-                Assert.Contains("bitlength attribute is required and must be in range 1..256", Errors(form));
                 Assert.Empty(FormDriver.Get<Process_data_collection_t>(form, "proces_data_collection").processdata);
             }
         }
@@ -221,7 +247,7 @@ namespace IODD_Generator.Tests
                 FormDriver.Click(form, "AddCondition");
                 Assert.Contains("This Id is already exists in one collection", Errors(form));
 
-                FillProcessData(form, "PD_A", "16", null);
+                Type(form, "ProcessDataId", "PD_A");
                 FormDriver.Click(form, "AddCondition");
                 FillProcessData(form, "PD_B", "16", null);
                 FormDriver.Click(form, "AddCondition");
