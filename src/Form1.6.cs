@@ -1109,7 +1109,6 @@ namespace IODD_Generator
             tip.Append(tips);
             tip.Append("}");
 
-            tip.Append(tips);
             tabControl4.SelectedIndex = 0;
             InfoRTB.Clear();
             InfoRTB.Rtf = tip.ToString();
