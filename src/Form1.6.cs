@@ -704,7 +704,7 @@ namespace IODD_Generator
                     tips = "The value that triggers an event when written to Config7/@index";
                     break;
 
-                case "eventBtriggerDisappearV":
+                case "eventBtriggerDisapperarV":
                 case "eventBtriggerAppearV":
                     Fieldname = "disappearValue";
                     Mandatory = "Mandatory";
@@ -1109,7 +1109,6 @@ namespace IODD_Generator
             tip.Append(tips);
             tip.Append("}");
 
-            tip.Append(tips);
             tabControl4.SelectedIndex = 0;
             InfoRTB.Clear();
             InfoRTB.Rtf = tip.ToString();

@@ -209,6 +209,11 @@ namespace IODD_Generator
             this.AddDeviceVariantButton = new System.Windows.Forms.Button();
             this.button6 = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
+            this.ApplyDeviceIdentityParameters = new System.Windows.Forms.Button();
+            this.UnLockDeviceIdentityParameters = new System.Windows.Forms.Button();
+            this.ApplyDocumentInfo = new System.Windows.Forms.Button();
+            this.UnLockDocumentInfo = new System.Windows.Forms.Button();
+            this.EditDeviceVariant = new System.Windows.Forms.Button();
             System.Windows.Forms.TreeNode treeNode260 = new System.Windows.Forms.TreeNode("Referenced in menus");
             System.Windows.Forms.TreeNode treeNode261 = new System.Windows.Forms.TreeNode("Variables");
             System.Windows.Forms.TreeNode treeNode262 = new System.Windows.Forms.TreeNode("Binary Data Channels");
@@ -397,6 +402,227 @@ namespace IODD_Generator
             this.ClearDPOdatatype = new System.Windows.Forms.LinkLabel();
             this.label218 = new System.Windows.Forms.Label();
             this.DPOInformationsRTB = new System.Windows.Forms.RichTextBox();
+            this.ProcessDataCollection = new System.Windows.Forms.TabPage();
+            this.label9 = new System.Windows.Forms.Label();
+            this.ProcessDataCollectionTreeView = new System.Windows.Forms.TreeView();
+            this.btnNewProcessData = new System.Windows.Forms.Button();
+            this.EditProcessData = new System.Windows.Forms.Button();
+            this.DeletProcessData = new System.Windows.Forms.Button();
+            this.CancelEditingProcessDataButton = new System.Windows.Forms.Button();
+            this.panel22 = new System.Windows.Forms.Panel();
+            this.label28 = new System.Windows.Forms.Label();
+            this.ProcessDataId = new System.Windows.Forms.TextBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.ProcessDataCommentTextBox = new System.Windows.Forms.TextBox();
+            this.panel17 = new System.Windows.Forms.Panel();
+            this.label111 = new System.Windows.Forms.Label();
+            this.label38 = new System.Windows.Forms.Label();
+            this.PDinID = new System.Windows.Forms.TextBox();
+            this.label252 = new System.Windows.Forms.Label();
+            this.PDinBitlength = new System.Windows.Forms.TextBox();
+            this.label244 = new System.Windows.Forms.Label();
+            this.PDinName = new System.Windows.Forms.TextBox();
+            this.btnCreatePDINdatatype = new System.Windows.Forms.Button();
+            this.btnEditPDINdatatype = new System.Windows.Forms.Button();
+            this.btnClearPDINdatatype = new System.Windows.Forms.Button();
+            this.PDinMakeDatatype = new System.Windows.Forms.LinkLabel();
+            this.EditPDinDatatype = new System.Windows.Forms.LinkLabel();
+            this.ClearPDinDatatype = new System.Windows.Forms.LinkLabel();
+            this.label232 = new System.Windows.Forms.Label();
+            this.PDinINFO = new System.Windows.Forms.RichTextBox();
+            this.panel21 = new System.Windows.Forms.Panel();
+            this.label122 = new System.Windows.Forms.Label();
+            this.label63 = new System.Windows.Forms.Label();
+            this.PDoutId = new System.Windows.Forms.TextBox();
+            this.label17 = new System.Windows.Forms.Label();
+            this.PDoutBitlength = new System.Windows.Forms.TextBox();
+            this.label197 = new System.Windows.Forms.Label();
+            this.PDoutName = new System.Windows.Forms.TextBox();
+            this.btnCreatePDOUTdatatype = new System.Windows.Forms.Button();
+            this.btnEditPDOUTdatatype = new System.Windows.Forms.Button();
+            this.btnClearPDOUTdatatype = new System.Windows.Forms.Button();
+            this.PDoutMakeDatatype = new System.Windows.Forms.LinkLabel();
+            this.EditPDoutDatatype = new System.Windows.Forms.LinkLabel();
+            this.ClearPDoutDatatype = new System.Windows.Forms.LinkLabel();
+            this.label51 = new System.Windows.Forms.Label();
+            this.PDoutINFO = new System.Windows.Forms.RichTextBox();
+            this.panel41 = new System.Windows.Forms.Panel();
+            this.label88 = new System.Windows.Forms.Label();
+            this.label223 = new System.Windows.Forms.Label();
+            this.PdconditionVariableIds = new System.Windows.Forms.ComboBox();
+            this.label127 = new System.Windows.Forms.Label();
+            this.PDCSubindex = new System.Windows.Forms.ComboBox();
+            this.label224 = new System.Windows.Forms.Label();
+            this.PDCValue = new System.Windows.Forms.TextBox();
+            this.conditionInfo = new System.Windows.Forms.Label();
+            this.llResetPDCondition = new System.Windows.Forms.LinkLabel();
+            this.AddCondition = new System.Windows.Forms.Button();
+            this.EventCollection = new System.Windows.Forms.TabPage();
+            this.label66 = new System.Windows.Forms.Label();
+            this.StandardEventGridView = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn300 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn301 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn302 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AddStdEventButton = new System.Windows.Forms.Button();
+            this.label93 = new System.Windows.Forms.Label();
+            this.AddedEvents = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn59 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn303 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn304 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DeleteAddedEvent = new System.Windows.Forms.Button();
+            this.eventCollectionGB = new System.Windows.Forms.GroupBox();
+            this.label169 = new System.Windows.Forms.Label();
+            this.codeBox = new System.Windows.Forms.TextBox();
+            this.label188 = new System.Windows.Forms.Label();
+            this.eventTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.label227 = new System.Windows.Forms.Label();
+            this.eventNameBox = new System.Windows.Forms.TextBox();
+            this.label279 = new System.Windows.Forms.Label();
+            this.eventDescriptionrichTextBox = new System.Windows.Forms.RichTextBox();
+            this.label272 = new System.Windows.Forms.Label();
+            this.EventCommentTextBox = new System.Windows.Forms.TextBox();
+            this.addNewEventButton = new System.Windows.Forms.Button();
+            this.ErrorCollection = new System.Windows.Forms.TabPage();
+            this.label309 = new System.Windows.Forms.Label();
+            this.StandardErrorGridViewView = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn83 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn305 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn306 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AddErrorButton = new System.Windows.Forms.Button();
+            this.label302 = new System.Windows.Forms.Label();
+            this.AddedErrors = new System.Windows.Forms.DataGridView();
+            this.dataGridViewTextBoxColumn307 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn308 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn309 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DeletAddedError = new System.Windows.Forms.Button();
+            this.errorCollectionGB = new System.Windows.Forms.GroupBox();
+            this.label327 = new System.Windows.Forms.Label();
+            this.errorcodeBox = new System.Windows.Forms.TextBox();
+            this.label103 = new System.Windows.Forms.Label();
+            this.additionalCodeErrorBox = new System.Windows.Forms.TextBox();
+            this.label179 = new System.Windows.Forms.Label();
+            this.errorNameBox = new System.Windows.Forms.TextBox();
+            this.label340 = new System.Windows.Forms.Label();
+            this.errorRichTextBox = new System.Windows.Forms.RichTextBox();
+            this.label355 = new System.Windows.Forms.Label();
+            this.ErrorCommentTextBox = new System.Windows.Forms.TextBox();
+            this.AddNewError = new System.Windows.Forms.Button();
+            this.label8 = new System.Windows.Forms.Label();
+            this.mctBox = new System.Windows.Forms.TextBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.bitrateBox = new System.Windows.Forms.ComboBox();
+            this.label70 = new System.Windows.Forms.Label();
+            this.ssBox = new System.Windows.Forms.ComboBox();
+            this.label112 = new System.Windows.Forms.Label();
+            this.mscBox = new System.Windows.Forms.TextBox();
+            this.label39 = new System.Windows.Forms.Label();
+            this.CompatibleWithComboBox = new System.Windows.Forms.ComboBox();
+            this.CommunicationTabControl = new System.Windows.Forms.TabControl();
+            this.ConnectionTabPage = new System.Windows.Forms.TabPage();
+            this.NewConnectionStep1 = new System.Windows.Forms.GroupBox();
+            this.label253 = new System.Windows.Forms.Label();
+            this.ConnectionProductId = new System.Windows.Forms.ComboBox();
+            this.AddProductId = new System.Windows.Forms.Button();
+            this.addedProductIdsDGV = new System.Windows.Forms.DataGridView();
+            this.RemoveProductId = new System.Windows.Forms.Button();
+            this.NewConnectionStep1Next = new System.Windows.Forms.Button();
+            this.NewConnectionStep2 = new System.Windows.Forms.GroupBox();
+            this.ConnectionSymbolPictureBox = new System.Windows.Forms.PictureBox();
+            this.AddConnectionSymbol = new System.Windows.Forms.Button();
+            this.RemoveConnectionSymbol = new System.Windows.Forms.Button();
+            this.label245 = new System.Windows.Forms.Label();
+            this.txtConnectionSymbolName = new System.Windows.Forms.TextBox();
+            this.ConnectionStep2Back = new System.Windows.Forms.Button();
+            this.ConnectionStep2Next = new System.Windows.Forms.Button();
+            this.AddedConnectionsGB = new System.Windows.Forms.GroupBox();
+            this.CommunicationsGridView = new System.Windows.Forms.DataGridView();
+            this.DeletConnectionSymbol = new System.Windows.Forms.Button();
+            this.ConnectionStep3GB = new System.Windows.Forms.GroupBox();
+            this.label231 = new System.Windows.Forms.Label();
+            this.ConnectionTypeComboBox = new System.Windows.Forms.ComboBox();
+            this.label121 = new System.Windows.Forms.Label();
+            this.ConnectionDescriptionBox = new System.Windows.Forms.TextBox();
+            this.SpecificConnectionTypeGroupBox = new System.Windows.Forms.Panel();
+            this.label64 = new System.Windows.Forms.Label();
+            this.label23 = new System.Windows.Forms.Label();
+            this.label198 = new System.Windows.Forms.Label();
+            this.Wire1GB = new System.Windows.Forms.GroupBox();
+            this.Wire1Color = new System.Windows.Forms.ComboBox();
+            this.Wire1Function = new System.Windows.Forms.ComboBox();
+            this.Wire1Name = new System.Windows.Forms.TextBox();
+            this.Wire2Gb = new System.Windows.Forms.GroupBox();
+            this.Wire2Color = new System.Windows.Forms.ComboBox();
+            this.Wire2Function = new System.Windows.Forms.ComboBox();
+            this.Wire2Name = new System.Windows.Forms.TextBox();
+            this.Wire3GB = new System.Windows.Forms.GroupBox();
+            this.Wire3Color = new System.Windows.Forms.ComboBox();
+            this.Wire3Function = new System.Windows.Forms.ComboBox();
+            this.Wire3Name = new System.Windows.Forms.TextBox();
+            this.Wire4GB = new System.Windows.Forms.GroupBox();
+            this.Wire4Color = new System.Windows.Forms.ComboBox();
+            this.Wire4Function = new System.Windows.Forms.ComboBox();
+            this.Wire4Name = new System.Windows.Forms.TextBox();
+            this.Wire5GB = new System.Windows.Forms.GroupBox();
+            this.Wire5Color = new System.Windows.Forms.ComboBox();
+            this.Wire5Function = new System.Windows.Forms.ComboBox();
+            this.Wire5Name = new System.Windows.Forms.TextBox();
+            this.Wire6GB = new System.Windows.Forms.GroupBox();
+            this.Wire6Color = new System.Windows.Forms.ComboBox();
+            this.Wire6Function = new System.Windows.Forms.ComboBox();
+            this.Wire6Name = new System.Windows.Forms.TextBox();
+            this.Wire7GB = new System.Windows.Forms.GroupBox();
+            this.Wire7Color = new System.Windows.Forms.ComboBox();
+            this.Wire7Function = new System.Windows.Forms.ComboBox();
+            this.Wire7Name = new System.Windows.Forms.TextBox();
+            this.Wire8GB = new System.Windows.Forms.GroupBox();
+            this.Wire8Color = new System.Windows.Forms.ComboBox();
+            this.Wire8Function = new System.Windows.Forms.ComboBox();
+            this.Wire8Name = new System.Windows.Forms.TextBox();
+            this.Wire9GB = new System.Windows.Forms.GroupBox();
+            this.Wire9Color = new System.Windows.Forms.ComboBox();
+            this.Wire9Function = new System.Windows.Forms.ComboBox();
+            this.Wire9Name = new System.Windows.Forms.TextBox();
+            this.ConnectionStep3Back = new System.Windows.Forms.Button();
+            this.LockConnection = new System.Windows.Forms.Button();
+            this.TestCanfigurationTabPage = new System.Windows.Forms.TabPage();
+            this.Config1groupBox = new System.Windows.Forms.GroupBox();
+            this.label81 = new System.Windows.Forms.Label();
+            this.indexConfig1 = new System.Windows.Forms.ComboBox();
+            this.label89 = new System.Windows.Forms.Label();
+            this.testValueConfig1 = new System.Windows.Forms.TextBox();
+            this.addConfig1 = new System.Windows.Forms.Button();
+            this.Config2groupBox = new System.Windows.Forms.GroupBox();
+            this.label215 = new System.Windows.Forms.Label();
+            this.indexConfig2 = new System.Windows.Forms.ComboBox();
+            this.label128 = new System.Windows.Forms.Label();
+            this.testValueConfig2 = new System.Windows.Forms.TextBox();
+            this.addConfig2 = new System.Windows.Forms.Button();
+            this.Config3groupBox = new System.Windows.Forms.GroupBox();
+            this.label222 = new System.Windows.Forms.Label();
+            this.indexConfig3 = new System.Windows.Forms.ComboBox();
+            this.label152 = new System.Windows.Forms.Label();
+            this.testValueConfig3 = new System.Windows.Forms.TextBox();
+            this.addConfig3 = new System.Windows.Forms.Button();
+            this.Config7groupBox = new System.Windows.Forms.GroupBox();
+            this.label142 = new System.Windows.Forms.Label();
+            this.indexConfig7 = new System.Windows.Forms.ComboBox();
+            this.EventTriggergroupBox = new System.Windows.Forms.GroupBox();
+            this.label164 = new System.Windows.Forms.Label();
+            this.appearValueConfig7 = new System.Windows.Forms.TextBox();
+            this.label189 = new System.Windows.Forms.Label();
+            this.disappearValueConfig7 = new System.Windows.Forms.TextBox();
+            this.eventBtriggerGB = new System.Windows.Forms.GroupBox();
+            this.label257 = new System.Windows.Forms.Label();
+            this.eventBtriggerAppearV = new System.Windows.Forms.TextBox();
+            this.label276 = new System.Windows.Forms.Label();
+            this.eventBtriggerDisapperarV = new System.Windows.Forms.TextBox();
+            this.addConfig7 = new System.Windows.Forms.Button();
+            this.CommnetworkPreviousTab = new System.Windows.Forms.Button();
+            this.CommNetworkTabNext = new System.Windows.Forms.Button();
+            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MenuCollectionProcessDataRefGB = new System.Windows.Forms.TabControl();
             this.tabPage4 = new System.Windows.Forms.TabPage();
             this.lblMenuText = new System.Windows.Forms.Label();
@@ -663,505 +889,6 @@ namespace IODD_Generator
             this.IODDcheckerV101 = new System.Windows.Forms.Button();
             this.button5 = new System.Windows.Forms.Button();
             this.button9 = new System.Windows.Forms.Button();
-            this.label12 = new System.Windows.Forms.Label();
-            this.label9 = new System.Windows.Forms.Label();
-            this.label8 = new System.Windows.Forms.Label();
-            this.mctBox = new System.Windows.Forms.TextBox();
-            this.textBox25 = new System.Windows.Forms.TextBox();
-            this.textBox24 = new System.Windows.Forms.TextBox();
-            this.textBox23 = new System.Windows.Forms.TextBox();
-            this.textBox22 = new System.Windows.Forms.TextBox();
-            this.textBox28 = new System.Windows.Forms.TextBox();
-            this.textBox27 = new System.Windows.Forms.TextBox();
-            this.textBox26 = new System.Windows.Forms.TextBox();
-            this.label34 = new System.Windows.Forms.Label();
-            this.label28 = new System.Windows.Forms.Label();
-            this.label32 = new System.Windows.Forms.Label();
-            this.textBox21 = new System.Windows.Forms.TextBox();
-            this.label25 = new System.Windows.Forms.Label();
-            this.ProcessDataCollection = new System.Windows.Forms.TabPage();
-            this.label70 = new System.Windows.Forms.Label();
-            this.PDCValue = new System.Windows.Forms.TextBox();
-            this.EventCollection = new System.Windows.Forms.TabPage();
-            this.eventCollectionGB = new System.Windows.Forms.GroupBox();
-            this.addNewEventButton = new System.Windows.Forms.Button();
-            this.eventDescriptionrichTextBox = new System.Windows.Forms.RichTextBox();
-            this.eventTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.eventNameBox = new System.Windows.Forms.TextBox();
-            this.codeBox = new System.Windows.Forms.TextBox();
-            this.label96 = new System.Windows.Forms.Label();
-            this.AddedEvents = new System.Windows.Forms.DataGridView();
-            this.Config7groupBox = new System.Windows.Forms.GroupBox();
-            this.addConfig7 = new System.Windows.Forms.Button();
-            this.EventTriggergroupBox = new System.Windows.Forms.GroupBox();
-            this.disappearValueConfig7 = new System.Windows.Forms.TextBox();
-            this.appearValueConfig7 = new System.Windows.Forms.TextBox();
-            this.Config3groupBox = new System.Windows.Forms.GroupBox();
-            this.label111 = new System.Windows.Forms.Label();
-            this.label112 = new System.Windows.Forms.Label();
-            this.addConfig3 = new System.Windows.Forms.Button();
-            this.testValueConfig3 = new System.Windows.Forms.TextBox();
-            this.Config2groupBox = new System.Windows.Forms.GroupBox();
-            this.addConfig2 = new System.Windows.Forms.Button();
-            this.testValueConfig2 = new System.Windows.Forms.TextBox();
-            this.Config1groupBox = new System.Windows.Forms.GroupBox();
-            this.label107 = new System.Windows.Forms.Label();
-            this.addConfig1 = new System.Windows.Forms.Button();
-            this.testValueConfig1 = new System.Windows.Forms.TextBox();
-            this.mscBox = new System.Windows.Forms.TextBox();
-            this.deleteDatatype = new System.Windows.Forms.Button();
-            this.editCurrent = new System.Windows.Forms.Button();
-            this.newDatatypeButton = new System.Windows.Forms.Button();
-            this.label38 = new System.Windows.Forms.Label();
-            this.label39 = new System.Windows.Forms.Label();
-            this.ProcessDataId = new System.Windows.Forms.TextBox();
-            this.label104 = new System.Windows.Forms.Label();
-            this.DeleteAddedEvent = new System.Windows.Forms.Button();
-            this.ConnectionDescriptionBox = new System.Windows.Forms.TextBox();
-            this.ConnectionProductId = new System.Windows.Forms.ComboBox();
-            this.label228 = new System.Windows.Forms.Label();
-            this.Wire9GB = new System.Windows.Forms.GroupBox();
-            this.Wire9Color = new System.Windows.Forms.ComboBox();
-            this.Wire9Function = new System.Windows.Forms.ComboBox();
-            this.Wire9Name = new System.Windows.Forms.TextBox();
-            this.Wire8GB = new System.Windows.Forms.GroupBox();
-            this.Wire8Color = new System.Windows.Forms.ComboBox();
-            this.Wire8Function = new System.Windows.Forms.ComboBox();
-            this.Wire8Name = new System.Windows.Forms.TextBox();
-            this.label252 = new System.Windows.Forms.Label();
-            this.label253 = new System.Windows.Forms.Label();
-            this.Wire7GB = new System.Windows.Forms.GroupBox();
-            this.Wire7Color = new System.Windows.Forms.ComboBox();
-            this.Wire7Function = new System.Windows.Forms.ComboBox();
-            this.Wire7Name = new System.Windows.Forms.TextBox();
-            this.label255 = new System.Windows.Forms.Label();
-            this.Wire6GB = new System.Windows.Forms.GroupBox();
-            this.Wire6Color = new System.Windows.Forms.ComboBox();
-            this.Wire6Function = new System.Windows.Forms.ComboBox();
-            this.Wire6Name = new System.Windows.Forms.TextBox();
-            this.label239 = new System.Windows.Forms.Label();
-            this.label240 = new System.Windows.Forms.Label();
-            this.Wire5GB = new System.Windows.Forms.GroupBox();
-            this.Wire5Color = new System.Windows.Forms.ComboBox();
-            this.Wire5Function = new System.Windows.Forms.ComboBox();
-            this.Wire5Name = new System.Windows.Forms.TextBox();
-            this.label244 = new System.Windows.Forms.Label();
-            this.Wire4GB = new System.Windows.Forms.GroupBox();
-            this.Wire4Color = new System.Windows.Forms.ComboBox();
-            this.Wire4Function = new System.Windows.Forms.ComboBox();
-            this.Wire4Name = new System.Windows.Forms.TextBox();
-            this.label245 = new System.Windows.Forms.Label();
-            this.label247 = new System.Windows.Forms.Label();
-            this.Wire3GB = new System.Windows.Forms.GroupBox();
-            this.Wire3Color = new System.Windows.Forms.ComboBox();
-            this.Wire3Function = new System.Windows.Forms.ComboBox();
-            this.Wire3Name = new System.Windows.Forms.TextBox();
-            this.label237 = new System.Windows.Forms.Label();
-            this.label238 = new System.Windows.Forms.Label();
-            this.Wire2Gb = new System.Windows.Forms.GroupBox();
-            this.Wire2Color = new System.Windows.Forms.ComboBox();
-            this.Wire2Function = new System.Windows.Forms.ComboBox();
-            this.Wire2Name = new System.Windows.Forms.TextBox();
-            this.Wire1GB = new System.Windows.Forms.GroupBox();
-            this.Wire1Color = new System.Windows.Forms.ComboBox();
-            this.Wire1Function = new System.Windows.Forms.ComboBox();
-            this.Wire1Name = new System.Windows.Forms.TextBox();
-            this.label232 = new System.Windows.Forms.Label();
-            this.label231 = new System.Windows.Forms.Label();
-            this.label226 = new System.Windows.Forms.Label();
-            this.ConnectionTypeComboBox = new System.Windows.Forms.ComboBox();
-            this.LockConnection = new System.Windows.Forms.Button();
-            this.label258 = new System.Windows.Forms.Label();
-            this.AddConnectionSymbol = new System.Windows.Forms.Button();
-            this.label126 = new System.Windows.Forms.Label();
-            this.label122 = new System.Windows.Forms.Label();
-            this.label121 = new System.Windows.Forms.Label();
-            this.label119 = new System.Windows.Forms.Label();
-            this.ApplyDeviceIdentityParameters = new System.Windows.Forms.Button();
-            this.UnLockDeviceIdentityParameters = new System.Windows.Forms.Button();
-            this.DeletVendorLogo = new System.Windows.Forms.Button();
-            this.DeviceVariantCollectionTableLayout = new System.Windows.Forms.TableLayoutPanel();
-            this.EditDeviceVariant = new System.Windows.Forms.Button();
-            this.label7 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
-            this.StandardEventGridView = new System.Windows.Forms.DataGridView();
-            this.RemoveProductId = new System.Windows.Forms.Button();
-            this.AddProductId = new System.Windows.Forms.Button();
-            this.ProcessDataCollectionTreeView = new System.Windows.Forms.TreeView();
-            this.ssBox = new System.Windows.Forms.ComboBox();
-            this.bitrateBox = new System.Windows.Forms.ComboBox();
-            this.ApplyDocumentInfo = new System.Windows.Forms.Button();
-            this.UnLockDocumentInfo = new System.Windows.Forms.Button();
-            this.label63 = new System.Windows.Forms.Label();
-            this.label64 = new System.Windows.Forms.Label();
-            this.label68 = new System.Windows.Forms.Label();
-            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
-            this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
-            this.ErrorCollection = new System.Windows.Forms.TabPage();
-            this.errorCollectionGB = new System.Windows.Forms.GroupBox();
-            this.StandardErrorGridViewView = new System.Windows.Forms.DataGridView();
-            this.DeletAddedError = new System.Windows.Forms.Button();
-            this.AddedErrors = new System.Windows.Forms.DataGridView();
-            this.additionalCodeErrorBox = new System.Windows.Forms.TextBox();
-            this.AddNewError = new System.Windows.Forms.Button();
-            this.errorRichTextBox = new System.Windows.Forms.RichTextBox();
-            this.errorNameBox = new System.Windows.Forms.TextBox();
-            this.errorcodeBox = new System.Windows.Forms.TextBox();
-            this.label99 = new System.Windows.Forms.Label();
-            this.label100 = new System.Windows.Forms.Label();
-            this.tableLayoutPanel9 = new System.Windows.Forms.TableLayoutPanel();
-            this.tableLayoutPanel8 = new System.Windows.Forms.TableLayoutPanel();
-            this.groupBox3 = new System.Windows.Forms.GroupBox();
-            this.eventBtriggerGB = new System.Windows.Forms.GroupBox();
-            this.label17 = new System.Windows.Forms.Label();
-            this.label23 = new System.Windows.Forms.Label();
-            this.label74 = new System.Windows.Forms.Label();
-            this.label77 = new System.Windows.Forms.Label();
-            this.label78 = new System.Windows.Forms.Label();
-            this.label197 = new System.Windows.Forms.Label();
-            this.label198 = new System.Windows.Forms.Label();
-            this.label195 = new System.Windows.Forms.Label();
-            this.label193 = new System.Windows.Forms.Label();
-            this.label191 = new System.Windows.Forms.Label();
-            this.label51 = new System.Windows.Forms.Label();
-            this.label81 = new System.Windows.Forms.Label();
-            this.PDoutMakeDatatype = new System.Windows.Forms.LinkLabel();
-            this.PDoutINFO = new System.Windows.Forms.RichTextBox();
-            this.PDoutName = new System.Windows.Forms.TextBox();
-            this.label84 = new System.Windows.Forms.Label();
-            this.PDoutBitlength = new System.Windows.Forms.TextBox();
-            this.PDoutId = new System.Windows.Forms.TextBox();
-            this.label86 = new System.Windows.Forms.Label();
-            this.PdconditionVariableIds = new System.Windows.Forms.ComboBox();
-            this.PDinMakeDatatype = new System.Windows.Forms.LinkLabel();
-            this.PDinINFO = new System.Windows.Forms.RichTextBox();
-            this.PDinName = new System.Windows.Forms.TextBox();
-            this.label83 = new System.Windows.Forms.Label();
-            this.PDinBitlength = new System.Windows.Forms.TextBox();
-            this.PDinID = new System.Windows.Forms.TextBox();
-            this.PDCSubindex = new System.Windows.Forms.ComboBox();
-            this.ClearPDoutDatatype = new System.Windows.Forms.LinkLabel();
-            this.ClearPDinDatatype = new System.Windows.Forms.LinkLabel();
-            this.AddedConnectionsGB = new System.Windows.Forms.GroupBox();
-            this.CommunicationsGridView = new System.Windows.Forms.DataGridView();
-            this.DeletConnectionSymbol = new System.Windows.Forms.Button();
-            this.RemoveConnectionSymbol = new System.Windows.Forms.Button();
-            this.NewConnectionStep2 = new System.Windows.Forms.GroupBox();
-            this.ConnectionStep2Next = new System.Windows.Forms.Button();
-            this.ConnectionStep2Back = new System.Windows.Forms.Button();
-            this.label88 = new System.Windows.Forms.Label();
-            this.ConnectionSymbolPictureBox = new System.Windows.Forms.PictureBox();
-            this.ConnectionStep3GB = new System.Windows.Forms.GroupBox();
-            this.ConnectionStep3Back = new System.Windows.Forms.Button();
-            this.NewConnectionStep1 = new System.Windows.Forms.GroupBox();
-            this.NewConnectionStep1Next = new System.Windows.Forms.Button();
-            this.drawTimer = new System.Windows.Forms.Timer(this.components);
-            this.eventBtriggerDisapperarV = new System.Windows.Forms.TextBox();
-            this.eventBtriggerAppearV = new System.Windows.Forms.TextBox();
-            this.label89 = new System.Windows.Forms.Label();
-            this.label91 = new System.Windows.Forms.Label();
-            this.label208 = new System.Windows.Forms.Label();
-            this.label209 = new System.Windows.Forms.Label();
-            this.label223 = new System.Windows.Forms.Label();
-            this.label215 = new System.Windows.Forms.Label();
-            this.label214 = new System.Windows.Forms.Label();
-            this.label212 = new System.Windows.Forms.Label();
-            this.label92 = new System.Windows.Forms.Label();
-            this.label105 = new System.Windows.Forms.Label();
-            this.label127 = new System.Windows.Forms.Label();
-            this.label128 = new System.Windows.Forms.Label();
-            this.label130 = new System.Windows.Forms.Label();
-            this.label132 = new System.Windows.Forms.Label();
-            this.label133 = new System.Windows.Forms.Label();
-            this.label135 = new System.Windows.Forms.Label();
-            this.MenuRefValue = new System.Windows.Forms.Label();
-            this.label224 = new System.Windows.Forms.Label();
-            this.label222 = new System.Windows.Forms.Label();
-            this.label136 = new System.Windows.Forms.Label();
-            this.label138 = new System.Windows.Forms.Label();
-            this.MenuRefCondition = new System.Windows.Forms.GroupBox();
-            this.label140 = new System.Windows.Forms.Label();
-            this.EditPDoutDatatype = new System.Windows.Forms.LinkLabel();
-            this.EditPDinDatatype = new System.Windows.Forms.LinkLabel();
-            this.DeletProcessData = new System.Windows.Forms.Button();
-            this.EditProcessData = new System.Windows.Forms.Button();
-            this.tableLayoutPanel10 = new System.Windows.Forms.TableLayoutPanel();
-            this.indexConfig3 = new System.Windows.Forms.ComboBox();
-            this.indexConfig2 = new System.Windows.Forms.ComboBox();
-            this.indexConfig1 = new System.Windows.Forms.ComboBox();
-            this.indexConfig7 = new System.Windows.Forms.ComboBox();
-            this.button8 = new System.Windows.Forms.Button();
-            this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
-            this.panel1 = new System.Windows.Forms.Panel();
-            this.label69 = new System.Windows.Forms.Label();
-            this.panel2 = new System.Windows.Forms.Panel();
-            this.panel3 = new System.Windows.Forms.Panel();
-            this.label67 = new System.Windows.Forms.Label();
-            this.panel4 = new System.Windows.Forms.Panel();
-            this.label66 = new System.Windows.Forms.Label();
-            this.CommunicationTabControl = new System.Windows.Forms.TabControl();
-            this.ConnectionTabPage = new System.Windows.Forms.TabPage();
-            this.TestCanfigurationTabPage = new System.Windows.Forms.TabPage();
-            this.CommNetworkTabNext = new System.Windows.Forms.Button();
-            this.CommnetworkPreviousTab = new System.Windows.Forms.Button();
-            this.ProfileHeaderViewPB = new System.Windows.Forms.PictureBox();
-            this.label59 = new System.Windows.Forms.Label();
-            this.label57 = new System.Windows.Forms.Label();
-            this.label56 = new System.Windows.Forms.Label();
-            this.label55 = new System.Windows.Forms.Label();
-            this.label54 = new System.Windows.Forms.Label();
-            this.label52 = new System.Windows.Forms.Label();
-            this.label48 = new System.Windows.Forms.Label();
-            this.label47 = new System.Windows.Forms.Label();
-            this.label154 = new System.Windows.Forms.Label();
-            this.label152 = new System.Windows.Forms.Label();
-            this.label153 = new System.Windows.Forms.Label();
-            this.label151 = new System.Windows.Forms.Label();
-            this.label148 = new System.Windows.Forms.Label();
-            this.label149 = new System.Windows.Forms.Label();
-            this.label146 = new System.Windows.Forms.Label();
-            this.label143 = new System.Windows.Forms.Label();
-            this.label93 = new System.Windows.Forms.Label();
-            this.label142 = new System.Windows.Forms.Label();
-            this.label62 = new System.Windows.Forms.Label();
-            this.label53 = new System.Windows.Forms.Label();
-            this.label60 = new System.Windows.Forms.Label();
-            this.label61 = new System.Windows.Forms.Label();
-            this.DatatypeHelpButton = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
-            this.label13 = new System.Windows.Forms.Label();
-            this.label14 = new System.Windows.Forms.Label();
-            this.label41 = new System.Windows.Forms.Label();
-            this.label42 = new System.Windows.Forms.Label();
-            this.label43 = new System.Windows.Forms.Label();
-            this.label44 = new System.Windows.Forms.Label();
-            this.label45 = new System.Windows.Forms.Label();
-            this.dataGridViewTextBoxColumn65 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.d = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn10 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn11 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Type = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn9 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn15 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn59 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.groupBox7 = new System.Windows.Forms.GroupBox();
-            this.label158 = new System.Windows.Forms.Label();
-            this.label159 = new System.Windows.Forms.Label();
-            this.dataGridViewTextBoxColumn17 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.newValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.AddErrorButton = new System.Windows.Forms.Button();
-            this.AddStdEventButton = new System.Windows.Forms.Button();
-            this.CancelEditingProcessDataButton = new System.Windows.Forms.Button();
-            this.Column5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.tableLayoutPanel7 = new System.Windows.Forms.TableLayoutPanel();
-            this.label163 = new System.Windows.Forms.Label();
-            this.label166 = new System.Windows.Forms.Label();
-            this.label168 = new System.Windows.Forms.Label();
-            this.label169 = new System.Windows.Forms.Label();
-            this.tableLayoutPanel11 = new System.Windows.Forms.TableLayoutPanel();
-            this.label164 = new System.Windows.Forms.Label();
-            this.label171 = new System.Windows.Forms.Label();
-            this.ProcessDataCommentTextBox = new System.Windows.Forms.TextBox();
-            this.CompatibleWithComboBox = new System.Windows.Forms.ComboBox();
-            this.tableLayoutPanel14 = new System.Windows.Forms.TableLayoutPanel();
-            this.tableLayoutPanel15 = new System.Windows.Forms.TableLayoutPanel();
-            this.label181 = new System.Windows.Forms.Label();
-            this.label182 = new System.Windows.Forms.Label();
-            this.label183 = new System.Windows.Forms.Label();
-            this.label184 = new System.Windows.Forms.Label();
-            this.label186 = new System.Windows.Forms.Label();
-            this.label188 = new System.Windows.Forms.Label();
-            this.label189 = new System.Windows.Forms.Label();
-            this.label190 = new System.Windows.Forms.Label();
-            this.label192 = new System.Windows.Forms.Label();
-            this.label201 = new System.Windows.Forms.Label();
-            this.label202 = new System.Windows.Forms.Label();
-            this.label205 = new System.Windows.Forms.Label();
-            this.tableLayoutPanel16 = new System.Windows.Forms.TableLayoutPanel();
-            this.label211 = new System.Windows.Forms.Label();
-            this.label227 = new System.Windows.Forms.Label();
-            this.label257 = new System.Windows.Forms.Label();
-            this.label261 = new System.Windows.Forms.Label();
-            this.label263 = new System.Windows.Forms.Label();
-            this.label264 = new System.Windows.Forms.Label();
-            this.label265 = new System.Windows.Forms.Label();
-            this.tableLayoutPanel18 = new System.Windows.Forms.TableLayoutPanel();
-            this.label282 = new System.Windows.Forms.Label();
-            this.label283 = new System.Windows.Forms.Label();
-            this.label284 = new System.Windows.Forms.Label();
-            this.label286 = new System.Windows.Forms.Label();
-            this.label287 = new System.Windows.Forms.Label();
-            this.label285 = new System.Windows.Forms.Label();
-            this.label280 = new System.Windows.Forms.Label();
-            this.label279 = new System.Windows.Forms.Label();
-            this.label276 = new System.Windows.Forms.Label();
-            this.label278 = new System.Windows.Forms.Label();
-            this.tableLayoutPanel17 = new System.Windows.Forms.TableLayoutPanel();
-            this.label270 = new System.Windows.Forms.Label();
-            this.label275 = new System.Windows.Forms.Label();
-            this.label266 = new System.Windows.Forms.Label();
-            this.label273 = new System.Windows.Forms.Label();
-            this.label274 = new System.Windows.Forms.Label();
-            this.label272 = new System.Windows.Forms.Label();
-            this.label267 = new System.Windows.Forms.Label();
-            this.label268 = new System.Windows.Forms.Label();
-            this.EventCommentTextBox = new System.Windows.Forms.TextBox();
-            this.ErrorCommentTextBox = new System.Windows.Forms.TextBox();
-            this.panel13 = new System.Windows.Forms.Panel();
-            this.panel12 = new System.Windows.Forms.Panel();
-            this.label139 = new System.Windows.Forms.Label();
-            this.addedProductIdsDGV = new System.Windows.Forms.DataGridView();
-            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.label304 = new System.Windows.Forms.Label();
-            this.dataGridViewTextBoxColumn83 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.conditionInfo = new System.Windows.Forms.Label();
-            this.panel17 = new System.Windows.Forms.Panel();
-            this.label307 = new System.Windows.Forms.Label();
-            this.panel16 = new System.Windows.Forms.Panel();
-            this.label306 = new System.Windows.Forms.Label();
-            this.panel15 = new System.Windows.Forms.Panel();
-            this.panel20 = new System.Windows.Forms.Panel();
-            this.label310 = new System.Windows.Forms.Label();
-            this.panel19 = new System.Windows.Forms.Panel();
-            this.label309 = new System.Windows.Forms.Label();
-            this.dataGridViewTextBoxColumn58 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.panel18 = new System.Windows.Forms.Panel();
-            this.label308 = new System.Windows.Forms.Label();
-            this.panel22 = new System.Windows.Forms.Panel();
-            this.panel26 = new System.Windows.Forms.Panel();
-            this.label297 = new System.Windows.Forms.Label();
-            this.AddCondition = new System.Windows.Forms.Button();
-            this.panel25 = new System.Windows.Forms.Panel();
-            this.label296 = new System.Windows.Forms.Label();
-            this.panel24 = new System.Windows.Forms.Panel();
-            this.panel23 = new System.Windows.Forms.Panel();
-            this.label313 = new System.Windows.Forms.Label();
-            this.label312 = new System.Windows.Forms.Label();
-            this.panel21 = new System.Windows.Forms.Panel();
-            this.label311 = new System.Windows.Forms.Label();
-            this.panel27 = new System.Windows.Forms.Panel();
-            this.label298 = new System.Windows.Forms.Label();
-            this.panel30 = new System.Windows.Forms.Panel();
-            this.label301 = new System.Windows.Forms.Label();
-            this.label300 = new System.Windows.Forms.Label();
-            this.panel28 = new System.Windows.Forms.Panel();
-            this.label299 = new System.Windows.Forms.Label();
-            this.panel33 = new System.Windows.Forms.Panel();
-            this.label316 = new System.Windows.Forms.Label();
-            this.panel32 = new System.Windows.Forms.Panel();
-            this.label315 = new System.Windows.Forms.Label();
-            this.panel31 = new System.Windows.Forms.Panel();
-            this.label303 = new System.Windows.Forms.Label();
-            this.label302 = new System.Windows.Forms.Label();
-            this.panel36 = new System.Windows.Forms.Panel();
-            this.label319 = new System.Windows.Forms.Label();
-            this.panel35 = new System.Windows.Forms.Panel();
-            this.panel34 = new System.Windows.Forms.Panel();
-            this.label317 = new System.Windows.Forms.Label();
-            this.label320 = new System.Windows.Forms.Label();
-            this.label321 = new System.Windows.Forms.Label();
-            this.panel41 = new System.Windows.Forms.Panel();
-            this.panel40 = new System.Windows.Forms.Panel();
-            this.label325 = new System.Windows.Forms.Label();
-            this.panel39 = new System.Windows.Forms.Panel();
-            this.label324 = new System.Windows.Forms.Label();
-            this.panel37 = new System.Windows.Forms.Panel();
-            this.label322 = new System.Windows.Forms.Label();
-            this.label327 = new System.Windows.Forms.Label();
-            this.panel42 = new System.Windows.Forms.Panel();
-            this.label326 = new System.Windows.Forms.Label();
-            this.panel46 = new System.Windows.Forms.Panel();
-            this.panel45 = new System.Windows.Forms.Panel();
-            this.label331 = new System.Windows.Forms.Label();
-            this.panel48 = new System.Windows.Forms.Panel();
-            this.label330 = new System.Windows.Forms.Label();
-            this.panel47 = new System.Windows.Forms.Panel();
-            this.label329 = new System.Windows.Forms.Label();
-            this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.label332 = new System.Windows.Forms.Label();
-            this.panel50 = new System.Windows.Forms.Panel();
-            this.label334 = new System.Windows.Forms.Label();
-            this.panel49 = new System.Windows.Forms.Panel();
-            this.SpecificConnectionTypeGroupBox = new System.Windows.Forms.Panel();
-            this.label335 = new System.Windows.Forms.Label();
-            this.btnCreatePDOUTdatatype = new System.Windows.Forms.Button();
-            this.btnClearPDOUTdatatype = new System.Windows.Forms.Button();
-            this.btnEditPDOUTdatatype = new System.Windows.Forms.Button();
-            this.btnCreatePDINdatatype = new System.Windows.Forms.Button();
-            this.btnClearPDINdatatype = new System.Windows.Forms.Button();
-            this.btnEditPDINdatatype = new System.Windows.Forms.Button();
-            this.panel51 = new System.Windows.Forms.Panel();
-            this.label103 = new System.Windows.Forms.Label();
-            this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-            this.btnNewProcessData = new System.Windows.Forms.Button();
-            this.label155 = new System.Windows.Forms.Label();
-            this.panel52 = new System.Windows.Forms.Panel();
-            this.tabControl5 = new System.Windows.Forms.TabControl();
-            this.tabPage1 = new System.Windows.Forms.TabPage();
-            this.tabPage2 = new System.Windows.Forms.TabPage();
-            this.label161 = new System.Windows.Forms.Label();
-            this.label160 = new System.Windows.Forms.Label();
-            this.label157 = new System.Windows.Forms.Label();
-            this.label156 = new System.Windows.Forms.Label();
-            this.label173 = new System.Windows.Forms.Label();
-            this.label172 = new System.Windows.Forms.Label();
-            this.label162 = new System.Windows.Forms.Label();
-            this.label175 = new System.Windows.Forms.Label();
-            this.panel53 = new System.Windows.Forms.Panel();
-            this.label177 = new System.Windows.Forms.Label();
-            this.label295 = new System.Windows.Forms.Label();
-            this.label294 = new System.Windows.Forms.Label();
-            this.label178 = new System.Windows.Forms.Label();
-            this.label179 = new System.Windows.Forms.Label();
-            this.label336 = new System.Windows.Forms.Label();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
-            this.panel54 = new System.Windows.Forms.Panel();
-            this.llResetPDCondition = new System.Windows.Forms.LinkLabel();
-            this.panel57 = new System.Windows.Forms.Panel();
-            this.tableLayoutPanel19 = new System.Windows.Forms.TableLayoutPanel();
-            this.label346 = new System.Windows.Forms.Label();
-            this.label347 = new System.Windows.Forms.Label();
-            this.label348 = new System.Windows.Forms.Label();
-            this.label349 = new System.Windows.Forms.Label();
-            this.label345 = new System.Windows.Forms.Label();
-            this.panel56 = new System.Windows.Forms.Panel();
-            this.panel55 = new System.Windows.Forms.Panel();
-            this.tableLayoutPanel13 = new System.Windows.Forms.TableLayoutPanel();
-            this.label339 = new System.Windows.Forms.Label();
-            this.label340 = new System.Windows.Forms.Label();
-            this.label342 = new System.Windows.Forms.Label();
-            this.label338 = new System.Windows.Forms.Label();
-            this.label351 = new System.Windows.Forms.Label();
-            this.tabControl3 = new System.Windows.Forms.TabControl();
-            this.tabPage3 = new System.Windows.Forms.TabPage();
-            this.tabPage5 = new System.Windows.Forms.TabPage();
-            this.label206 = new System.Windows.Forms.Label();
-            this.label341 = new System.Windows.Forms.Label();
-            this.label262 = new System.Windows.Forms.Label();
-            this.button17 = new System.Windows.Forms.Button();
-            this.button18 = new System.Windows.Forms.Button();
-            this.label203 = new System.Windows.Forms.Label();
-            this.button19 = new System.Windows.Forms.Button();
-            this.label355 = new System.Windows.Forms.Label();
-            this.label354 = new System.Windows.Forms.Label();
-            this.tableLayoutPanel21 = new System.Windows.Forms.TableLayoutPanel();
-            this.label352 = new System.Windows.Forms.Label();
-            this.label353 = new System.Windows.Forms.Label();
-            this.txtConnectionSymbolName = new System.Windows.Forms.TextBox();
-            this.label21 = new System.Windows.Forms.Label();
-            this.imageList2 = new System.Windows.Forms.ImageList(this.components);
-            this.tableLayoutPanel20 = new System.Windows.Forms.TableLayoutPanel();
-            this.tableLayoutPanel22 = new System.Windows.Forms.TableLayoutPanel();
-            this.panel58 = new System.Windows.Forms.Panel();
-            this.tableLayoutPanel23 = new System.Windows.Forms.TableLayoutPanel();
-            this.panel59 = new System.Windows.Forms.Panel();
-            this.tableLayoutPanel24 = new System.Windows.Forms.TableLayoutPanel();
             this.menuStrip1.SuspendLayout();
             this.statusStrip1.SuspendLayout();
             this.tlpnlMain.SuspendLayout();
@@ -1233,6 +960,46 @@ namespace IODD_Generator
             this.dpotable1.SuspendLayout();
             this.panel14.SuspendLayout();
             this.panel44.SuspendLayout();
+            this.ProcessDataCollection.SuspendLayout();
+            this.panel22.SuspendLayout();
+            this.panel17.SuspendLayout();
+            this.panel21.SuspendLayout();
+            this.panel41.SuspendLayout();
+            this.EventCollection.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.StandardEventGridView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AddedEvents)).BeginInit();
+            this.eventCollectionGB.SuspendLayout();
+            this.ErrorCollection.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.StandardErrorGridViewView)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AddedErrors)).BeginInit();
+            this.errorCollectionGB.SuspendLayout();
+            this.CommunicatonTabControl.SuspendLayout();
+            this.CommunicationTabControl.SuspendLayout();
+            this.ConnectionTabPage.SuspendLayout();
+            this.NewConnectionStep1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.addedProductIdsDGV)).BeginInit();
+            this.NewConnectionStep2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ConnectionSymbolPictureBox)).BeginInit();
+            this.AddedConnectionsGB.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CommunicationsGridView)).BeginInit();
+            this.ConnectionStep3GB.SuspendLayout();
+            this.SpecificConnectionTypeGroupBox.SuspendLayout();
+            this.Wire1GB.SuspendLayout();
+            this.Wire2Gb.SuspendLayout();
+            this.Wire3GB.SuspendLayout();
+            this.Wire4GB.SuspendLayout();
+            this.Wire5GB.SuspendLayout();
+            this.Wire6GB.SuspendLayout();
+            this.Wire7GB.SuspendLayout();
+            this.Wire8GB.SuspendLayout();
+            this.Wire9GB.SuspendLayout();
+            this.TestCanfigurationTabPage.SuspendLayout();
+            this.Config1groupBox.SuspendLayout();
+            this.Config2groupBox.SuspendLayout();
+            this.Config3groupBox.SuspendLayout();
+            this.Config7groupBox.SuspendLayout();
+            this.EventTriggergroupBox.SuspendLayout();
+            this.eventBtriggerGB.SuspendLayout();
             this.userint.SuspendLayout();
             this.MenuCollectionProcessDataRefGB.SuspendLayout();
             this.tabPage4.SuspendLayout();
@@ -1910,6 +1677,7 @@ namespace IODD_Generator
             // 
             this.infoNotifyIcon.BalloonTipIcon = System.Windows.Forms.ToolTipIcon.Info;
             this.infoNotifyIcon.Text = "IODD Generator";
+            this.infoNotifyIcon.Visible = true;
             this.infoNotifyIcon.BalloonTipClicked += new System.EventHandler(this.infoNotifyIcon_BalloonTipClicked);
             this.infoNotifyIcon.BalloonTipClosed += new System.EventHandler(this.infoNotifyIcon_BalloonTipClosed);
             // 
@@ -2450,6 +2218,11 @@ namespace IODD_Generator
             this.device.Controls.Add(this.DeviceVariantCollectionGroupBox);
             this.device.Controls.Add(this.button6);
             this.device.Controls.Add(this.button4);
+            this.device.Controls.Add(this.ApplyDeviceIdentityParameters);
+            this.device.Controls.Add(this.UnLockDeviceIdentityParameters);
+            this.device.Controls.Add(this.ApplyDocumentInfo);
+            this.device.Controls.Add(this.UnLockDocumentInfo);
+            this.device.Controls.Add(this.EditDeviceVariant);
             this.device.Location = new System.Drawing.Point(4, 22);
             this.device.Name = "device";
             this.device.Padding = new System.Windows.Forms.Padding(3);
@@ -3073,6 +2846,56 @@ namespace IODD_Generator
             this.button4.Text = "Next";
             this.button4.UseVisualStyleBackColor = true;
             this.button4.Click += new System.EventHandler(this.button4_Click_1);
+            // 
+            // ApplyDeviceIdentityParameters
+            // 
+            this.ApplyDeviceIdentityParameters.Location = new System.Drawing.Point(300, 650);
+            this.ApplyDeviceIdentityParameters.Name = "ApplyDeviceIdentityParameters";
+            this.ApplyDeviceIdentityParameters.Size = new System.Drawing.Size(75, 23);
+            this.ApplyDeviceIdentityParameters.TabIndex = 50;
+            this.ApplyDeviceIdentityParameters.Text = "Apply";
+            this.ApplyDeviceIdentityParameters.UseVisualStyleBackColor = true;
+            this.ApplyDeviceIdentityParameters.Visible = false;
+            // 
+            // UnLockDeviceIdentityParameters
+            // 
+            this.UnLockDeviceIdentityParameters.Location = new System.Drawing.Point(380, 650);
+            this.UnLockDeviceIdentityParameters.Name = "UnLockDeviceIdentityParameters";
+            this.UnLockDeviceIdentityParameters.Size = new System.Drawing.Size(75, 23);
+            this.UnLockDeviceIdentityParameters.TabIndex = 51;
+            this.UnLockDeviceIdentityParameters.Text = "Unlock";
+            this.UnLockDeviceIdentityParameters.UseVisualStyleBackColor = true;
+            this.UnLockDeviceIdentityParameters.Visible = false;
+            // 
+            // ApplyDocumentInfo
+            // 
+            this.ApplyDocumentInfo.Location = new System.Drawing.Point(460, 650);
+            this.ApplyDocumentInfo.Name = "ApplyDocumentInfo";
+            this.ApplyDocumentInfo.Size = new System.Drawing.Size(75, 23);
+            this.ApplyDocumentInfo.TabIndex = 52;
+            this.ApplyDocumentInfo.Text = "Apply";
+            this.ApplyDocumentInfo.UseVisualStyleBackColor = true;
+            this.ApplyDocumentInfo.Visible = false;
+            // 
+            // UnLockDocumentInfo
+            // 
+            this.UnLockDocumentInfo.Location = new System.Drawing.Point(540, 650);
+            this.UnLockDocumentInfo.Name = "UnLockDocumentInfo";
+            this.UnLockDocumentInfo.Size = new System.Drawing.Size(75, 23);
+            this.UnLockDocumentInfo.TabIndex = 53;
+            this.UnLockDocumentInfo.Text = "Unlock";
+            this.UnLockDocumentInfo.UseVisualStyleBackColor = true;
+            this.UnLockDocumentInfo.Visible = false;
+            // 
+            // EditDeviceVariant
+            // 
+            this.EditDeviceVariant.Location = new System.Drawing.Point(620, 650);
+            this.EditDeviceVariant.Name = "EditDeviceVariant";
+            this.EditDeviceVariant.Size = new System.Drawing.Size(75, 23);
+            this.EditDeviceVariant.TabIndex = 54;
+            this.EditDeviceVariant.Text = "Edit";
+            this.EditDeviceVariant.UseVisualStyleBackColor = true;
+            this.EditDeviceVariant.Visible = false;
             // 
             // devicefunction
             // 
@@ -4970,6 +4793,2510 @@ namespace IODD_Generator
             this.DPOInformationsRTB.ReadOnly = true;
             this.DPOInformationsRTB.Size = new System.Drawing.Size(477, 509);
             this.DPOInformationsRTB.TabIndex = 4;
+            // 
+            // ProcessDataCollection
+            // 
+            this.ProcessDataCollection.Controls.Add(this.label9);
+            this.ProcessDataCollection.Controls.Add(this.ProcessDataCollectionTreeView);
+            this.ProcessDataCollection.Controls.Add(this.btnNewProcessData);
+            this.ProcessDataCollection.Controls.Add(this.EditProcessData);
+            this.ProcessDataCollection.Controls.Add(this.DeletProcessData);
+            this.ProcessDataCollection.Controls.Add(this.CancelEditingProcessDataButton);
+            this.ProcessDataCollection.Controls.Add(this.panel22);
+            this.ProcessDataCollection.Location = new System.Drawing.Point(4, 22);
+            this.ProcessDataCollection.Name = "ProcessDataCollection";
+            this.ProcessDataCollection.Padding = new System.Windows.Forms.Padding(3);
+            this.ProcessDataCollection.Size = new System.Drawing.Size(961, 604);
+            this.ProcessDataCollection.TabIndex = 4;
+            this.ProcessDataCollection.Text = "Process Data";
+            this.ProcessDataCollection.UseVisualStyleBackColor = true;
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(6, 8);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(152, 13);
+            this.label9.TabIndex = 0;
+            this.label9.Text = "Process data collection:";
+            // 
+            // ProcessDataCollectionTreeView
+            // 
+            this.ProcessDataCollectionTreeView.HideSelection = false;
+            this.ProcessDataCollectionTreeView.Location = new System.Drawing.Point(6, 26);
+            this.ProcessDataCollectionTreeView.Name = "ProcessDataCollectionTreeView";
+            this.ProcessDataCollectionTreeView.Size = new System.Drawing.Size(230, 420);
+            this.ProcessDataCollectionTreeView.TabIndex = 1;
+            this.ProcessDataCollectionTreeView.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.ProcessDataCollectionTreeView_AfterSelect);
+            // 
+            // btnNewProcessData
+            // 
+            this.btnNewProcessData.Location = new System.Drawing.Point(6, 452);
+            this.btnNewProcessData.Name = "btnNewProcessData";
+            this.btnNewProcessData.Size = new System.Drawing.Size(112, 27);
+            this.btnNewProcessData.TabIndex = 2;
+            this.btnNewProcessData.Text = "New process data";
+            this.btnNewProcessData.UseVisualStyleBackColor = true;
+            this.btnNewProcessData.Click += new System.EventHandler(this.btnNewProcessData_Click);
+            // 
+            // EditProcessData
+            // 
+            this.EditProcessData.Enabled = false;
+            this.EditProcessData.Location = new System.Drawing.Point(124, 452);
+            this.EditProcessData.Name = "EditProcessData";
+            this.EditProcessData.Size = new System.Drawing.Size(112, 27);
+            this.EditProcessData.TabIndex = 3;
+            this.EditProcessData.Text = "Edit";
+            this.EditProcessData.UseVisualStyleBackColor = true;
+            this.EditProcessData.Click += new System.EventHandler(this.EditProcessData_Click);
+            // 
+            // DeletProcessData
+            // 
+            this.DeletProcessData.Enabled = false;
+            this.DeletProcessData.Location = new System.Drawing.Point(6, 485);
+            this.DeletProcessData.Name = "DeletProcessData";
+            this.DeletProcessData.Size = new System.Drawing.Size(112, 27);
+            this.DeletProcessData.TabIndex = 4;
+            this.DeletProcessData.Text = "Delete";
+            this.DeletProcessData.UseVisualStyleBackColor = true;
+            this.DeletProcessData.Click += new System.EventHandler(this.DeletProcessData_Click);
+            // 
+            // CancelEditingProcessDataButton
+            // 
+            this.CancelEditingProcessDataButton.Enabled = false;
+            this.CancelEditingProcessDataButton.Location = new System.Drawing.Point(124, 485);
+            this.CancelEditingProcessDataButton.Name = "CancelEditingProcessDataButton";
+            this.CancelEditingProcessDataButton.Size = new System.Drawing.Size(112, 27);
+            this.CancelEditingProcessDataButton.TabIndex = 5;
+            this.CancelEditingProcessDataButton.Text = "Cancel editing";
+            this.CancelEditingProcessDataButton.UseVisualStyleBackColor = true;
+            this.CancelEditingProcessDataButton.Click += new System.EventHandler(this.CancelEditingProcessDataButton_Click);
+            // 
+            // panel22
+            // 
+            this.panel22.Controls.Add(this.label28);
+            this.panel22.Controls.Add(this.ProcessDataId);
+            this.panel22.Controls.Add(this.label25);
+            this.panel22.Controls.Add(this.ProcessDataCommentTextBox);
+            this.panel22.Controls.Add(this.panel17);
+            this.panel22.Controls.Add(this.panel21);
+            this.panel22.Controls.Add(this.panel41);
+            this.panel22.Controls.Add(this.AddCondition);
+            this.panel22.Location = new System.Drawing.Point(245, 6);
+            this.panel22.Name = "panel22";
+            this.panel22.Size = new System.Drawing.Size(690, 575);
+            this.panel22.TabIndex = 6;
+            // 
+            // label28
+            // 
+            this.label28.AutoSize = true;
+            this.label28.Location = new System.Drawing.Point(3, 8);
+            this.label28.Name = "label28";
+            this.label28.Size = new System.Drawing.Size(22, 13);
+            this.label28.TabIndex = 0;
+            this.label28.Text = "Id:";
+            // 
+            // ProcessDataId
+            // 
+            this.ProcessDataId.Location = new System.Drawing.Point(100, 5);
+            this.ProcessDataId.Name = "ProcessDataId";
+            this.ProcessDataId.Size = new System.Drawing.Size(200, 20);
+            this.ProcessDataId.TabIndex = 1;
+            this.ProcessDataId.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label25
+            // 
+            this.label25.AutoSize = true;
+            this.label25.Location = new System.Drawing.Point(320, 8);
+            this.label25.Name = "label25";
+            this.label25.Size = new System.Drawing.Size(53, 13);
+            this.label25.TabIndex = 2;
+            this.label25.Text = "Comment:";
+            // 
+            // ProcessDataCommentTextBox
+            // 
+            this.ProcessDataCommentTextBox.Location = new System.Drawing.Point(390, 5);
+            this.ProcessDataCommentTextBox.Name = "ProcessDataCommentTextBox";
+            this.ProcessDataCommentTextBox.Size = new System.Drawing.Size(290, 20);
+            this.ProcessDataCommentTextBox.TabIndex = 3;
+            this.ProcessDataCommentTextBox.Text = "Leave a comment:";
+            // 
+            // panel17
+            // 
+            this.panel17.Controls.Add(this.label111);
+            this.panel17.Controls.Add(this.label38);
+            this.panel17.Controls.Add(this.PDinID);
+            this.panel17.Controls.Add(this.label252);
+            this.panel17.Controls.Add(this.PDinBitlength);
+            this.panel17.Controls.Add(this.label244);
+            this.panel17.Controls.Add(this.PDinName);
+            this.panel17.Controls.Add(this.btnCreatePDINdatatype);
+            this.panel17.Controls.Add(this.btnEditPDINdatatype);
+            this.panel17.Controls.Add(this.btnClearPDINdatatype);
+            this.panel17.Controls.Add(this.PDinMakeDatatype);
+            this.panel17.Controls.Add(this.EditPDinDatatype);
+            this.panel17.Controls.Add(this.ClearPDinDatatype);
+            this.panel17.Controls.Add(this.label232);
+            this.panel17.Controls.Add(this.PDinINFO);
+            this.panel17.Location = new System.Drawing.Point(3, 32);
+            this.panel17.Name = "panel17";
+            this.panel17.Size = new System.Drawing.Size(684, 182);
+            this.panel17.TabIndex = 4;
+            // 
+            // label111
+            // 
+            this.label111.AutoSize = true;
+            this.label111.Location = new System.Drawing.Point(3, 3);
+            this.label111.Name = "label111";
+            this.label111.Size = new System.Drawing.Size(97, 13);
+            this.label111.TabIndex = 0;
+            this.label111.Text = "Process data in";
+            // 
+            // label38
+            // 
+            this.label38.AutoSize = true;
+            this.label38.Location = new System.Drawing.Point(3, 28);
+            this.label38.Name = "label38";
+            this.label38.Size = new System.Drawing.Size(22, 13);
+            this.label38.TabIndex = 1;
+            this.label38.Text = "Id:";
+            // 
+            // PDinID
+            // 
+            this.PDinID.Location = new System.Drawing.Point(97, 25);
+            this.PDinID.Name = "PDinID";
+            this.PDinID.Size = new System.Drawing.Size(200, 20);
+            this.PDinID.TabIndex = 2;
+            this.PDinID.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label252
+            // 
+            this.label252.AutoSize = true;
+            this.label252.Location = new System.Drawing.Point(3, 54);
+            this.label252.Name = "label252";
+            this.label252.Size = new System.Drawing.Size(72, 13);
+            this.label252.TabIndex = 3;
+            this.label252.Text = "Bit length:";
+            // 
+            // PDinBitlength
+            // 
+            this.PDinBitlength.Location = new System.Drawing.Point(97, 51);
+            this.PDinBitlength.Name = "PDinBitlength";
+            this.PDinBitlength.Size = new System.Drawing.Size(80, 20);
+            this.PDinBitlength.TabIndex = 4;
+            this.PDinBitlength.Enter += new System.EventHandler(this.onFocusInfo);
+            this.PDinBitlength.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PDinBitlength_KeyPress);
+            // 
+            // label244
+            // 
+            this.label244.AutoSize = true;
+            this.label244.Location = new System.Drawing.Point(3, 80);
+            this.label244.Name = "label244";
+            this.label244.Size = new System.Drawing.Size(35, 13);
+            this.label244.TabIndex = 5;
+            this.label244.Text = "Name:";
+            // 
+            // PDinName
+            // 
+            this.PDinName.Location = new System.Drawing.Point(97, 77);
+            this.PDinName.Name = "PDinName";
+            this.PDinName.Size = new System.Drawing.Size(200, 20);
+            this.PDinName.TabIndex = 6;
+            this.PDinName.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // btnCreatePDINdatatype
+            // 
+            this.btnCreatePDINdatatype.Location = new System.Drawing.Point(3, 108);
+            this.btnCreatePDINdatatype.Name = "btnCreatePDINdatatype";
+            this.btnCreatePDINdatatype.Size = new System.Drawing.Size(95, 25);
+            this.btnCreatePDINdatatype.TabIndex = 7;
+            this.btnCreatePDINdatatype.Text = "Make datatype";
+            this.btnCreatePDINdatatype.UseVisualStyleBackColor = true;
+            this.btnCreatePDINdatatype.Click += new System.EventHandler(this.btnCreatePDINdatatype_Click);
+            // 
+            // btnEditPDINdatatype
+            // 
+            this.btnEditPDINdatatype.Location = new System.Drawing.Point(102, 108);
+            this.btnEditPDINdatatype.Name = "btnEditPDINdatatype";
+            this.btnEditPDINdatatype.Size = new System.Drawing.Size(95, 25);
+            this.btnEditPDINdatatype.TabIndex = 8;
+            this.btnEditPDINdatatype.Text = "Edit datatype";
+            this.btnEditPDINdatatype.UseVisualStyleBackColor = true;
+            this.btnEditPDINdatatype.Click += new System.EventHandler(this.btnEditPDINdatatype_Click);
+            // 
+            // btnClearPDINdatatype
+            // 
+            this.btnClearPDINdatatype.Location = new System.Drawing.Point(201, 108);
+            this.btnClearPDINdatatype.Name = "btnClearPDINdatatype";
+            this.btnClearPDINdatatype.Size = new System.Drawing.Size(96, 25);
+            this.btnClearPDINdatatype.TabIndex = 9;
+            this.btnClearPDINdatatype.Text = "Clear datatype";
+            this.btnClearPDINdatatype.UseVisualStyleBackColor = true;
+            this.btnClearPDINdatatype.Click += new System.EventHandler(this.btnClearPDINdatatype_Click);
+            // 
+            // PDinMakeDatatype
+            // 
+            this.PDinMakeDatatype.AutoSize = true;
+            this.PDinMakeDatatype.Location = new System.Drawing.Point(3, 148);
+            this.PDinMakeDatatype.Name = "PDinMakeDatatype";
+            this.PDinMakeDatatype.Size = new System.Drawing.Size(134, 13);
+            this.PDinMakeDatatype.TabIndex = 10;
+            this.PDinMakeDatatype.TabStop = true;
+            this.PDinMakeDatatype.Text = "Clear process data in";
+            this.PDinMakeDatatype.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.PDinMakeDatatype_LinkClicked);
+            // 
+            // EditPDinDatatype
+            // 
+            this.EditPDinDatatype.AutoSize = true;
+            this.EditPDinDatatype.Location = new System.Drawing.Point(155, 148);
+            this.EditPDinDatatype.Name = "EditPDinDatatype";
+            this.EditPDinDatatype.Size = new System.Drawing.Size(84, 13);
+            this.EditPDinDatatype.TabIndex = 11;
+            this.EditPDinDatatype.TabStop = true;
+            this.EditPDinDatatype.Text = "Edit datatype";
+            this.EditPDinDatatype.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.EditPDinDatatype_LinkClicked);
+            // 
+            // ClearPDinDatatype
+            // 
+            this.ClearPDinDatatype.AutoSize = true;
+            this.ClearPDinDatatype.Location = new System.Drawing.Point(245, 148);
+            this.ClearPDinDatatype.Name = "ClearPDinDatatype";
+            this.ClearPDinDatatype.Size = new System.Drawing.Size(90, 13);
+            this.ClearPDinDatatype.TabIndex = 12;
+            this.ClearPDinDatatype.TabStop = true;
+            this.ClearPDinDatatype.Text = "Clear datatype";
+            this.ClearPDinDatatype.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.ClearPDinDatatype_LinkClicked);
+            // 
+            // label232
+            // 
+            this.label232.AutoSize = true;
+            this.label232.Location = new System.Drawing.Point(310, 3);
+            this.label232.Name = "label232";
+            this.label232.Size = new System.Drawing.Size(59, 13);
+            this.label232.TabIndex = 13;
+            this.label232.Text = "Datatype:";
+            // 
+            // PDinINFO
+            // 
+            this.PDinINFO.Location = new System.Drawing.Point(310, 21);
+            this.PDinINFO.Name = "PDinINFO";
+            this.PDinINFO.ReadOnly = true;
+            this.PDinINFO.Size = new System.Drawing.Size(368, 155);
+            this.PDinINFO.TabIndex = 14;
+            this.PDinINFO.Text = "";
+            // 
+            // panel21
+            // 
+            this.panel21.Controls.Add(this.label122);
+            this.panel21.Controls.Add(this.label63);
+            this.panel21.Controls.Add(this.PDoutId);
+            this.panel21.Controls.Add(this.label17);
+            this.panel21.Controls.Add(this.PDoutBitlength);
+            this.panel21.Controls.Add(this.label197);
+            this.panel21.Controls.Add(this.PDoutName);
+            this.panel21.Controls.Add(this.btnCreatePDOUTdatatype);
+            this.panel21.Controls.Add(this.btnEditPDOUTdatatype);
+            this.panel21.Controls.Add(this.btnClearPDOUTdatatype);
+            this.panel21.Controls.Add(this.PDoutMakeDatatype);
+            this.panel21.Controls.Add(this.EditPDoutDatatype);
+            this.panel21.Controls.Add(this.ClearPDoutDatatype);
+            this.panel21.Controls.Add(this.label51);
+            this.panel21.Controls.Add(this.PDoutINFO);
+            this.panel21.Location = new System.Drawing.Point(3, 218);
+            this.panel21.Name = "panel21";
+            this.panel21.Size = new System.Drawing.Size(684, 182);
+            this.panel21.TabIndex = 5;
+            // 
+            // label122
+            // 
+            this.label122.AutoSize = true;
+            this.label122.Location = new System.Drawing.Point(3, 3);
+            this.label122.Name = "label122";
+            this.label122.Size = new System.Drawing.Size(103, 13);
+            this.label122.TabIndex = 0;
+            this.label122.Text = "Process data out";
+            // 
+            // label63
+            // 
+            this.label63.AutoSize = true;
+            this.label63.Location = new System.Drawing.Point(3, 28);
+            this.label63.Name = "label63";
+            this.label63.Size = new System.Drawing.Size(22, 13);
+            this.label63.TabIndex = 1;
+            this.label63.Text = "Id:";
+            // 
+            // PDoutId
+            // 
+            this.PDoutId.Location = new System.Drawing.Point(97, 25);
+            this.PDoutId.Name = "PDoutId";
+            this.PDoutId.Size = new System.Drawing.Size(200, 20);
+            this.PDoutId.TabIndex = 2;
+            this.PDoutId.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label17
+            // 
+            this.label17.AutoSize = true;
+            this.label17.Location = new System.Drawing.Point(3, 54);
+            this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(72, 13);
+            this.label17.TabIndex = 3;
+            this.label17.Text = "Bit length:";
+            // 
+            // PDoutBitlength
+            // 
+            this.PDoutBitlength.Location = new System.Drawing.Point(97, 51);
+            this.PDoutBitlength.Name = "PDoutBitlength";
+            this.PDoutBitlength.Size = new System.Drawing.Size(80, 20);
+            this.PDoutBitlength.TabIndex = 4;
+            this.PDoutBitlength.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label197
+            // 
+            this.label197.AutoSize = true;
+            this.label197.Location = new System.Drawing.Point(3, 80);
+            this.label197.Name = "label197";
+            this.label197.Size = new System.Drawing.Size(35, 13);
+            this.label197.TabIndex = 5;
+            this.label197.Text = "Name:";
+            // 
+            // PDoutName
+            // 
+            this.PDoutName.Location = new System.Drawing.Point(97, 77);
+            this.PDoutName.Name = "PDoutName";
+            this.PDoutName.Size = new System.Drawing.Size(200, 20);
+            this.PDoutName.TabIndex = 6;
+            this.PDoutName.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // btnCreatePDOUTdatatype
+            // 
+            this.btnCreatePDOUTdatatype.Location = new System.Drawing.Point(3, 108);
+            this.btnCreatePDOUTdatatype.Name = "btnCreatePDOUTdatatype";
+            this.btnCreatePDOUTdatatype.Size = new System.Drawing.Size(95, 25);
+            this.btnCreatePDOUTdatatype.TabIndex = 7;
+            this.btnCreatePDOUTdatatype.Text = "Make datatype";
+            this.btnCreatePDOUTdatatype.UseVisualStyleBackColor = true;
+            this.btnCreatePDOUTdatatype.Click += new System.EventHandler(this.btnCreatePDOUTdatatype_Click);
+            // 
+            // btnEditPDOUTdatatype
+            // 
+            this.btnEditPDOUTdatatype.Location = new System.Drawing.Point(102, 108);
+            this.btnEditPDOUTdatatype.Name = "btnEditPDOUTdatatype";
+            this.btnEditPDOUTdatatype.Size = new System.Drawing.Size(95, 25);
+            this.btnEditPDOUTdatatype.TabIndex = 8;
+            this.btnEditPDOUTdatatype.Text = "Edit datatype";
+            this.btnEditPDOUTdatatype.UseVisualStyleBackColor = true;
+            this.btnEditPDOUTdatatype.Click += new System.EventHandler(this.btnEditPDOUTdatatype_Click);
+            // 
+            // btnClearPDOUTdatatype
+            // 
+            this.btnClearPDOUTdatatype.Location = new System.Drawing.Point(201, 108);
+            this.btnClearPDOUTdatatype.Name = "btnClearPDOUTdatatype";
+            this.btnClearPDOUTdatatype.Size = new System.Drawing.Size(96, 25);
+            this.btnClearPDOUTdatatype.TabIndex = 9;
+            this.btnClearPDOUTdatatype.Text = "Clear datatype";
+            this.btnClearPDOUTdatatype.UseVisualStyleBackColor = true;
+            this.btnClearPDOUTdatatype.Click += new System.EventHandler(this.btnClearPDOUTdatatype_Click);
+            // 
+            // PDoutMakeDatatype
+            // 
+            this.PDoutMakeDatatype.AutoSize = true;
+            this.PDoutMakeDatatype.Location = new System.Drawing.Point(3, 148);
+            this.PDoutMakeDatatype.Name = "PDoutMakeDatatype";
+            this.PDoutMakeDatatype.Size = new System.Drawing.Size(140, 13);
+            this.PDoutMakeDatatype.TabIndex = 10;
+            this.PDoutMakeDatatype.TabStop = true;
+            this.PDoutMakeDatatype.Text = "Clear process data out";
+            this.PDoutMakeDatatype.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.PDoutMakeDatatype_LinkClicked);
+            // 
+            // EditPDoutDatatype
+            // 
+            this.EditPDoutDatatype.AutoSize = true;
+            this.EditPDoutDatatype.Location = new System.Drawing.Point(155, 148);
+            this.EditPDoutDatatype.Name = "EditPDoutDatatype";
+            this.EditPDoutDatatype.Size = new System.Drawing.Size(84, 13);
+            this.EditPDoutDatatype.TabIndex = 11;
+            this.EditPDoutDatatype.TabStop = true;
+            this.EditPDoutDatatype.Text = "Edit datatype";
+            this.EditPDoutDatatype.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.EditPDoutDatatype_LinkClicked);
+            // 
+            // ClearPDoutDatatype
+            // 
+            this.ClearPDoutDatatype.AutoSize = true;
+            this.ClearPDoutDatatype.Location = new System.Drawing.Point(245, 148);
+            this.ClearPDoutDatatype.Name = "ClearPDoutDatatype";
+            this.ClearPDoutDatatype.Size = new System.Drawing.Size(90, 13);
+            this.ClearPDoutDatatype.TabIndex = 12;
+            this.ClearPDoutDatatype.TabStop = true;
+            this.ClearPDoutDatatype.Text = "Clear datatype";
+            this.ClearPDoutDatatype.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.ClearPDoutDatatype_LinkClicked);
+            // 
+            // label51
+            // 
+            this.label51.AutoSize = true;
+            this.label51.Location = new System.Drawing.Point(310, 3);
+            this.label51.Name = "label51";
+            this.label51.Size = new System.Drawing.Size(59, 13);
+            this.label51.TabIndex = 13;
+            this.label51.Text = "Datatype:";
+            // 
+            // PDoutINFO
+            // 
+            this.PDoutINFO.Location = new System.Drawing.Point(310, 21);
+            this.PDoutINFO.Name = "PDoutINFO";
+            this.PDoutINFO.ReadOnly = true;
+            this.PDoutINFO.Size = new System.Drawing.Size(368, 155);
+            this.PDoutINFO.TabIndex = 14;
+            this.PDoutINFO.Text = "";
+            // 
+            // panel41
+            // 
+            this.panel41.Controls.Add(this.label88);
+            this.panel41.Controls.Add(this.label223);
+            this.panel41.Controls.Add(this.PdconditionVariableIds);
+            this.panel41.Controls.Add(this.label127);
+            this.panel41.Controls.Add(this.PDCSubindex);
+            this.panel41.Controls.Add(this.label224);
+            this.panel41.Controls.Add(this.PDCValue);
+            this.panel41.Controls.Add(this.conditionInfo);
+            this.panel41.Controls.Add(this.llResetPDCondition);
+            this.panel41.Location = new System.Drawing.Point(3, 404);
+            this.panel41.Name = "panel41";
+            this.panel41.Size = new System.Drawing.Size(684, 118);
+            this.panel41.TabIndex = 6;
+            // 
+            // label88
+            // 
+            this.label88.AutoSize = true;
+            this.label88.Location = new System.Drawing.Point(3, 3);
+            this.label88.Name = "label88";
+            this.label88.Size = new System.Drawing.Size(456, 13);
+            this.label88.TabIndex = 0;
+            this.label88.Text = "Condition (required when the collection holds more than one process data)";
+            // 
+            // label223
+            // 
+            this.label223.AutoSize = true;
+            this.label223.Location = new System.Drawing.Point(3, 28);
+            this.label223.Name = "label223";
+            this.label223.Size = new System.Drawing.Size(59, 13);
+            this.label223.TabIndex = 1;
+            this.label223.Text = "Variable:";
+            // 
+            // PdconditionVariableIds
+            // 
+            this.PdconditionVariableIds.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.PdconditionVariableIds.FormattingEnabled = true;
+            this.PdconditionVariableIds.Location = new System.Drawing.Point(97, 25);
+            this.PdconditionVariableIds.Name = "PdconditionVariableIds";
+            this.PdconditionVariableIds.Size = new System.Drawing.Size(200, 21);
+            this.PdconditionVariableIds.TabIndex = 2;
+            this.PdconditionVariableIds.Enter += new System.EventHandler(this.onFocusInfo);
+            this.PdconditionVariableIds.SelectedIndexChanged += new System.EventHandler(this.PdconditionVariableIds_SelectedIndexChanged);
+            // 
+            // label127
+            // 
+            this.label127.AutoSize = true;
+            this.label127.Location = new System.Drawing.Point(3, 55);
+            this.label127.Name = "label127";
+            this.label127.Size = new System.Drawing.Size(59, 13);
+            this.label127.TabIndex = 3;
+            this.label127.Text = "Subindex:";
+            // 
+            // PDCSubindex
+            // 
+            this.PDCSubindex.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.PDCSubindex.FormattingEnabled = true;
+            this.PDCSubindex.Location = new System.Drawing.Point(97, 52);
+            this.PDCSubindex.Name = "PDCSubindex";
+            this.PDCSubindex.Size = new System.Drawing.Size(80, 21);
+            this.PDCSubindex.TabIndex = 4;
+            this.PDCSubindex.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label224
+            // 
+            this.label224.AutoSize = true;
+            this.label224.Location = new System.Drawing.Point(3, 82);
+            this.label224.Name = "label224";
+            this.label224.Size = new System.Drawing.Size(41, 13);
+            this.label224.TabIndex = 5;
+            this.label224.Text = "Value:";
+            // 
+            // PDCValue
+            // 
+            this.PDCValue.Location = new System.Drawing.Point(97, 79);
+            this.PDCValue.Name = "PDCValue";
+            this.PDCValue.Size = new System.Drawing.Size(80, 20);
+            this.PDCValue.TabIndex = 6;
+            this.PDCValue.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // conditionInfo
+            // 
+            this.conditionInfo.AutoSize = true;
+            this.conditionInfo.Location = new System.Drawing.Point(310, 28);
+            this.conditionInfo.Name = "conditionInfo";
+            this.conditionInfo.Size = new System.Drawing.Size(0, 13);
+            this.conditionInfo.TabIndex = 7;
+            // 
+            // llResetPDCondition
+            // 
+            this.llResetPDCondition.AutoSize = true;
+            this.llResetPDCondition.Location = new System.Drawing.Point(310, 82);
+            this.llResetPDCondition.Name = "llResetPDCondition";
+            this.llResetPDCondition.Size = new System.Drawing.Size(97, 13);
+            this.llResetPDCondition.TabIndex = 8;
+            this.llResetPDCondition.TabStop = true;
+            this.llResetPDCondition.Text = "Reset condition";
+            this.llResetPDCondition.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llResetPDCondition_LinkClicked);
+            // 
+            // AddCondition
+            // 
+            this.AddCondition.Location = new System.Drawing.Point(3, 532);
+            this.AddCondition.Name = "AddCondition";
+            this.AddCondition.Size = new System.Drawing.Size(250, 30);
+            this.AddCondition.TabIndex = 7;
+            this.AddCondition.Text = "<< Add to collection";
+            this.AddCondition.UseVisualStyleBackColor = true;
+            this.AddCondition.Click += new System.EventHandler(this.AddCondition_Click);
+            // 
+            // EventCollection
+            // 
+            this.EventCollection.Controls.Add(this.label66);
+            this.EventCollection.Controls.Add(this.StandardEventGridView);
+            this.EventCollection.Controls.Add(this.AddStdEventButton);
+            this.EventCollection.Controls.Add(this.label93);
+            this.EventCollection.Controls.Add(this.AddedEvents);
+            this.EventCollection.Controls.Add(this.DeleteAddedEvent);
+            this.EventCollection.Controls.Add(this.eventCollectionGB);
+            this.EventCollection.Location = new System.Drawing.Point(4, 22);
+            this.EventCollection.Name = "EventCollection";
+            this.EventCollection.Padding = new System.Windows.Forms.Padding(3);
+            this.EventCollection.Size = new System.Drawing.Size(961, 604);
+            this.EventCollection.TabIndex = 5;
+            this.EventCollection.Text = "Events";
+            this.EventCollection.UseVisualStyleBackColor = true;
+            // 
+            // label66
+            // 
+            this.label66.AutoSize = true;
+            this.label66.Location = new System.Drawing.Point(6, 8);
+            this.label66.Name = "label66";
+            this.label66.Size = new System.Drawing.Size(103, 13);
+            this.label66.TabIndex = 0;
+            this.label66.Text = "Standard events:";
+            // 
+            // StandardEventGridView
+            // 
+            this.StandardEventGridView.AllowUserToAddRows = false;
+            this.StandardEventGridView.AllowUserToDeleteRows = false;
+            this.StandardEventGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.StandardEventGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn10,
+            this.dataGridViewTextBoxColumn300,
+            this.dataGridViewTextBoxColumn301,
+            this.dataGridViewTextBoxColumn302});
+            this.StandardEventGridView.Location = new System.Drawing.Point(6, 26);
+            this.StandardEventGridView.MultiSelect = false;
+            this.StandardEventGridView.Name = "StandardEventGridView";
+            this.StandardEventGridView.ReadOnly = true;
+            this.StandardEventGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.StandardEventGridView.Size = new System.Drawing.Size(700, 230);
+            this.StandardEventGridView.TabIndex = 1;
+            this.StandardEventGridView.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.StandardEventGridView_CellMouseDoubleClick);
+            // 
+            // dataGridViewTextBoxColumn10
+            // 
+            this.dataGridViewTextBoxColumn10.HeaderText = "Code";
+            this.dataGridViewTextBoxColumn10.Name = "dataGridViewTextBoxColumn10";
+            this.dataGridViewTextBoxColumn10.ReadOnly = true;
+            this.dataGridViewTextBoxColumn10.Width = 70;
+            // 
+            // dataGridViewTextBoxColumn300
+            // 
+            this.dataGridViewTextBoxColumn300.HeaderText = "Type";
+            this.dataGridViewTextBoxColumn300.Name = "dataGridViewTextBoxColumn300";
+            this.dataGridViewTextBoxColumn300.ReadOnly = true;
+            this.dataGridViewTextBoxColumn300.Width = 90;
+            // 
+            // dataGridViewTextBoxColumn301
+            // 
+            this.dataGridViewTextBoxColumn301.HeaderText = "Name";
+            this.dataGridViewTextBoxColumn301.Name = "dataGridViewTextBoxColumn301";
+            this.dataGridViewTextBoxColumn301.ReadOnly = true;
+            this.dataGridViewTextBoxColumn301.Width = 260;
+            // 
+            // dataGridViewTextBoxColumn302
+            // 
+            this.dataGridViewTextBoxColumn302.HeaderText = "Remedy";
+            this.dataGridViewTextBoxColumn302.Name = "dataGridViewTextBoxColumn302";
+            this.dataGridViewTextBoxColumn302.ReadOnly = true;
+            this.dataGridViewTextBoxColumn302.Width = 230;
+            // 
+            // AddStdEventButton
+            // 
+            this.AddStdEventButton.Location = new System.Drawing.Point(715, 26);
+            this.AddStdEventButton.Name = "AddStdEventButton";
+            this.AddStdEventButton.Size = new System.Drawing.Size(215, 27);
+            this.AddStdEventButton.TabIndex = 2;
+            this.AddStdEventButton.Text = "Add standard event";
+            this.AddStdEventButton.UseVisualStyleBackColor = true;
+            this.AddStdEventButton.Click += new System.EventHandler(this.AddStdEventButton_Click);
+            // 
+            // label93
+            // 
+            this.label93.AutoSize = true;
+            this.label93.Location = new System.Drawing.Point(6, 264);
+            this.label93.Name = "label93";
+            this.label93.Size = new System.Drawing.Size(84, 13);
+            this.label93.TabIndex = 3;
+            this.label93.Text = "Added events:";
+            // 
+            // AddedEvents
+            // 
+            this.AddedEvents.AllowUserToAddRows = false;
+            this.AddedEvents.AllowUserToDeleteRows = false;
+            this.AddedEvents.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.AddedEvents.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn59,
+            this.dataGridViewTextBoxColumn303,
+            this.dataGridViewTextBoxColumn304});
+            this.AddedEvents.Location = new System.Drawing.Point(6, 282);
+            this.AddedEvents.MultiSelect = false;
+            this.AddedEvents.Name = "AddedEvents";
+            this.AddedEvents.ReadOnly = true;
+            this.AddedEvents.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.AddedEvents.Size = new System.Drawing.Size(700, 160);
+            this.AddedEvents.TabIndex = 4;
+            this.AddedEvents.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.AddedEvents_CellMouseClick);
+            this.AddedEvents.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.AddedEvents_CellMouseDoubleClick);
+            // 
+            // dataGridViewTextBoxColumn59
+            // 
+            this.dataGridViewTextBoxColumn59.HeaderText = "Code";
+            this.dataGridViewTextBoxColumn59.Name = "dataGridViewTextBoxColumn59";
+            this.dataGridViewTextBoxColumn59.ReadOnly = true;
+            this.dataGridViewTextBoxColumn59.Width = 70;
+            // 
+            // dataGridViewTextBoxColumn303
+            // 
+            this.dataGridViewTextBoxColumn303.HeaderText = "Type";
+            this.dataGridViewTextBoxColumn303.Name = "dataGridViewTextBoxColumn303";
+            this.dataGridViewTextBoxColumn303.ReadOnly = true;
+            this.dataGridViewTextBoxColumn303.Width = 90;
+            // 
+            // dataGridViewTextBoxColumn304
+            // 
+            this.dataGridViewTextBoxColumn304.HeaderText = "Name";
+            this.dataGridViewTextBoxColumn304.Name = "dataGridViewTextBoxColumn304";
+            this.dataGridViewTextBoxColumn304.ReadOnly = true;
+            this.dataGridViewTextBoxColumn304.Width = 490;
+            // 
+            // DeleteAddedEvent
+            // 
+            this.DeleteAddedEvent.Enabled = false;
+            this.DeleteAddedEvent.Location = new System.Drawing.Point(715, 282);
+            this.DeleteAddedEvent.Name = "DeleteAddedEvent";
+            this.DeleteAddedEvent.Size = new System.Drawing.Size(215, 27);
+            this.DeleteAddedEvent.TabIndex = 5;
+            this.DeleteAddedEvent.Text = "Delete event";
+            this.DeleteAddedEvent.UseVisualStyleBackColor = true;
+            this.DeleteAddedEvent.Click += new System.EventHandler(this.DeleteAddedEvent_Click);
+            // 
+            // eventCollectionGB
+            // 
+            this.eventCollectionGB.Controls.Add(this.label169);
+            this.eventCollectionGB.Controls.Add(this.codeBox);
+            this.eventCollectionGB.Controls.Add(this.label188);
+            this.eventCollectionGB.Controls.Add(this.eventTypeComboBox);
+            this.eventCollectionGB.Controls.Add(this.label227);
+            this.eventCollectionGB.Controls.Add(this.eventNameBox);
+            this.eventCollectionGB.Controls.Add(this.label279);
+            this.eventCollectionGB.Controls.Add(this.eventDescriptionrichTextBox);
+            this.eventCollectionGB.Controls.Add(this.label272);
+            this.eventCollectionGB.Controls.Add(this.EventCommentTextBox);
+            this.eventCollectionGB.Controls.Add(this.addNewEventButton);
+            this.eventCollectionGB.Location = new System.Drawing.Point(6, 450);
+            this.eventCollectionGB.Name = "eventCollectionGB";
+            this.eventCollectionGB.Size = new System.Drawing.Size(924, 125);
+            this.eventCollectionGB.TabIndex = 6;
+            this.eventCollectionGB.TabStop = false;
+            this.eventCollectionGB.Text = "New event";
+            // 
+            // label169
+            // 
+            this.label169.AutoSize = true;
+            this.label169.Location = new System.Drawing.Point(6, 22);
+            this.label169.Name = "label169";
+            this.label169.Size = new System.Drawing.Size(35, 13);
+            this.label169.TabIndex = 0;
+            this.label169.Text = "Code:";
+            // 
+            // codeBox
+            // 
+            this.codeBox.Location = new System.Drawing.Point(90, 19);
+            this.codeBox.Name = "codeBox";
+            this.codeBox.Size = new System.Drawing.Size(100, 20);
+            this.codeBox.TabIndex = 1;
+            this.codeBox.Enter += new System.EventHandler(this.onFocusInfo);
+            this.codeBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.codeBox_KeyPress);
+            // 
+            // label188
+            // 
+            this.label188.AutoSize = true;
+            this.label188.Location = new System.Drawing.Point(6, 48);
+            this.label188.Name = "label188";
+            this.label188.Size = new System.Drawing.Size(35, 13);
+            this.label188.TabIndex = 2;
+            this.label188.Text = "Type:";
+            // 
+            // eventTypeComboBox
+            // 
+            this.eventTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.eventTypeComboBox.FormattingEnabled = true;
+            this.eventTypeComboBox.Items.AddRange(new object[] {
+            "Notification",
+            "Warning",
+            "Error"});
+            this.eventTypeComboBox.Location = new System.Drawing.Point(90, 45);
+            this.eventTypeComboBox.Name = "eventTypeComboBox";
+            this.eventTypeComboBox.Size = new System.Drawing.Size(100, 21);
+            this.eventTypeComboBox.TabIndex = 3;
+            this.eventTypeComboBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label227
+            // 
+            this.label227.AutoSize = true;
+            this.label227.Location = new System.Drawing.Point(6, 75);
+            this.label227.Name = "label227";
+            this.label227.Size = new System.Drawing.Size(35, 13);
+            this.label227.TabIndex = 4;
+            this.label227.Text = "Name:";
+            // 
+            // eventNameBox
+            // 
+            this.eventNameBox.Location = new System.Drawing.Point(90, 72);
+            this.eventNameBox.Name = "eventNameBox";
+            this.eventNameBox.Size = new System.Drawing.Size(250, 20);
+            this.eventNameBox.TabIndex = 5;
+            this.eventNameBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label279
+            // 
+            this.label279.AutoSize = true;
+            this.label279.Location = new System.Drawing.Point(360, 22);
+            this.label279.Name = "label279";
+            this.label279.Size = new System.Drawing.Size(78, 13);
+            this.label279.TabIndex = 6;
+            this.label279.Text = "Description:";
+            // 
+            // eventDescriptionrichTextBox
+            // 
+            this.eventDescriptionrichTextBox.Location = new System.Drawing.Point(450, 19);
+            this.eventDescriptionrichTextBox.Name = "eventDescriptionrichTextBox";
+            this.eventDescriptionrichTextBox.Size = new System.Drawing.Size(300, 60);
+            this.eventDescriptionrichTextBox.TabIndex = 7;
+            this.eventDescriptionrichTextBox.Text = "";
+            this.eventDescriptionrichTextBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label272
+            // 
+            this.label272.AutoSize = true;
+            this.label272.Location = new System.Drawing.Point(360, 88);
+            this.label272.Name = "label272";
+            this.label272.Size = new System.Drawing.Size(53, 13);
+            this.label272.TabIndex = 8;
+            this.label272.Text = "Comment:";
+            // 
+            // EventCommentTextBox
+            // 
+            this.EventCommentTextBox.Location = new System.Drawing.Point(450, 85);
+            this.EventCommentTextBox.Name = "EventCommentTextBox";
+            this.EventCommentTextBox.Size = new System.Drawing.Size(300, 20);
+            this.EventCommentTextBox.TabIndex = 9;
+            this.EventCommentTextBox.Text = "Leave a comment:";
+            // 
+            // addNewEventButton
+            // 
+            this.addNewEventButton.Location = new System.Drawing.Point(770, 19);
+            this.addNewEventButton.Name = "addNewEventButton";
+            this.addNewEventButton.Size = new System.Drawing.Size(145, 27);
+            this.addNewEventButton.TabIndex = 10;
+            this.addNewEventButton.Text = "Add new event";
+            this.addNewEventButton.UseVisualStyleBackColor = true;
+            this.addNewEventButton.Click += new System.EventHandler(this.addNewEventButton_Click);
+            // 
+            // ErrorCollection
+            // 
+            this.ErrorCollection.Controls.Add(this.label309);
+            this.ErrorCollection.Controls.Add(this.StandardErrorGridViewView);
+            this.ErrorCollection.Controls.Add(this.AddErrorButton);
+            this.ErrorCollection.Controls.Add(this.label302);
+            this.ErrorCollection.Controls.Add(this.AddedErrors);
+            this.ErrorCollection.Controls.Add(this.DeletAddedError);
+            this.ErrorCollection.Controls.Add(this.errorCollectionGB);
+            this.ErrorCollection.Location = new System.Drawing.Point(4, 22);
+            this.ErrorCollection.Name = "ErrorCollection";
+            this.ErrorCollection.Padding = new System.Windows.Forms.Padding(3);
+            this.ErrorCollection.Size = new System.Drawing.Size(961, 604);
+            this.ErrorCollection.TabIndex = 6;
+            this.ErrorCollection.Text = "Errors";
+            this.ErrorCollection.UseVisualStyleBackColor = true;
+            // 
+            // label309
+            // 
+            this.label309.AutoSize = true;
+            this.label309.Location = new System.Drawing.Point(6, 8);
+            this.label309.Name = "label309";
+            this.label309.Size = new System.Drawing.Size(103, 13);
+            this.label309.TabIndex = 0;
+            this.label309.Text = "Standard errors:";
+            // 
+            // StandardErrorGridViewView
+            // 
+            this.StandardErrorGridViewView.AllowUserToAddRows = false;
+            this.StandardErrorGridViewView.AllowUserToDeleteRows = false;
+            this.StandardErrorGridViewView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.StandardErrorGridViewView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn83,
+            this.dataGridViewTextBoxColumn305,
+            this.dataGridViewTextBoxColumn306});
+            this.StandardErrorGridViewView.Location = new System.Drawing.Point(6, 26);
+            this.StandardErrorGridViewView.MultiSelect = false;
+            this.StandardErrorGridViewView.Name = "StandardErrorGridViewView";
+            this.StandardErrorGridViewView.ReadOnly = true;
+            this.StandardErrorGridViewView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.StandardErrorGridViewView.Size = new System.Drawing.Size(700, 230);
+            this.StandardErrorGridViewView.TabIndex = 1;
+            this.StandardErrorGridViewView.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.StandardErrorGridViewView_CellMouseDoubleClick);
+            // 
+            // dataGridViewTextBoxColumn83
+            // 
+            this.dataGridViewTextBoxColumn83.HeaderText = "Code";
+            this.dataGridViewTextBoxColumn83.Name = "dataGridViewTextBoxColumn83";
+            this.dataGridViewTextBoxColumn83.ReadOnly = true;
+            this.dataGridViewTextBoxColumn83.Width = 70;
+            // 
+            // dataGridViewTextBoxColumn305
+            // 
+            this.dataGridViewTextBoxColumn305.HeaderText = "Additional code";
+            this.dataGridViewTextBoxColumn305.Name = "dataGridViewTextBoxColumn305";
+            this.dataGridViewTextBoxColumn305.ReadOnly = true;
+            this.dataGridViewTextBoxColumn305.Width = 110;
+            // 
+            // dataGridViewTextBoxColumn306
+            // 
+            this.dataGridViewTextBoxColumn306.HeaderText = "Name";
+            this.dataGridViewTextBoxColumn306.Name = "dataGridViewTextBoxColumn306";
+            this.dataGridViewTextBoxColumn306.ReadOnly = true;
+            this.dataGridViewTextBoxColumn306.Width = 470;
+            // 
+            // AddErrorButton
+            // 
+            this.AddErrorButton.Location = new System.Drawing.Point(715, 26);
+            this.AddErrorButton.Name = "AddErrorButton";
+            this.AddErrorButton.Size = new System.Drawing.Size(215, 27);
+            this.AddErrorButton.TabIndex = 2;
+            this.AddErrorButton.Text = "Add standard error";
+            this.AddErrorButton.UseVisualStyleBackColor = true;
+            this.AddErrorButton.Click += new System.EventHandler(this.AddErrorButton_Click);
+            // 
+            // label302
+            // 
+            this.label302.AutoSize = true;
+            this.label302.Location = new System.Drawing.Point(6, 264);
+            this.label302.Name = "label302";
+            this.label302.Size = new System.Drawing.Size(84, 13);
+            this.label302.TabIndex = 3;
+            this.label302.Text = "Added errors:";
+            // 
+            // AddedErrors
+            // 
+            this.AddedErrors.AllowUserToAddRows = false;
+            this.AddedErrors.AllowUserToDeleteRows = false;
+            this.AddedErrors.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.AddedErrors.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn307,
+            this.dataGridViewTextBoxColumn308,
+            this.dataGridViewTextBoxColumn309});
+            this.AddedErrors.Location = new System.Drawing.Point(6, 282);
+            this.AddedErrors.MultiSelect = false;
+            this.AddedErrors.Name = "AddedErrors";
+            this.AddedErrors.ReadOnly = true;
+            this.AddedErrors.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.AddedErrors.Size = new System.Drawing.Size(700, 160);
+            this.AddedErrors.TabIndex = 4;
+            this.AddedErrors.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.AddedErrors_CellMouseClick);
+            this.AddedErrors.CellMouseDoubleClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.AddedErrors_CellMouseDoubleClick);
+            // 
+            // dataGridViewTextBoxColumn307
+            // 
+            this.dataGridViewTextBoxColumn307.HeaderText = "Code";
+            this.dataGridViewTextBoxColumn307.Name = "dataGridViewTextBoxColumn307";
+            this.dataGridViewTextBoxColumn307.ReadOnly = true;
+            this.dataGridViewTextBoxColumn307.Width = 70;
+            // 
+            // dataGridViewTextBoxColumn308
+            // 
+            this.dataGridViewTextBoxColumn308.HeaderText = "Additional code";
+            this.dataGridViewTextBoxColumn308.Name = "dataGridViewTextBoxColumn308";
+            this.dataGridViewTextBoxColumn308.ReadOnly = true;
+            this.dataGridViewTextBoxColumn308.Width = 110;
+            // 
+            // dataGridViewTextBoxColumn309
+            // 
+            this.dataGridViewTextBoxColumn309.HeaderText = "Name";
+            this.dataGridViewTextBoxColumn309.Name = "dataGridViewTextBoxColumn309";
+            this.dataGridViewTextBoxColumn309.ReadOnly = true;
+            this.dataGridViewTextBoxColumn309.Width = 470;
+            // 
+            // DeletAddedError
+            // 
+            this.DeletAddedError.Enabled = false;
+            this.DeletAddedError.Location = new System.Drawing.Point(715, 282);
+            this.DeletAddedError.Name = "DeletAddedError";
+            this.DeletAddedError.Size = new System.Drawing.Size(215, 27);
+            this.DeletAddedError.TabIndex = 5;
+            this.DeletAddedError.Text = "Delete error";
+            this.DeletAddedError.UseVisualStyleBackColor = true;
+            this.DeletAddedError.Click += new System.EventHandler(this.DeletAddedError_Click);
+            // 
+            // errorCollectionGB
+            // 
+            this.errorCollectionGB.Controls.Add(this.label327);
+            this.errorCollectionGB.Controls.Add(this.errorcodeBox);
+            this.errorCollectionGB.Controls.Add(this.label103);
+            this.errorCollectionGB.Controls.Add(this.additionalCodeErrorBox);
+            this.errorCollectionGB.Controls.Add(this.label179);
+            this.errorCollectionGB.Controls.Add(this.errorNameBox);
+            this.errorCollectionGB.Controls.Add(this.label340);
+            this.errorCollectionGB.Controls.Add(this.errorRichTextBox);
+            this.errorCollectionGB.Controls.Add(this.label355);
+            this.errorCollectionGB.Controls.Add(this.ErrorCommentTextBox);
+            this.errorCollectionGB.Controls.Add(this.AddNewError);
+            this.errorCollectionGB.Location = new System.Drawing.Point(6, 450);
+            this.errorCollectionGB.Name = "errorCollectionGB";
+            this.errorCollectionGB.Size = new System.Drawing.Size(924, 125);
+            this.errorCollectionGB.TabIndex = 6;
+            this.errorCollectionGB.TabStop = false;
+            this.errorCollectionGB.Text = "New error";
+            // 
+            // label327
+            // 
+            this.label327.AutoSize = true;
+            this.label327.Location = new System.Drawing.Point(6, 22);
+            this.label327.Name = "label327";
+            this.label327.Size = new System.Drawing.Size(35, 13);
+            this.label327.TabIndex = 0;
+            this.label327.Text = "Code:";
+            // 
+            // errorcodeBox
+            // 
+            this.errorcodeBox.Location = new System.Drawing.Point(110, 19);
+            this.errorcodeBox.Name = "errorcodeBox";
+            this.errorcodeBox.ReadOnly = true;
+            this.errorcodeBox.Size = new System.Drawing.Size(100, 20);
+            this.errorcodeBox.TabIndex = 1;
+            this.errorcodeBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label103
+            // 
+            this.label103.AutoSize = true;
+            this.label103.Location = new System.Drawing.Point(6, 48);
+            this.label103.Name = "label103";
+            this.label103.Size = new System.Drawing.Size(103, 13);
+            this.label103.TabIndex = 2;
+            this.label103.Text = "Additional code:";
+            // 
+            // additionalCodeErrorBox
+            // 
+            this.additionalCodeErrorBox.Location = new System.Drawing.Point(110, 45);
+            this.additionalCodeErrorBox.Name = "additionalCodeErrorBox";
+            this.additionalCodeErrorBox.Size = new System.Drawing.Size(100, 20);
+            this.additionalCodeErrorBox.TabIndex = 3;
+            this.additionalCodeErrorBox.Enter += new System.EventHandler(this.onFocusInfo);
+            this.additionalCodeErrorBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.additionalCodeErrorBox_KeyPress);
+            // 
+            // label179
+            // 
+            this.label179.AutoSize = true;
+            this.label179.Location = new System.Drawing.Point(6, 74);
+            this.label179.Name = "label179";
+            this.label179.Size = new System.Drawing.Size(35, 13);
+            this.label179.TabIndex = 4;
+            this.label179.Text = "Name:";
+            // 
+            // errorNameBox
+            // 
+            this.errorNameBox.Location = new System.Drawing.Point(110, 71);
+            this.errorNameBox.Name = "errorNameBox";
+            this.errorNameBox.Size = new System.Drawing.Size(250, 20);
+            this.errorNameBox.TabIndex = 5;
+            this.errorNameBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label340
+            // 
+            this.label340.AutoSize = true;
+            this.label340.Location = new System.Drawing.Point(380, 22);
+            this.label340.Name = "label340";
+            this.label340.Size = new System.Drawing.Size(78, 13);
+            this.label340.TabIndex = 6;
+            this.label340.Text = "Description:";
+            // 
+            // errorRichTextBox
+            // 
+            this.errorRichTextBox.Location = new System.Drawing.Point(470, 19);
+            this.errorRichTextBox.Name = "errorRichTextBox";
+            this.errorRichTextBox.Size = new System.Drawing.Size(290, 60);
+            this.errorRichTextBox.TabIndex = 7;
+            this.errorRichTextBox.Text = "";
+            this.errorRichTextBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label355
+            // 
+            this.label355.AutoSize = true;
+            this.label355.Location = new System.Drawing.Point(380, 88);
+            this.label355.Name = "label355";
+            this.label355.Size = new System.Drawing.Size(53, 13);
+            this.label355.TabIndex = 8;
+            this.label355.Text = "Comment:";
+            // 
+            // ErrorCommentTextBox
+            // 
+            this.ErrorCommentTextBox.Location = new System.Drawing.Point(470, 85);
+            this.ErrorCommentTextBox.Name = "ErrorCommentTextBox";
+            this.ErrorCommentTextBox.Size = new System.Drawing.Size(290, 20);
+            this.ErrorCommentTextBox.TabIndex = 9;
+            this.ErrorCommentTextBox.Text = "Leave a comment:";
+            // 
+            // AddNewError
+            // 
+            this.AddNewError.Location = new System.Drawing.Point(775, 19);
+            this.AddNewError.Name = "AddNewError";
+            this.AddNewError.Size = new System.Drawing.Size(140, 27);
+            this.AddNewError.TabIndex = 10;
+            this.AddNewError.Text = "Add new error";
+            this.AddNewError.UseVisualStyleBackColor = true;
+            this.AddNewError.Click += new System.EventHandler(this.AddNewError_Click);
+            // 
+            // CommunicatonTabControl
+            // 
+            this.CommunicatonTabControl.Controls.Add(this.label8);
+            this.CommunicatonTabControl.Controls.Add(this.mctBox);
+            this.CommunicatonTabControl.Controls.Add(this.label32);
+            this.CommunicatonTabControl.Controls.Add(this.bitrateBox);
+            this.CommunicatonTabControl.Controls.Add(this.label70);
+            this.CommunicatonTabControl.Controls.Add(this.ssBox);
+            this.CommunicatonTabControl.Controls.Add(this.label112);
+            this.CommunicatonTabControl.Controls.Add(this.mscBox);
+            this.CommunicatonTabControl.Controls.Add(this.label39);
+            this.CommunicatonTabControl.Controls.Add(this.CompatibleWithComboBox);
+            this.CommunicatonTabControl.Controls.Add(this.CommunicationTabControl);
+            this.CommunicatonTabControl.Controls.Add(this.CommnetworkPreviousTab);
+            this.CommunicatonTabControl.Controls.Add(this.CommNetworkTabNext);
+            this.CommunicatonTabControl.Location = new System.Drawing.Point(4, 22);
+            this.CommunicatonTabControl.Name = "CommunicatonTabControl";
+            this.CommunicatonTabControl.Padding = new System.Windows.Forms.Padding(3);
+            this.CommunicatonTabControl.Size = new System.Drawing.Size(922, 614);
+            this.CommunicatonTabControl.TabIndex = 4;
+            this.CommunicatonTabControl.Text = "Communication";
+            this.CommunicatonTabControl.UseVisualStyleBackColor = true;
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(6, 12);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(136, 13);
+            this.label8.TabIndex = 0;
+            this.label8.Text = "Minimum cycle time (µs):";
+            // 
+            // mctBox
+            // 
+            this.mctBox.Location = new System.Drawing.Point(150, 9);
+            this.mctBox.Name = "mctBox";
+            this.mctBox.Size = new System.Drawing.Size(120, 20);
+            this.mctBox.TabIndex = 1;
+            this.mctBox.Enter += new System.EventHandler(this.onFocusInfo);
+            this.mctBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.mctBox_KeyPress);
+            // 
+            // label32
+            // 
+            this.label32.AutoSize = true;
+            this.label32.Location = new System.Drawing.Point(300, 12);
+            this.label32.Name = "label32";
+            this.label32.Size = new System.Drawing.Size(47, 13);
+            this.label32.TabIndex = 2;
+            this.label32.Text = "Bitrate:";
+            // 
+            // bitrateBox
+            // 
+            this.bitrateBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.bitrateBox.FormattingEnabled = true;
+            this.bitrateBox.Items.AddRange(new object[] {
+            "COM1",
+            "COM2",
+            "COM3"});
+            this.bitrateBox.Location = new System.Drawing.Point(400, 9);
+            this.bitrateBox.Name = "bitrateBox";
+            this.bitrateBox.Size = new System.Drawing.Size(120, 21);
+            this.bitrateBox.TabIndex = 3;
+            this.bitrateBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label70
+            // 
+            this.label70.AutoSize = true;
+            this.label70.Location = new System.Drawing.Point(560, 12);
+            this.label70.Name = "label70";
+            this.label70.Size = new System.Drawing.Size(80, 13);
+            this.label70.TabIndex = 4;
+            this.label70.Text = "SIO supported:";
+            // 
+            // ssBox
+            // 
+            this.ssBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ssBox.FormattingEnabled = true;
+            this.ssBox.Items.AddRange(new object[] {
+            "true",
+            "false"});
+            this.ssBox.Location = new System.Drawing.Point(660, 9);
+            this.ssBox.Name = "ssBox";
+            this.ssBox.Size = new System.Drawing.Size(120, 21);
+            this.ssBox.TabIndex = 5;
+            this.ssBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label112
+            // 
+            this.label112.AutoSize = true;
+            this.label112.Location = new System.Drawing.Point(6, 39);
+            this.label112.Name = "label112";
+            this.label112.Size = new System.Drawing.Size(125, 13);
+            this.label112.TabIndex = 6;
+            this.label112.Text = "M-sequence capability:";
+            // 
+            // mscBox
+            // 
+            this.mscBox.Location = new System.Drawing.Point(150, 36);
+            this.mscBox.Name = "mscBox";
+            this.mscBox.Size = new System.Drawing.Size(120, 20);
+            this.mscBox.TabIndex = 7;
+            this.mscBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label39
+            // 
+            this.label39.AutoSize = true;
+            this.label39.Location = new System.Drawing.Point(300, 39);
+            this.label39.Name = "label39";
+            this.label39.Size = new System.Drawing.Size(92, 13);
+            this.label39.TabIndex = 8;
+            this.label39.Text = "Compatible with:";
+            // 
+            // CompatibleWithComboBox
+            // 
+            this.CompatibleWithComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.CompatibleWithComboBox.FormattingEnabled = true;
+            this.CompatibleWithComboBox.Items.AddRange(new object[] {
+            "Not defined",
+            "V1.0"});
+            this.CompatibleWithComboBox.Location = new System.Drawing.Point(400, 36);
+            this.CompatibleWithComboBox.Name = "CompatibleWithComboBox";
+            this.CompatibleWithComboBox.Size = new System.Drawing.Size(120, 21);
+            this.CompatibleWithComboBox.TabIndex = 9;
+            // 
+            // CommunicationTabControl
+            // 
+            this.CommunicationTabControl.Controls.Add(this.ConnectionTabPage);
+            this.CommunicationTabControl.Controls.Add(this.TestCanfigurationTabPage);
+            this.CommunicationTabControl.Location = new System.Drawing.Point(6, 66);
+            this.CommunicationTabControl.Name = "CommunicationTabControl";
+            this.CommunicationTabControl.SelectedIndex = 0;
+            this.CommunicationTabControl.Size = new System.Drawing.Size(910, 510);
+            this.CommunicationTabControl.TabIndex = 10;
+            // 
+            // ConnectionTabPage
+            // 
+            this.ConnectionTabPage.Controls.Add(this.NewConnectionStep1);
+            this.ConnectionTabPage.Controls.Add(this.NewConnectionStep2);
+            this.ConnectionTabPage.Controls.Add(this.AddedConnectionsGB);
+            this.ConnectionTabPage.Controls.Add(this.ConnectionStep3GB);
+            this.ConnectionTabPage.Location = new System.Drawing.Point(4, 22);
+            this.ConnectionTabPage.Name = "ConnectionTabPage";
+            this.ConnectionTabPage.Padding = new System.Windows.Forms.Padding(3);
+            this.ConnectionTabPage.Size = new System.Drawing.Size(902, 484);
+            this.ConnectionTabPage.TabIndex = 0;
+            this.ConnectionTabPage.Text = "Connections";
+            this.ConnectionTabPage.UseVisualStyleBackColor = true;
+            // 
+            // NewConnectionStep1
+            // 
+            this.NewConnectionStep1.Controls.Add(this.label253);
+            this.NewConnectionStep1.Controls.Add(this.ConnectionProductId);
+            this.NewConnectionStep1.Controls.Add(this.AddProductId);
+            this.NewConnectionStep1.Controls.Add(this.addedProductIdsDGV);
+            this.NewConnectionStep1.Controls.Add(this.RemoveProductId);
+            this.NewConnectionStep1.Controls.Add(this.NewConnectionStep1Next);
+            this.NewConnectionStep1.Location = new System.Drawing.Point(6, 6);
+            this.NewConnectionStep1.Name = "NewConnectionStep1";
+            this.NewConnectionStep1.Size = new System.Drawing.Size(300, 200);
+            this.NewConnectionStep1.TabIndex = 0;
+            this.NewConnectionStep1.TabStop = false;
+            this.NewConnectionStep1.Text = "Step 1: Product references";
+            // 
+            // label253
+            // 
+            this.label253.AutoSize = true;
+            this.label253.Location = new System.Drawing.Point(6, 22);
+            this.label253.Name = "label253";
+            this.label253.Size = new System.Drawing.Size(64, 13);
+            this.label253.TabIndex = 0;
+            this.label253.Text = "Product id:";
+            // 
+            // ConnectionProductId
+            // 
+            this.ConnectionProductId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ConnectionProductId.FormattingEnabled = true;
+            this.ConnectionProductId.Location = new System.Drawing.Point(80, 19);
+            this.ConnectionProductId.Name = "ConnectionProductId";
+            this.ConnectionProductId.Size = new System.Drawing.Size(130, 21);
+            this.ConnectionProductId.TabIndex = 1;
+            this.ConnectionProductId.Enter += new System.EventHandler(this.onFocusInfo);
+            this.ConnectionProductId.SelectedIndexChanged += new System.EventHandler(this.ConnectionProductId_SelectedIndexChanged);
+            // 
+            // AddProductId
+            // 
+            this.AddProductId.Location = new System.Drawing.Point(216, 18);
+            this.AddProductId.Name = "AddProductId";
+            this.AddProductId.Size = new System.Drawing.Size(78, 23);
+            this.AddProductId.TabIndex = 2;
+            this.AddProductId.Text = "Add";
+            this.AddProductId.UseVisualStyleBackColor = true;
+            this.AddProductId.Click += new System.EventHandler(this.AddProductId_Click);
+            // 
+            // addedProductIdsDGV
+            // 
+            this.addedProductIdsDGV.AllowUserToAddRows = false;
+            this.addedProductIdsDGV.AllowUserToDeleteRows = false;
+            this.addedProductIdsDGV.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.addedProductIdsDGV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn1});
+            this.addedProductIdsDGV.Location = new System.Drawing.Point(6, 46);
+            this.addedProductIdsDGV.MultiSelect = false;
+            this.addedProductIdsDGV.Name = "addedProductIdsDGV";
+            this.addedProductIdsDGV.ReadOnly = true;
+            this.addedProductIdsDGV.RowHeadersVisible = false;
+            this.addedProductIdsDGV.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.addedProductIdsDGV.Size = new System.Drawing.Size(204, 118);
+            this.addedProductIdsDGV.TabIndex = 3;
+            // 
+            // dataGridViewTextBoxColumn1
+            // 
+            this.dataGridViewTextBoxColumn1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dataGridViewTextBoxColumn1.HeaderText = "Product id";
+            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
+            this.dataGridViewTextBoxColumn1.ReadOnly = true;
+            // 
+            // RemoveProductId
+            // 
+            this.RemoveProductId.Location = new System.Drawing.Point(216, 46);
+            this.RemoveProductId.Name = "RemoveProductId";
+            this.RemoveProductId.Size = new System.Drawing.Size(78, 23);
+            this.RemoveProductId.TabIndex = 4;
+            this.RemoveProductId.Text = "Remove";
+            this.RemoveProductId.UseVisualStyleBackColor = true;
+            this.RemoveProductId.Click += new System.EventHandler(this.RemoveProductId_Click);
+            // 
+            // NewConnectionStep1Next
+            // 
+            this.NewConnectionStep1Next.Location = new System.Drawing.Point(216, 170);
+            this.NewConnectionStep1Next.Name = "NewConnectionStep1Next";
+            this.NewConnectionStep1Next.Size = new System.Drawing.Size(78, 23);
+            this.NewConnectionStep1Next.TabIndex = 5;
+            this.NewConnectionStep1Next.Text = "Next >";
+            this.NewConnectionStep1Next.UseVisualStyleBackColor = true;
+            this.NewConnectionStep1Next.Click += new System.EventHandler(this.NewConnectionStep1Next_Click);
+            // 
+            // NewConnectionStep2
+            // 
+            this.NewConnectionStep2.Controls.Add(this.ConnectionSymbolPictureBox);
+            this.NewConnectionStep2.Controls.Add(this.AddConnectionSymbol);
+            this.NewConnectionStep2.Controls.Add(this.RemoveConnectionSymbol);
+            this.NewConnectionStep2.Controls.Add(this.label245);
+            this.NewConnectionStep2.Controls.Add(this.txtConnectionSymbolName);
+            this.NewConnectionStep2.Controls.Add(this.ConnectionStep2Back);
+            this.NewConnectionStep2.Controls.Add(this.ConnectionStep2Next);
+            this.NewConnectionStep2.Enabled = false;
+            this.NewConnectionStep2.Location = new System.Drawing.Point(6, 212);
+            this.NewConnectionStep2.Name = "NewConnectionStep2";
+            this.NewConnectionStep2.Size = new System.Drawing.Size(300, 136);
+            this.NewConnectionStep2.TabIndex = 1;
+            this.NewConnectionStep2.TabStop = false;
+            this.NewConnectionStep2.Text = "Step 2: Connection symbol";
+            // 
+            // ConnectionSymbolPictureBox
+            // 
+            this.ConnectionSymbolPictureBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.ConnectionSymbolPictureBox.Location = new System.Drawing.Point(6, 19);
+            this.ConnectionSymbolPictureBox.Name = "ConnectionSymbolPictureBox";
+            this.ConnectionSymbolPictureBox.Size = new System.Drawing.Size(80, 80);
+            this.ConnectionSymbolPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.ConnectionSymbolPictureBox.TabIndex = 0;
+            this.ConnectionSymbolPictureBox.TabStop = false;
+            // 
+            // AddConnectionSymbol
+            // 
+            this.AddConnectionSymbol.Location = new System.Drawing.Point(92, 19);
+            this.AddConnectionSymbol.Name = "AddConnectionSymbol";
+            this.AddConnectionSymbol.Size = new System.Drawing.Size(100, 23);
+            this.AddConnectionSymbol.TabIndex = 1;
+            this.AddConnectionSymbol.Text = "Add symbol...";
+            this.AddConnectionSymbol.UseVisualStyleBackColor = true;
+            this.AddConnectionSymbol.Click += new System.EventHandler(this.AddConnectionSymbol_Click);
+            // 
+            // RemoveConnectionSymbol
+            // 
+            this.RemoveConnectionSymbol.Location = new System.Drawing.Point(92, 48);
+            this.RemoveConnectionSymbol.Name = "RemoveConnectionSymbol";
+            this.RemoveConnectionSymbol.Size = new System.Drawing.Size(100, 23);
+            this.RemoveConnectionSymbol.TabIndex = 2;
+            this.RemoveConnectionSymbol.Text = "Remove symbol";
+            this.RemoveConnectionSymbol.UseVisualStyleBackColor = true;
+            this.RemoveConnectionSymbol.Click += new System.EventHandler(this.RemoveConnectionSymbol_Click);
+            // 
+            // label245
+            // 
+            this.label245.AutoSize = true;
+            this.label245.Location = new System.Drawing.Point(92, 80);
+            this.label245.Name = "label245";
+            this.label245.Size = new System.Drawing.Size(69, 13);
+            this.label245.TabIndex = 3;
+            this.label245.Text = "Symbol name:";
+            // 
+            // txtConnectionSymbolName
+            // 
+            this.txtConnectionSymbolName.Enabled = false;
+            this.txtConnectionSymbolName.Location = new System.Drawing.Point(170, 77);
+            this.txtConnectionSymbolName.Name = "txtConnectionSymbolName";
+            this.txtConnectionSymbolName.Size = new System.Drawing.Size(124, 20);
+            this.txtConnectionSymbolName.TabIndex = 4;
+            // 
+            // ConnectionStep2Back
+            // 
+            this.ConnectionStep2Back.Location = new System.Drawing.Point(6, 105);
+            this.ConnectionStep2Back.Name = "ConnectionStep2Back";
+            this.ConnectionStep2Back.Size = new System.Drawing.Size(78, 23);
+            this.ConnectionStep2Back.TabIndex = 5;
+            this.ConnectionStep2Back.Text = "< Back";
+            this.ConnectionStep2Back.UseVisualStyleBackColor = true;
+            this.ConnectionStep2Back.Click += new System.EventHandler(this.ConnectionStep2Back_Click);
+            // 
+            // ConnectionStep2Next
+            // 
+            this.ConnectionStep2Next.Location = new System.Drawing.Point(216, 105);
+            this.ConnectionStep2Next.Name = "ConnectionStep2Next";
+            this.ConnectionStep2Next.Size = new System.Drawing.Size(78, 23);
+            this.ConnectionStep2Next.TabIndex = 6;
+            this.ConnectionStep2Next.Text = "Next >";
+            this.ConnectionStep2Next.UseVisualStyleBackColor = true;
+            this.ConnectionStep2Next.Click += new System.EventHandler(this.ConnectionStep2Next_Click);
+            // 
+            // AddedConnectionsGB
+            // 
+            this.AddedConnectionsGB.Controls.Add(this.CommunicationsGridView);
+            this.AddedConnectionsGB.Controls.Add(this.DeletConnectionSymbol);
+            this.AddedConnectionsGB.Location = new System.Drawing.Point(6, 354);
+            this.AddedConnectionsGB.Name = "AddedConnectionsGB";
+            this.AddedConnectionsGB.Size = new System.Drawing.Size(300, 124);
+            this.AddedConnectionsGB.TabIndex = 2;
+            this.AddedConnectionsGB.TabStop = false;
+            this.AddedConnectionsGB.Text = "Connections";
+            // 
+            // CommunicationsGridView
+            // 
+            this.CommunicationsGridView.AllowUserToAddRows = false;
+            this.CommunicationsGridView.AllowUserToDeleteRows = false;
+            this.CommunicationsGridView.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.CommunicationsGridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dataGridViewTextBoxColumn11,
+            this.dataGridViewTextBoxColumn6});
+            this.CommunicationsGridView.Location = new System.Drawing.Point(6, 19);
+            this.CommunicationsGridView.MultiSelect = false;
+            this.CommunicationsGridView.Name = "CommunicationsGridView";
+            this.CommunicationsGridView.ReadOnly = true;
+            this.CommunicationsGridView.RowHeadersVisible = false;
+            this.CommunicationsGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.CommunicationsGridView.Size = new System.Drawing.Size(288, 70);
+            this.CommunicationsGridView.TabIndex = 0;
+            this.CommunicationsGridView.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.CommunicationsGridView_CellMouseClick);
+            // 
+            // dataGridViewTextBoxColumn11
+            // 
+            this.dataGridViewTextBoxColumn11.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dataGridViewTextBoxColumn11.HeaderText = "Product ids";
+            this.dataGridViewTextBoxColumn11.Name = "dataGridViewTextBoxColumn11";
+            this.dataGridViewTextBoxColumn11.ReadOnly = true;
+            // 
+            // dataGridViewTextBoxColumn6
+            // 
+            this.dataGridViewTextBoxColumn6.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.dataGridViewTextBoxColumn6.HeaderText = "Connection type";
+            this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
+            this.dataGridViewTextBoxColumn6.ReadOnly = true;
+            // 
+            // DeletConnectionSymbol
+            // 
+            this.DeletConnectionSymbol.Enabled = false;
+            this.DeletConnectionSymbol.Location = new System.Drawing.Point(174, 95);
+            this.DeletConnectionSymbol.Name = "DeletConnectionSymbol";
+            this.DeletConnectionSymbol.Size = new System.Drawing.Size(120, 23);
+            this.DeletConnectionSymbol.TabIndex = 1;
+            this.DeletConnectionSymbol.Text = "Delete connection";
+            this.DeletConnectionSymbol.UseVisualStyleBackColor = true;
+            this.DeletConnectionSymbol.Click += new System.EventHandler(this.DeletConnectionSymbol_Click);
+            // 
+            // ConnectionStep3GB
+            // 
+            this.ConnectionStep3GB.Controls.Add(this.label231);
+            this.ConnectionStep3GB.Controls.Add(this.ConnectionTypeComboBox);
+            this.ConnectionStep3GB.Controls.Add(this.label121);
+            this.ConnectionStep3GB.Controls.Add(this.ConnectionDescriptionBox);
+            this.ConnectionStep3GB.Controls.Add(this.SpecificConnectionTypeGroupBox);
+            this.ConnectionStep3GB.Controls.Add(this.ConnectionStep3Back);
+            this.ConnectionStep3GB.Controls.Add(this.LockConnection);
+            this.ConnectionStep3GB.Enabled = false;
+            this.ConnectionStep3GB.Location = new System.Drawing.Point(312, 6);
+            this.ConnectionStep3GB.Name = "ConnectionStep3GB";
+            this.ConnectionStep3GB.Size = new System.Drawing.Size(584, 472);
+            this.ConnectionStep3GB.TabIndex = 3;
+            this.ConnectionStep3GB.TabStop = false;
+            this.ConnectionStep3GB.Text = "Step 3: Connection type and wires";
+            // 
+            // label231
+            // 
+            this.label231.AutoSize = true;
+            this.label231.Location = new System.Drawing.Point(6, 22);
+            this.label231.Name = "label231";
+            this.label231.Size = new System.Drawing.Size(92, 13);
+            this.label231.TabIndex = 0;
+            this.label231.Text = "Connection type:";
+            // 
+            // ConnectionTypeComboBox
+            // 
+            this.ConnectionTypeComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.ConnectionTypeComboBox.FormattingEnabled = true;
+            this.ConnectionTypeComboBox.Items.AddRange(new object[] {
+            "M5ConnectionT",
+            "M8ConnectionT",
+            "M12-4ConnectionT",
+            "M12-5ConnectionT",
+            "OtherConnectionT",
+            "CableConnectionT"});
+            this.ConnectionTypeComboBox.Location = new System.Drawing.Point(100, 19);
+            this.ConnectionTypeComboBox.Name = "ConnectionTypeComboBox";
+            this.ConnectionTypeComboBox.Size = new System.Drawing.Size(160, 21);
+            this.ConnectionTypeComboBox.TabIndex = 1;
+            this.ConnectionTypeComboBox.SelectedIndexChanged += new System.EventHandler(this.ConnectionTypeComboBox_SelectedIndexChanged);
+            // 
+            // label121
+            // 
+            this.label121.AutoSize = true;
+            this.label121.Location = new System.Drawing.Point(270, 22);
+            this.label121.Name = "label121";
+            this.label121.Size = new System.Drawing.Size(69, 13);
+            this.label121.TabIndex = 2;
+            this.label121.Text = "Description:";
+            // 
+            // ConnectionDescriptionBox
+            // 
+            this.ConnectionDescriptionBox.Location = new System.Drawing.Point(340, 19);
+            this.ConnectionDescriptionBox.Name = "ConnectionDescriptionBox";
+            this.ConnectionDescriptionBox.Size = new System.Drawing.Size(238, 20);
+            this.ConnectionDescriptionBox.TabIndex = 3;
+            this.ConnectionDescriptionBox.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // SpecificConnectionTypeGroupBox
+            // 
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.label64);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.label23);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.label198);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire1GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire2Gb);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire3GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire4GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire5GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire6GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire7GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire8GB);
+            this.SpecificConnectionTypeGroupBox.Controls.Add(this.Wire9GB);
+            this.SpecificConnectionTypeGroupBox.Enabled = false;
+            this.SpecificConnectionTypeGroupBox.Location = new System.Drawing.Point(6, 46);
+            this.SpecificConnectionTypeGroupBox.Name = "SpecificConnectionTypeGroupBox";
+            this.SpecificConnectionTypeGroupBox.Size = new System.Drawing.Size(572, 384);
+            this.SpecificConnectionTypeGroupBox.TabIndex = 4;
+            this.SpecificConnectionTypeGroupBox.Visible = false;
+            // 
+            // label64
+            // 
+            this.label64.AutoSize = true;
+            this.label64.Location = new System.Drawing.Point(80, 3);
+            this.label64.Name = "label64";
+            this.label64.Size = new System.Drawing.Size(30, 13);
+            this.label64.TabIndex = 0;
+            this.label64.Text = "Color";
+            // 
+            // label23
+            // 
+            this.label23.AutoSize = true;
+            this.label23.Location = new System.Drawing.Point(220, 3);
+            this.label23.Name = "label23";
+            this.label23.Size = new System.Drawing.Size(47, 13);
+            this.label23.TabIndex = 1;
+            this.label23.Text = "Function";
+            // 
+            // label198
+            // 
+            this.label198.AutoSize = true;
+            this.label198.Location = new System.Drawing.Point(360, 3);
+            this.label198.Name = "label198";
+            this.label198.Size = new System.Drawing.Size(24, 13);
+            this.label198.TabIndex = 2;
+            this.label198.Text = "Name";
+            // 
+            // Wire1GB
+            // 
+            this.Wire1GB.Controls.Add(this.Wire1Color);
+            this.Wire1GB.Controls.Add(this.Wire1Function);
+            this.Wire1GB.Controls.Add(this.Wire1Name);
+            this.Wire1GB.Location = new System.Drawing.Point(3, 20);
+            this.Wire1GB.Name = "Wire1GB";
+            this.Wire1GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire1GB.TabIndex = 3;
+            this.Wire1GB.TabStop = false;
+            this.Wire1GB.Text = "Wire1";
+            // 
+            // Wire1Color
+            // 
+            this.Wire1Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire1Color.FormattingEnabled = true;
+            this.Wire1Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire1Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire1Color.Name = "Wire1Color";
+            this.Wire1Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire1Color.TabIndex = 0;
+            this.Wire1Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire1Function
+            // 
+            this.Wire1Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire1Function.FormattingEnabled = true;
+            this.Wire1Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire1Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire1Function.Name = "Wire1Function";
+            this.Wire1Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire1Function.TabIndex = 1;
+            this.Wire1Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire1Name
+            // 
+            this.Wire1Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire1Name.Name = "Wire1Name";
+            this.Wire1Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire1Name.TabIndex = 2;
+            this.Wire1Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire2Gb
+            // 
+            this.Wire2Gb.Controls.Add(this.Wire2Color);
+            this.Wire2Gb.Controls.Add(this.Wire2Function);
+            this.Wire2Gb.Controls.Add(this.Wire2Name);
+            this.Wire2Gb.Location = new System.Drawing.Point(3, 60);
+            this.Wire2Gb.Name = "Wire2Gb";
+            this.Wire2Gb.Size = new System.Drawing.Size(566, 40);
+            this.Wire2Gb.TabIndex = 4;
+            this.Wire2Gb.TabStop = false;
+            this.Wire2Gb.Text = "Wire2";
+            // 
+            // Wire2Color
+            // 
+            this.Wire2Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire2Color.FormattingEnabled = true;
+            this.Wire2Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire2Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire2Color.Name = "Wire2Color";
+            this.Wire2Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire2Color.TabIndex = 0;
+            this.Wire2Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire2Function
+            // 
+            this.Wire2Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire2Function.FormattingEnabled = true;
+            this.Wire2Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire2Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire2Function.Name = "Wire2Function";
+            this.Wire2Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire2Function.TabIndex = 1;
+            this.Wire2Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire2Name
+            // 
+            this.Wire2Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire2Name.Name = "Wire2Name";
+            this.Wire2Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire2Name.TabIndex = 2;
+            this.Wire2Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire3GB
+            // 
+            this.Wire3GB.Controls.Add(this.Wire3Color);
+            this.Wire3GB.Controls.Add(this.Wire3Function);
+            this.Wire3GB.Controls.Add(this.Wire3Name);
+            this.Wire3GB.Location = new System.Drawing.Point(3, 100);
+            this.Wire3GB.Name = "Wire3GB";
+            this.Wire3GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire3GB.TabIndex = 5;
+            this.Wire3GB.TabStop = false;
+            this.Wire3GB.Text = "Wire3";
+            // 
+            // Wire3Color
+            // 
+            this.Wire3Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire3Color.FormattingEnabled = true;
+            this.Wire3Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire3Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire3Color.Name = "Wire3Color";
+            this.Wire3Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire3Color.TabIndex = 0;
+            this.Wire3Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire3Function
+            // 
+            this.Wire3Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire3Function.FormattingEnabled = true;
+            this.Wire3Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire3Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire3Function.Name = "Wire3Function";
+            this.Wire3Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire3Function.TabIndex = 1;
+            this.Wire3Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire3Name
+            // 
+            this.Wire3Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire3Name.Name = "Wire3Name";
+            this.Wire3Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire3Name.TabIndex = 2;
+            this.Wire3Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire4GB
+            // 
+            this.Wire4GB.Controls.Add(this.Wire4Color);
+            this.Wire4GB.Controls.Add(this.Wire4Function);
+            this.Wire4GB.Controls.Add(this.Wire4Name);
+            this.Wire4GB.Location = new System.Drawing.Point(3, 140);
+            this.Wire4GB.Name = "Wire4GB";
+            this.Wire4GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire4GB.TabIndex = 6;
+            this.Wire4GB.TabStop = false;
+            this.Wire4GB.Text = "Wire4";
+            // 
+            // Wire4Color
+            // 
+            this.Wire4Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire4Color.FormattingEnabled = true;
+            this.Wire4Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire4Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire4Color.Name = "Wire4Color";
+            this.Wire4Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire4Color.TabIndex = 0;
+            this.Wire4Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire4Function
+            // 
+            this.Wire4Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire4Function.FormattingEnabled = true;
+            this.Wire4Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire4Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire4Function.Name = "Wire4Function";
+            this.Wire4Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire4Function.TabIndex = 1;
+            this.Wire4Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire4Name
+            // 
+            this.Wire4Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire4Name.Name = "Wire4Name";
+            this.Wire4Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire4Name.TabIndex = 2;
+            this.Wire4Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire5GB
+            // 
+            this.Wire5GB.Controls.Add(this.Wire5Color);
+            this.Wire5GB.Controls.Add(this.Wire5Function);
+            this.Wire5GB.Controls.Add(this.Wire5Name);
+            this.Wire5GB.Location = new System.Drawing.Point(3, 180);
+            this.Wire5GB.Name = "Wire5GB";
+            this.Wire5GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire5GB.TabIndex = 7;
+            this.Wire5GB.TabStop = false;
+            this.Wire5GB.Text = "Wire5";
+            // 
+            // Wire5Color
+            // 
+            this.Wire5Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire5Color.FormattingEnabled = true;
+            this.Wire5Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire5Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire5Color.Name = "Wire5Color";
+            this.Wire5Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire5Color.TabIndex = 0;
+            this.Wire5Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire5Function
+            // 
+            this.Wire5Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire5Function.FormattingEnabled = true;
+            this.Wire5Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire5Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire5Function.Name = "Wire5Function";
+            this.Wire5Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire5Function.TabIndex = 1;
+            this.Wire5Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire5Name
+            // 
+            this.Wire5Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire5Name.Name = "Wire5Name";
+            this.Wire5Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire5Name.TabIndex = 2;
+            this.Wire5Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire6GB
+            // 
+            this.Wire6GB.Controls.Add(this.Wire6Color);
+            this.Wire6GB.Controls.Add(this.Wire6Function);
+            this.Wire6GB.Controls.Add(this.Wire6Name);
+            this.Wire6GB.Location = new System.Drawing.Point(3, 220);
+            this.Wire6GB.Name = "Wire6GB";
+            this.Wire6GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire6GB.TabIndex = 8;
+            this.Wire6GB.TabStop = false;
+            this.Wire6GB.Text = "Wire6";
+            // 
+            // Wire6Color
+            // 
+            this.Wire6Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire6Color.FormattingEnabled = true;
+            this.Wire6Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire6Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire6Color.Name = "Wire6Color";
+            this.Wire6Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire6Color.TabIndex = 0;
+            this.Wire6Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire6Function
+            // 
+            this.Wire6Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire6Function.FormattingEnabled = true;
+            this.Wire6Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire6Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire6Function.Name = "Wire6Function";
+            this.Wire6Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire6Function.TabIndex = 1;
+            this.Wire6Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire6Name
+            // 
+            this.Wire6Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire6Name.Name = "Wire6Name";
+            this.Wire6Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire6Name.TabIndex = 2;
+            this.Wire6Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire7GB
+            // 
+            this.Wire7GB.Controls.Add(this.Wire7Color);
+            this.Wire7GB.Controls.Add(this.Wire7Function);
+            this.Wire7GB.Controls.Add(this.Wire7Name);
+            this.Wire7GB.Location = new System.Drawing.Point(3, 260);
+            this.Wire7GB.Name = "Wire7GB";
+            this.Wire7GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire7GB.TabIndex = 9;
+            this.Wire7GB.TabStop = false;
+            this.Wire7GB.Text = "Wire7";
+            // 
+            // Wire7Color
+            // 
+            this.Wire7Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire7Color.FormattingEnabled = true;
+            this.Wire7Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire7Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire7Color.Name = "Wire7Color";
+            this.Wire7Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire7Color.TabIndex = 0;
+            this.Wire7Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire7Function
+            // 
+            this.Wire7Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire7Function.FormattingEnabled = true;
+            this.Wire7Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire7Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire7Function.Name = "Wire7Function";
+            this.Wire7Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire7Function.TabIndex = 1;
+            this.Wire7Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire7Name
+            // 
+            this.Wire7Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire7Name.Name = "Wire7Name";
+            this.Wire7Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire7Name.TabIndex = 2;
+            this.Wire7Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire8GB
+            // 
+            this.Wire8GB.Controls.Add(this.Wire8Color);
+            this.Wire8GB.Controls.Add(this.Wire8Function);
+            this.Wire8GB.Controls.Add(this.Wire8Name);
+            this.Wire8GB.Location = new System.Drawing.Point(3, 300);
+            this.Wire8GB.Name = "Wire8GB";
+            this.Wire8GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire8GB.TabIndex = 10;
+            this.Wire8GB.TabStop = false;
+            this.Wire8GB.Text = "Wire8";
+            // 
+            // Wire8Color
+            // 
+            this.Wire8Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire8Color.FormattingEnabled = true;
+            this.Wire8Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire8Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire8Color.Name = "Wire8Color";
+            this.Wire8Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire8Color.TabIndex = 0;
+            this.Wire8Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire8Function
+            // 
+            this.Wire8Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire8Function.FormattingEnabled = true;
+            this.Wire8Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire8Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire8Function.Name = "Wire8Function";
+            this.Wire8Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire8Function.TabIndex = 1;
+            this.Wire8Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire8Name
+            // 
+            this.Wire8Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire8Name.Name = "Wire8Name";
+            this.Wire8Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire8Name.TabIndex = 2;
+            this.Wire8Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire9GB
+            // 
+            this.Wire9GB.Controls.Add(this.Wire9Color);
+            this.Wire9GB.Controls.Add(this.Wire9Function);
+            this.Wire9GB.Controls.Add(this.Wire9Name);
+            this.Wire9GB.Location = new System.Drawing.Point(3, 340);
+            this.Wire9GB.Name = "Wire9GB";
+            this.Wire9GB.Size = new System.Drawing.Size(566, 40);
+            this.Wire9GB.TabIndex = 11;
+            this.Wire9GB.TabStop = false;
+            this.Wire9GB.Text = "Wire9";
+            // 
+            // Wire9Color
+            // 
+            this.Wire9Color.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire9Color.FormattingEnabled = true;
+            this.Wire9Color.Items.AddRange(new object[] {
+            "BK",
+            "BN",
+            "RD",
+            "OG",
+            "YE",
+            "GN",
+            "BU",
+            "VT",
+            "GY",
+            "WH",
+            "PK",
+            "GD",
+            "TQ",
+            "SR"});
+            this.Wire9Color.Location = new System.Drawing.Point(77, 13);
+            this.Wire9Color.Name = "Wire9Color";
+            this.Wire9Color.Size = new System.Drawing.Size(130, 21);
+            this.Wire9Color.TabIndex = 0;
+            this.Wire9Color.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire9Function
+            // 
+            this.Wire9Function.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.Wire9Function.FormattingEnabled = true;
+            this.Wire9Function.Items.AddRange(new object[] {
+            "NC",
+            "L+",
+            "L-",
+            "P24",
+            "N24",
+            "Other",
+            "C/Q"});
+            this.Wire9Function.Location = new System.Drawing.Point(217, 13);
+            this.Wire9Function.Name = "Wire9Function";
+            this.Wire9Function.Size = new System.Drawing.Size(130, 21);
+            this.Wire9Function.TabIndex = 1;
+            this.Wire9Function.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // Wire9Name
+            // 
+            this.Wire9Name.Location = new System.Drawing.Point(357, 13);
+            this.Wire9Name.Name = "Wire9Name";
+            this.Wire9Name.Size = new System.Drawing.Size(200, 20);
+            this.Wire9Name.TabIndex = 2;
+            this.Wire9Name.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // ConnectionStep3Back
+            // 
+            this.ConnectionStep3Back.Location = new System.Drawing.Point(6, 440);
+            this.ConnectionStep3Back.Name = "ConnectionStep3Back";
+            this.ConnectionStep3Back.Size = new System.Drawing.Size(78, 23);
+            this.ConnectionStep3Back.TabIndex = 5;
+            this.ConnectionStep3Back.Text = "< Back";
+            this.ConnectionStep3Back.UseVisualStyleBackColor = true;
+            this.ConnectionStep3Back.Click += new System.EventHandler(this.ConnectionStep3Back_Click);
+            // 
+            // LockConnection
+            // 
+            this.LockConnection.Location = new System.Drawing.Point(464, 440);
+            this.LockConnection.Name = "LockConnection";
+            this.LockConnection.Size = new System.Drawing.Size(114, 23);
+            this.LockConnection.TabIndex = 6;
+            this.LockConnection.Text = "Add connection";
+            this.LockConnection.UseVisualStyleBackColor = true;
+            this.LockConnection.Click += new System.EventHandler(this.LockConnection_Click);
+            // 
+            // TestCanfigurationTabPage
+            // 
+            this.TestCanfigurationTabPage.Controls.Add(this.Config1groupBox);
+            this.TestCanfigurationTabPage.Controls.Add(this.Config2groupBox);
+            this.TestCanfigurationTabPage.Controls.Add(this.Config3groupBox);
+            this.TestCanfigurationTabPage.Controls.Add(this.Config7groupBox);
+            this.TestCanfigurationTabPage.Location = new System.Drawing.Point(4, 22);
+            this.TestCanfigurationTabPage.Name = "TestCanfigurationTabPage";
+            this.TestCanfigurationTabPage.Padding = new System.Windows.Forms.Padding(3);
+            this.TestCanfigurationTabPage.Size = new System.Drawing.Size(902, 484);
+            this.TestCanfigurationTabPage.TabIndex = 1;
+            this.TestCanfigurationTabPage.Text = "Test configurations";
+            this.TestCanfigurationTabPage.UseVisualStyleBackColor = true;
+            // 
+            // Config1groupBox
+            // 
+            this.Config1groupBox.Controls.Add(this.label81);
+            this.Config1groupBox.Controls.Add(this.indexConfig1);
+            this.Config1groupBox.Controls.Add(this.label89);
+            this.Config1groupBox.Controls.Add(this.testValueConfig1);
+            this.Config1groupBox.Controls.Add(this.addConfig1);
+            this.Config1groupBox.Location = new System.Drawing.Point(6, 6);
+            this.Config1groupBox.Name = "Config1groupBox";
+            this.Config1groupBox.Size = new System.Drawing.Size(440, 110);
+            this.Config1groupBox.TabIndex = 0;
+            this.Config1groupBox.TabStop = false;
+            this.Config1groupBox.Text = "Config1";
+            // 
+            // label81
+            // 
+            this.label81.AutoSize = true;
+            this.label81.Location = new System.Drawing.Point(6, 25);
+            this.label81.Name = "label81";
+            this.label81.Size = new System.Drawing.Size(36, 13);
+            this.label81.TabIndex = 0;
+            this.label81.Text = "Index:";
+            // 
+            // indexConfig1
+            // 
+            this.indexConfig1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.indexConfig1.FormattingEnabled = true;
+            this.indexConfig1.Location = new System.Drawing.Point(80, 22);
+            this.indexConfig1.Name = "indexConfig1";
+            this.indexConfig1.Size = new System.Drawing.Size(200, 21);
+            this.indexConfig1.TabIndex = 1;
+            this.indexConfig1.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label89
+            // 
+            this.label89.AutoSize = true;
+            this.label89.Location = new System.Drawing.Point(6, 54);
+            this.label89.Name = "label89";
+            this.label89.Size = new System.Drawing.Size(64, 13);
+            this.label89.TabIndex = 2;
+            this.label89.Text = "Test value:";
+            // 
+            // testValueConfig1
+            // 
+            this.testValueConfig1.Location = new System.Drawing.Point(80, 51);
+            this.testValueConfig1.Name = "testValueConfig1";
+            this.testValueConfig1.Size = new System.Drawing.Size(350, 20);
+            this.testValueConfig1.TabIndex = 3;
+            this.testValueConfig1.Enter += new System.EventHandler(this.onFocusInfo);
+            this.testValueConfig1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.testValueConfig1_KeyPress);
+            // 
+            // addConfig1
+            // 
+            this.addConfig1.Location = new System.Drawing.Point(330, 78);
+            this.addConfig1.Name = "addConfig1";
+            this.addConfig1.Size = new System.Drawing.Size(100, 23);
+            this.addConfig1.TabIndex = 4;
+            this.addConfig1.Text = "Add Config1";
+            this.addConfig1.UseVisualStyleBackColor = true;
+            this.addConfig1.Click += new System.EventHandler(this.addConfig1_Click);
+            // 
+            // Config2groupBox
+            // 
+            this.Config2groupBox.Controls.Add(this.label215);
+            this.Config2groupBox.Controls.Add(this.indexConfig2);
+            this.Config2groupBox.Controls.Add(this.label128);
+            this.Config2groupBox.Controls.Add(this.testValueConfig2);
+            this.Config2groupBox.Controls.Add(this.addConfig2);
+            this.Config2groupBox.Location = new System.Drawing.Point(456, 6);
+            this.Config2groupBox.Name = "Config2groupBox";
+            this.Config2groupBox.Size = new System.Drawing.Size(440, 110);
+            this.Config2groupBox.TabIndex = 1;
+            this.Config2groupBox.TabStop = false;
+            this.Config2groupBox.Text = "Config2";
+            // 
+            // label215
+            // 
+            this.label215.AutoSize = true;
+            this.label215.Location = new System.Drawing.Point(6, 25);
+            this.label215.Name = "label215";
+            this.label215.Size = new System.Drawing.Size(36, 13);
+            this.label215.TabIndex = 0;
+            this.label215.Text = "Index:";
+            // 
+            // indexConfig2
+            // 
+            this.indexConfig2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.indexConfig2.FormattingEnabled = true;
+            this.indexConfig2.Location = new System.Drawing.Point(80, 22);
+            this.indexConfig2.Name = "indexConfig2";
+            this.indexConfig2.Size = new System.Drawing.Size(200, 21);
+            this.indexConfig2.TabIndex = 1;
+            this.indexConfig2.Enter += new System.EventHandler(this.onFocusInfo);
+            this.indexConfig2.SelectedIndexChanged += new System.EventHandler(this.indexConfig2_SelectedIndexChanged);
+            // 
+            // label128
+            // 
+            this.label128.AutoSize = true;
+            this.label128.Location = new System.Drawing.Point(6, 54);
+            this.label128.Name = "label128";
+            this.label128.Size = new System.Drawing.Size(64, 13);
+            this.label128.TabIndex = 2;
+            this.label128.Text = "Test value:";
+            // 
+            // testValueConfig2
+            // 
+            this.testValueConfig2.Location = new System.Drawing.Point(80, 51);
+            this.testValueConfig2.Name = "testValueConfig2";
+            this.testValueConfig2.Size = new System.Drawing.Size(350, 20);
+            this.testValueConfig2.TabIndex = 3;
+            this.testValueConfig2.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // addConfig2
+            // 
+            this.addConfig2.Location = new System.Drawing.Point(330, 78);
+            this.addConfig2.Name = "addConfig2";
+            this.addConfig2.Size = new System.Drawing.Size(100, 23);
+            this.addConfig2.TabIndex = 4;
+            this.addConfig2.Text = "Add Config2";
+            this.addConfig2.UseVisualStyleBackColor = true;
+            this.addConfig2.Click += new System.EventHandler(this.addConfig2_Click);
+            // 
+            // Config3groupBox
+            // 
+            this.Config3groupBox.Controls.Add(this.label222);
+            this.Config3groupBox.Controls.Add(this.indexConfig3);
+            this.Config3groupBox.Controls.Add(this.label152);
+            this.Config3groupBox.Controls.Add(this.testValueConfig3);
+            this.Config3groupBox.Controls.Add(this.addConfig3);
+            this.Config3groupBox.Location = new System.Drawing.Point(6, 122);
+            this.Config3groupBox.Name = "Config3groupBox";
+            this.Config3groupBox.Size = new System.Drawing.Size(440, 110);
+            this.Config3groupBox.TabIndex = 2;
+            this.Config3groupBox.TabStop = false;
+            this.Config3groupBox.Text = "Config3";
+            // 
+            // label222
+            // 
+            this.label222.AutoSize = true;
+            this.label222.Location = new System.Drawing.Point(6, 25);
+            this.label222.Name = "label222";
+            this.label222.Size = new System.Drawing.Size(36, 13);
+            this.label222.TabIndex = 0;
+            this.label222.Text = "Index:";
+            // 
+            // indexConfig3
+            // 
+            this.indexConfig3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.indexConfig3.FormattingEnabled = true;
+            this.indexConfig3.Location = new System.Drawing.Point(80, 22);
+            this.indexConfig3.Name = "indexConfig3";
+            this.indexConfig3.Size = new System.Drawing.Size(200, 21);
+            this.indexConfig3.TabIndex = 1;
+            this.indexConfig3.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label152
+            // 
+            this.label152.AutoSize = true;
+            this.label152.Location = new System.Drawing.Point(6, 54);
+            this.label152.Name = "label152";
+            this.label152.Size = new System.Drawing.Size(64, 13);
+            this.label152.TabIndex = 2;
+            this.label152.Text = "Test value:";
+            // 
+            // testValueConfig3
+            // 
+            this.testValueConfig3.Location = new System.Drawing.Point(80, 51);
+            this.testValueConfig3.Name = "testValueConfig3";
+            this.testValueConfig3.Size = new System.Drawing.Size(350, 20);
+            this.testValueConfig3.TabIndex = 3;
+            this.testValueConfig3.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // addConfig3
+            // 
+            this.addConfig3.Location = new System.Drawing.Point(330, 78);
+            this.addConfig3.Name = "addConfig3";
+            this.addConfig3.Size = new System.Drawing.Size(100, 23);
+            this.addConfig3.TabIndex = 4;
+            this.addConfig3.Text = "Add Config3";
+            this.addConfig3.UseVisualStyleBackColor = true;
+            this.addConfig3.Click += new System.EventHandler(this.addConfig3_Click);
+            // 
+            // Config7groupBox
+            // 
+            this.Config7groupBox.Controls.Add(this.label142);
+            this.Config7groupBox.Controls.Add(this.indexConfig7);
+            this.Config7groupBox.Controls.Add(this.EventTriggergroupBox);
+            this.Config7groupBox.Controls.Add(this.eventBtriggerGB);
+            this.Config7groupBox.Controls.Add(this.addConfig7);
+            this.Config7groupBox.Location = new System.Drawing.Point(456, 122);
+            this.Config7groupBox.Name = "Config7groupBox";
+            this.Config7groupBox.Size = new System.Drawing.Size(440, 175);
+            this.Config7groupBox.TabIndex = 3;
+            this.Config7groupBox.TabStop = false;
+            this.Config7groupBox.Text = "Config7";
+            // 
+            // label142
+            // 
+            this.label142.AutoSize = true;
+            this.label142.Location = new System.Drawing.Point(6, 25);
+            this.label142.Name = "label142";
+            this.label142.Size = new System.Drawing.Size(36, 13);
+            this.label142.TabIndex = 0;
+            this.label142.Text = "Index:";
+            // 
+            // indexConfig7
+            // 
+            this.indexConfig7.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.indexConfig7.FormattingEnabled = true;
+            this.indexConfig7.Location = new System.Drawing.Point(80, 22);
+            this.indexConfig7.Name = "indexConfig7";
+            this.indexConfig7.Size = new System.Drawing.Size(200, 21);
+            this.indexConfig7.TabIndex = 1;
+            // 
+            // EventTriggergroupBox
+            // 
+            this.EventTriggergroupBox.Controls.Add(this.label164);
+            this.EventTriggergroupBox.Controls.Add(this.appearValueConfig7);
+            this.EventTriggergroupBox.Controls.Add(this.label189);
+            this.EventTriggergroupBox.Controls.Add(this.disappearValueConfig7);
+            this.EventTriggergroupBox.Location = new System.Drawing.Point(6, 50);
+            this.EventTriggergroupBox.Name = "EventTriggergroupBox";
+            this.EventTriggergroupBox.Size = new System.Drawing.Size(210, 80);
+            this.EventTriggergroupBox.TabIndex = 2;
+            this.EventTriggergroupBox.TabStop = false;
+            this.EventTriggergroupBox.Text = "Event trigger 1";
+            // 
+            // label164
+            // 
+            this.label164.AutoSize = true;
+            this.label164.Location = new System.Drawing.Point(6, 22);
+            this.label164.Name = "label164";
+            this.label164.Size = new System.Drawing.Size(75, 13);
+            this.label164.TabIndex = 0;
+            this.label164.Text = "Appear value:";
+            // 
+            // appearValueConfig7
+            // 
+            this.appearValueConfig7.Location = new System.Drawing.Point(100, 19);
+            this.appearValueConfig7.Name = "appearValueConfig7";
+            this.appearValueConfig7.Size = new System.Drawing.Size(100, 20);
+            this.appearValueConfig7.TabIndex = 1;
+            this.appearValueConfig7.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label189
+            // 
+            this.label189.AutoSize = true;
+            this.label189.Location = new System.Drawing.Point(6, 50);
+            this.label189.Name = "label189";
+            this.label189.Size = new System.Drawing.Size(92, 13);
+            this.label189.TabIndex = 2;
+            this.label189.Text = "Disappear value:";
+            // 
+            // disappearValueConfig7
+            // 
+            this.disappearValueConfig7.Location = new System.Drawing.Point(100, 47);
+            this.disappearValueConfig7.Name = "disappearValueConfig7";
+            this.disappearValueConfig7.Size = new System.Drawing.Size(100, 20);
+            this.disappearValueConfig7.TabIndex = 3;
+            this.disappearValueConfig7.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // eventBtriggerGB
+            // 
+            this.eventBtriggerGB.Controls.Add(this.label257);
+            this.eventBtriggerGB.Controls.Add(this.eventBtriggerAppearV);
+            this.eventBtriggerGB.Controls.Add(this.label276);
+            this.eventBtriggerGB.Controls.Add(this.eventBtriggerDisapperarV);
+            this.eventBtriggerGB.Location = new System.Drawing.Point(224, 50);
+            this.eventBtriggerGB.Name = "eventBtriggerGB";
+            this.eventBtriggerGB.Size = new System.Drawing.Size(210, 80);
+            this.eventBtriggerGB.TabIndex = 3;
+            this.eventBtriggerGB.TabStop = false;
+            this.eventBtriggerGB.Text = "Event trigger 2";
+            // 
+            // label257
+            // 
+            this.label257.AutoSize = true;
+            this.label257.Location = new System.Drawing.Point(6, 22);
+            this.label257.Name = "label257";
+            this.label257.Size = new System.Drawing.Size(75, 13);
+            this.label257.TabIndex = 0;
+            this.label257.Text = "Appear value:";
+            // 
+            // eventBtriggerAppearV
+            // 
+            this.eventBtriggerAppearV.Location = new System.Drawing.Point(100, 19);
+            this.eventBtriggerAppearV.Name = "eventBtriggerAppearV";
+            this.eventBtriggerAppearV.Size = new System.Drawing.Size(100, 20);
+            this.eventBtriggerAppearV.TabIndex = 1;
+            this.eventBtriggerAppearV.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // label276
+            // 
+            this.label276.AutoSize = true;
+            this.label276.Location = new System.Drawing.Point(6, 50);
+            this.label276.Name = "label276";
+            this.label276.Size = new System.Drawing.Size(92, 13);
+            this.label276.TabIndex = 2;
+            this.label276.Text = "Disappear value:";
+            // 
+            // eventBtriggerDisapperarV
+            // 
+            this.eventBtriggerDisapperarV.Location = new System.Drawing.Point(100, 47);
+            this.eventBtriggerDisapperarV.Name = "eventBtriggerDisapperarV";
+            this.eventBtriggerDisapperarV.Size = new System.Drawing.Size(100, 20);
+            this.eventBtriggerDisapperarV.TabIndex = 3;
+            this.eventBtriggerDisapperarV.Enter += new System.EventHandler(this.onFocusInfo);
+            // 
+            // addConfig7
+            // 
+            this.addConfig7.Location = new System.Drawing.Point(334, 140);
+            this.addConfig7.Name = "addConfig7";
+            this.addConfig7.Size = new System.Drawing.Size(100, 23);
+            this.addConfig7.TabIndex = 4;
+            this.addConfig7.Text = "Add Config7";
+            this.addConfig7.UseVisualStyleBackColor = true;
+            this.addConfig7.Click += new System.EventHandler(this.addConfig7_Click);
+            // 
+            // CommnetworkPreviousTab
+            // 
+            this.CommnetworkPreviousTab.Location = new System.Drawing.Point(6, 582);
+            this.CommnetworkPreviousTab.Name = "CommnetworkPreviousTab";
+            this.CommnetworkPreviousTab.Size = new System.Drawing.Size(120, 28);
+            this.CommnetworkPreviousTab.TabIndex = 11;
+            this.CommnetworkPreviousTab.Text = "<< Previous";
+            this.CommnetworkPreviousTab.UseVisualStyleBackColor = true;
+            this.CommnetworkPreviousTab.Click += new System.EventHandler(this.CommnetworkPreviousTab_Click);
+            // 
+            // CommNetworkTabNext
+            // 
+            this.CommNetworkTabNext.Location = new System.Drawing.Point(796, 582);
+            this.CommNetworkTabNext.Name = "CommNetworkTabNext";
+            this.CommNetworkTabNext.Size = new System.Drawing.Size(120, 28);
+            this.CommNetworkTabNext.TabIndex = 12;
+            this.CommNetworkTabNext.Text = "Next >>";
+            this.CommNetworkTabNext.UseVisualStyleBackColor = true;
+            this.CommNetworkTabNext.Click += new System.EventHandler(this.CommNetworkTabNext_Click);
             // 
             // userint
             // 
@@ -7472,7 +9799,7 @@ namespace IODD_Generator
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(3, 0);
+            this.label29.Location = new System.Drawing.Point(3, 22);
             this.label29.Name = "label29";
             this.label29.Size = new System.Drawing.Size(120, 13);
             this.label29.TabIndex = 2;
@@ -7481,7 +9808,7 @@ namespace IODD_Generator
             // Vnlabel
             // 
             this.Vnlabel.AutoSize = true;
-            this.Vnlabel.Location = new System.Drawing.Point(173, 0);
+            this.Vnlabel.Location = new System.Drawing.Point(173, 22);
             this.Vnlabel.Name = "Vnlabel";
             this.Vnlabel.Size = new System.Drawing.Size(10, 13);
             this.Vnlabel.TabIndex = 3;
@@ -7490,7 +9817,7 @@ namespace IODD_Generator
             // label97
             // 
             this.label97.AutoSize = true;
-            this.label97.Location = new System.Drawing.Point(3, 0);
+            this.label97.Location = new System.Drawing.Point(3, 44);
             this.label97.Name = "label97";
             this.label97.Size = new System.Drawing.Size(120, 13);
             this.label97.TabIndex = 4;
@@ -7499,7 +9826,7 @@ namespace IODD_Generator
             // dIDlabel
             // 
             this.dIDlabel.AutoSize = true;
-            this.dIDlabel.Location = new System.Drawing.Point(173, 0);
+            this.dIDlabel.Location = new System.Drawing.Point(173, 44);
             this.dIDlabel.Name = "dIDlabel";
             this.dIDlabel.Size = new System.Drawing.Size(10, 13);
             this.dIDlabel.TabIndex = 5;
@@ -7508,7 +9835,7 @@ namespace IODD_Generator
             // label108
             // 
             this.label108.AutoSize = true;
-            this.label108.Location = new System.Drawing.Point(3, 0);
+            this.label108.Location = new System.Drawing.Point(3, 66);
             this.label108.Name = "label108";
             this.label108.Size = new System.Drawing.Size(120, 13);
             this.label108.TabIndex = 6;
@@ -7517,7 +9844,7 @@ namespace IODD_Generator
             // dNamelabel
             // 
             this.dNamelabel.AutoSize = true;
-            this.dNamelabel.Location = new System.Drawing.Point(173, 0);
+            this.dNamelabel.Location = new System.Drawing.Point(173, 66);
             this.dNamelabel.Name = "dNamelabel";
             this.dNamelabel.Size = new System.Drawing.Size(10, 13);
             this.dNamelabel.TabIndex = 7;
@@ -7526,7 +9853,7 @@ namespace IODD_Generator
             // label229
             // 
             this.label229.AutoSize = true;
-            this.label229.Location = new System.Drawing.Point(3, 0);
+            this.label229.Location = new System.Drawing.Point(3, 88);
             this.label229.Name = "label229";
             this.label229.Size = new System.Drawing.Size(120, 13);
             this.label229.TabIndex = 8;
@@ -7535,7 +9862,7 @@ namespace IODD_Generator
             // Dfamilylabel
             // 
             this.Dfamilylabel.AutoSize = true;
-            this.Dfamilylabel.Location = new System.Drawing.Point(173, 0);
+            this.Dfamilylabel.Location = new System.Drawing.Point(173, 88);
             this.Dfamilylabel.Name = "Dfamilylabel";
             this.Dfamilylabel.Size = new System.Drawing.Size(10, 13);
             this.Dfamilylabel.TabIndex = 9;
@@ -7544,7 +9871,7 @@ namespace IODD_Generator
             // label256
             // 
             this.label256.AutoSize = true;
-            this.label256.Location = new System.Drawing.Point(3, 0);
+            this.label256.Location = new System.Drawing.Point(3, 110);
             this.label256.Name = "label256";
             this.label256.Size = new System.Drawing.Size(120, 13);
             this.label256.TabIndex = 10;
@@ -7553,7 +9880,7 @@ namespace IODD_Generator
             // Vlabel
             // 
             this.Vlabel.AutoSize = true;
-            this.Vlabel.Location = new System.Drawing.Point(173, 0);
+            this.Vlabel.Location = new System.Drawing.Point(173, 110);
             this.Vlabel.Name = "Vlabel";
             this.Vlabel.Size = new System.Drawing.Size(10, 13);
             this.Vlabel.TabIndex = 11;
@@ -7562,7 +9889,7 @@ namespace IODD_Generator
             // label236
             // 
             this.label236.AutoSize = true;
-            this.label236.Location = new System.Drawing.Point(3, 0);
+            this.label236.Location = new System.Drawing.Point(3, 132);
             this.label236.Name = "label236";
             this.label236.Size = new System.Drawing.Size(120, 13);
             this.label236.TabIndex = 12;
@@ -7571,7 +9898,7 @@ namespace IODD_Generator
             // dvClabel
             // 
             this.dvClabel.AutoSize = true;
-            this.dvClabel.Location = new System.Drawing.Point(173, 0);
+            this.dvClabel.Location = new System.Drawing.Point(173, 132);
             this.dvClabel.Name = "dvClabel";
             this.dvClabel.Size = new System.Drawing.Size(10, 13);
             this.dvClabel.TabIndex = 13;
@@ -7580,7 +9907,7 @@ namespace IODD_Generator
             // label259
             // 
             this.label259.AutoSize = true;
-            this.label259.Location = new System.Drawing.Point(3, 0);
+            this.label259.Location = new System.Drawing.Point(3, 154);
             this.label259.Name = "label259";
             this.label259.Size = new System.Drawing.Size(120, 13);
             this.label259.TabIndex = 14;
@@ -7589,7 +9916,7 @@ namespace IODD_Generator
             // isdulabel
             // 
             this.isdulabel.AutoSize = true;
-            this.isdulabel.Location = new System.Drawing.Point(173, 0);
+            this.isdulabel.Location = new System.Drawing.Point(173, 154);
             this.isdulabel.Name = "isdulabel";
             this.isdulabel.Size = new System.Drawing.Size(10, 13);
             this.isdulabel.TabIndex = 15;
@@ -7598,7 +9925,7 @@ namespace IODD_Generator
             // label118
             // 
             this.label118.AutoSize = true;
-            this.label118.Location = new System.Drawing.Point(3, 0);
+            this.label118.Location = new System.Drawing.Point(3, 176);
             this.label118.Name = "label118";
             this.label118.Size = new System.Drawing.Size(120, 13);
             this.label118.TabIndex = 16;
@@ -7607,7 +9934,7 @@ namespace IODD_Generator
             // OTlabel
             // 
             this.OTlabel.AutoSize = true;
-            this.OTlabel.Location = new System.Drawing.Point(173, 0);
+            this.OTlabel.Location = new System.Drawing.Point(173, 176);
             this.OTlabel.Name = "OTlabel";
             this.OTlabel.Size = new System.Drawing.Size(10, 13);
             this.OTlabel.TabIndex = 17;
@@ -7616,7 +9943,7 @@ namespace IODD_Generator
             // label58
             // 
             this.label58.AutoSize = true;
-            this.label58.Location = new System.Drawing.Point(3, 0);
+            this.label58.Location = new System.Drawing.Point(3, 198);
             this.label58.Name = "label58";
             this.label58.Size = new System.Drawing.Size(120, 13);
             this.label58.TabIndex = 18;
@@ -7625,7 +9952,7 @@ namespace IODD_Generator
             // ptlabel
             // 
             this.ptlabel.AutoSize = true;
-            this.ptlabel.Location = new System.Drawing.Point(173, 0);
+            this.ptlabel.Location = new System.Drawing.Point(173, 198);
             this.ptlabel.Name = "ptlabel";
             this.ptlabel.Size = new System.Drawing.Size(10, 13);
             this.ptlabel.TabIndex = 19;
@@ -7634,7 +9961,7 @@ namespace IODD_Generator
             // label76
             // 
             this.label76.AutoSize = true;
-            this.label76.Location = new System.Drawing.Point(3, 0);
+            this.label76.Location = new System.Drawing.Point(3, 220);
             this.label76.Name = "label76";
             this.label76.Size = new System.Drawing.Size(120, 13);
             this.label76.TabIndex = 20;
@@ -7643,7 +9970,7 @@ namespace IODD_Generator
             // bitlabel
             // 
             this.bitlabel.AutoSize = true;
-            this.bitlabel.Location = new System.Drawing.Point(173, 0);
+            this.bitlabel.Location = new System.Drawing.Point(173, 220);
             this.bitlabel.Name = "bitlabel";
             this.bitlabel.Size = new System.Drawing.Size(10, 13);
             this.bitlabel.TabIndex = 21;
@@ -7652,7 +9979,7 @@ namespace IODD_Generator
             // label194
             // 
             this.label194.AutoSize = true;
-            this.label194.Location = new System.Drawing.Point(3, 0);
+            this.label194.Location = new System.Drawing.Point(3, 242);
             this.label194.Name = "label194";
             this.label194.Size = new System.Drawing.Size(120, 13);
             this.label194.TabIndex = 22;
@@ -7661,7 +9988,7 @@ namespace IODD_Generator
             // siolabel
             // 
             this.siolabel.AutoSize = true;
-            this.siolabel.Location = new System.Drawing.Point(173, 0);
+            this.siolabel.Location = new System.Drawing.Point(173, 242);
             this.siolabel.Name = "siolabel";
             this.siolabel.Size = new System.Drawing.Size(10, 13);
             this.siolabel.TabIndex = 23;
@@ -7670,7 +9997,7 @@ namespace IODD_Generator
             // label85
             // 
             this.label85.AutoSize = true;
-            this.label85.Location = new System.Drawing.Point(3, 0);
+            this.label85.Location = new System.Drawing.Point(3, 264);
             this.label85.Name = "label85";
             this.label85.Size = new System.Drawing.Size(120, 13);
             this.label85.TabIndex = 24;
@@ -7679,7 +10006,7 @@ namespace IODD_Generator
             // DSlabel
             // 
             this.DSlabel.AutoSize = true;
-            this.DSlabel.Location = new System.Drawing.Point(173, 0);
+            this.DSlabel.Location = new System.Drawing.Point(173, 264);
             this.DSlabel.Name = "DSlabel";
             this.DSlabel.Size = new System.Drawing.Size(10, 13);
             this.DSlabel.TabIndex = 25;
@@ -7688,7 +10015,7 @@ namespace IODD_Generator
             // label207
             // 
             this.label207.AutoSize = true;
-            this.label207.Location = new System.Drawing.Point(3, 0);
+            this.label207.Location = new System.Drawing.Point(3, 286);
             this.label207.Name = "label207";
             this.label207.Size = new System.Drawing.Size(120, 13);
             this.label207.TabIndex = 26;
@@ -7697,7 +10024,7 @@ namespace IODD_Generator
             // bplabel
             // 
             this.bplabel.AutoSize = true;
-            this.bplabel.Location = new System.Drawing.Point(173, 0);
+            this.bplabel.Location = new System.Drawing.Point(173, 286);
             this.bplabel.Name = "bplabel";
             this.bplabel.Size = new System.Drawing.Size(10, 13);
             this.bplabel.TabIndex = 27;
@@ -7706,7 +10033,7 @@ namespace IODD_Generator
             // label216
             // 
             this.label216.AutoSize = true;
-            this.label216.Location = new System.Drawing.Point(3, 0);
+            this.label216.Location = new System.Drawing.Point(3, 308);
             this.label216.Name = "label216";
             this.label216.Size = new System.Drawing.Size(120, 13);
             this.label216.TabIndex = 28;
@@ -7715,7 +10042,7 @@ namespace IODD_Generator
             // CWlabel
             // 
             this.CWlabel.AutoSize = true;
-            this.CWlabel.Location = new System.Drawing.Point(173, 0);
+            this.CWlabel.Location = new System.Drawing.Point(173, 308);
             this.CWlabel.Name = "CWlabel";
             this.CWlabel.Size = new System.Drawing.Size(10, 13);
             this.CWlabel.TabIndex = 29;
@@ -7724,7 +10051,7 @@ namespace IODD_Generator
             // label131
             // 
             this.label131.AutoSize = true;
-            this.label131.Location = new System.Drawing.Point(3, 0);
+            this.label131.Location = new System.Drawing.Point(3, 330);
             this.label131.Name = "label131";
             this.label131.Size = new System.Drawing.Size(120, 13);
             this.label131.TabIndex = 30;
@@ -7733,7 +10060,7 @@ namespace IODD_Generator
             // mseqlabel
             // 
             this.mseqlabel.AutoSize = true;
-            this.mseqlabel.Location = new System.Drawing.Point(173, 0);
+            this.mseqlabel.Location = new System.Drawing.Point(173, 330);
             this.mseqlabel.Name = "mseqlabel";
             this.mseqlabel.Size = new System.Drawing.Size(10, 13);
             this.mseqlabel.TabIndex = 31;
@@ -7742,7 +10069,7 @@ namespace IODD_Generator
             // label137
             // 
             this.label137.AutoSize = true;
-            this.label137.Location = new System.Drawing.Point(3, 0);
+            this.label137.Location = new System.Drawing.Point(3, 352);
             this.label137.Name = "label137";
             this.label137.Size = new System.Drawing.Size(120, 13);
             this.label137.TabIndex = 32;
@@ -7751,7 +10078,7 @@ namespace IODD_Generator
             // rdlabel
             // 
             this.rdlabel.AutoSize = true;
-            this.rdlabel.Location = new System.Drawing.Point(173, 0);
+            this.rdlabel.Location = new System.Drawing.Point(173, 352);
             this.rdlabel.Name = "rdlabel";
             this.rdlabel.Size = new System.Drawing.Size(10, 13);
             this.rdlabel.TabIndex = 33;
@@ -7766,7 +10093,7 @@ namespace IODD_Generator
             this.radioButton1.Size = new System.Drawing.Size(260, 17);
             this.radioButton1.TabIndex = 1;
             this.radioButton1.TabStop = true;
-            this.radioButton1.Text = "Export the images with the IODD";
+            this.radioButton1.Text = "Write the languages into separate files";
             this.radioButton1.UseVisualStyleBackColor = true;
             // 
             // radioButton2
@@ -7776,7 +10103,7 @@ namespace IODD_Generator
             this.radioButton2.Name = "radioButton2";
             this.radioButton2.Size = new System.Drawing.Size(260, 17);
             this.radioButton2.TabIndex = 2;
-            this.radioButton2.Text = "Don't export the images";
+            this.radioButton2.Text = "Write the languages into the IODD file";
             this.radioButton2.UseVisualStyleBackColor = true;
             // 
             // Generatev11button
@@ -7939,6 +10266,78 @@ namespace IODD_Generator
             this.PDREcordItemInfoStep2GB.ResumeLayout(false);
             this.PDREcordItemInfoStep2GB.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.ProcessDataRecordItemInfoGV)).EndInit();
+            this.CommunicatonTabControl.ResumeLayout(false);
+            this.CommunicatonTabControl.PerformLayout();
+            this.CommunicationTabControl.ResumeLayout(false);
+            this.ConnectionTabPage.ResumeLayout(false);
+            this.ConnectionTabPage.PerformLayout();
+            this.NewConnectionStep1.ResumeLayout(false);
+            this.NewConnectionStep1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.addedProductIdsDGV)).EndInit();
+            this.NewConnectionStep2.ResumeLayout(false);
+            this.NewConnectionStep2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ConnectionSymbolPictureBox)).EndInit();
+            this.AddedConnectionsGB.ResumeLayout(false);
+            this.AddedConnectionsGB.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.CommunicationsGridView)).EndInit();
+            this.ConnectionStep3GB.ResumeLayout(false);
+            this.ConnectionStep3GB.PerformLayout();
+            this.SpecificConnectionTypeGroupBox.ResumeLayout(false);
+            this.SpecificConnectionTypeGroupBox.PerformLayout();
+            this.Wire1GB.ResumeLayout(false);
+            this.Wire1GB.PerformLayout();
+            this.Wire2Gb.ResumeLayout(false);
+            this.Wire2Gb.PerformLayout();
+            this.Wire3GB.ResumeLayout(false);
+            this.Wire3GB.PerformLayout();
+            this.Wire4GB.ResumeLayout(false);
+            this.Wire4GB.PerformLayout();
+            this.Wire5GB.ResumeLayout(false);
+            this.Wire5GB.PerformLayout();
+            this.Wire6GB.ResumeLayout(false);
+            this.Wire6GB.PerformLayout();
+            this.Wire7GB.ResumeLayout(false);
+            this.Wire7GB.PerformLayout();
+            this.Wire8GB.ResumeLayout(false);
+            this.Wire8GB.PerformLayout();
+            this.Wire9GB.ResumeLayout(false);
+            this.Wire9GB.PerformLayout();
+            this.TestCanfigurationTabPage.ResumeLayout(false);
+            this.TestCanfigurationTabPage.PerformLayout();
+            this.Config1groupBox.ResumeLayout(false);
+            this.Config1groupBox.PerformLayout();
+            this.Config2groupBox.ResumeLayout(false);
+            this.Config2groupBox.PerformLayout();
+            this.Config3groupBox.ResumeLayout(false);
+            this.Config3groupBox.PerformLayout();
+            this.Config7groupBox.ResumeLayout(false);
+            this.Config7groupBox.PerformLayout();
+            this.EventTriggergroupBox.ResumeLayout(false);
+            this.EventTriggergroupBox.PerformLayout();
+            this.eventBtriggerGB.ResumeLayout(false);
+            this.eventBtriggerGB.PerformLayout();
+            this.ProcessDataCollection.ResumeLayout(false);
+            this.ProcessDataCollection.PerformLayout();
+            this.panel22.ResumeLayout(false);
+            this.panel22.PerformLayout();
+            this.panel17.ResumeLayout(false);
+            this.panel17.PerformLayout();
+            this.panel21.ResumeLayout(false);
+            this.panel21.PerformLayout();
+            this.panel41.ResumeLayout(false);
+            this.panel41.PerformLayout();
+            this.EventCollection.ResumeLayout(false);
+            this.EventCollection.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.StandardEventGridView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AddedEvents)).EndInit();
+            this.eventCollectionGB.ResumeLayout(false);
+            this.eventCollectionGB.PerformLayout();
+            this.ErrorCollection.ResumeLayout(false);
+            this.ErrorCollection.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.StandardErrorGridViewView)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.AddedErrors)).EndInit();
+            this.errorCollectionGB.ResumeLayout(false);
+            this.errorCollectionGB.PerformLayout();
             this.DatatypeCollection.ResumeLayout(false);
             this.DatatypeCollection.PerformLayout();
             this.pnlDatatypeDependencyTree.ResumeLayout(false);
