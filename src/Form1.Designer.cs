@@ -8580,9 +8580,9 @@ namespace IODD_Generator
             // 
             this.MenuSetTableLayOut.ColumnCount = 4;
             this.MenuSetTableLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 78F));
-            this.MenuSetTableLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
-            this.MenuSetTableLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
-            this.MenuSetTableLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
+            this.MenuSetTableLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.MenuSetTableLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            this.MenuSetTableLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
             this.MenuSetTableLayOut.Controls.Add(this.label145, 1, 0);
             this.MenuSetTableLayOut.Controls.Add(this.label170, 2, 0);
             this.MenuSetTableLayOut.Controls.Add(this.label204, 3, 0);
@@ -10190,8 +10190,7 @@ namespace IODD_Generator
             // 
             // Form1
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(1250, 760);
             this.Controls.Add(this.tlpnlMain);
             this.Controls.Add(this.statusStrip1);
