@@ -260,7 +260,7 @@ namespace IODD_Generator
         {
             if (IODD_version == IODD_VERSION_t.IODD_VERSION_11)
             {
-                if (StandardVariablesGridView.SelectedRows[0].Index == 0)
+                if (std_id.Text != "V_DirectParameters_1")
                     local_stdvar.valueranges.RemoveAt(StdValueRangeView.SelectedRows[0].Index);
                 else
                     stdrecorditemref.valueranges.RemoveAt(StdValueRangeView.SelectedRows[0].Index);
@@ -276,7 +276,7 @@ namespace IODD_Generator
                 {
                     if (System.Convert.ToInt16(StdValueRangeLowerBox.Text) < System.Convert.ToInt16(StdValueRangeUpperBox.Text))
                     {
-                        if (StandardVariablesGridView.SelectedRows[0].Index == 0 || StandardVariablesGridView.SelectedRows[0].Index == 2)
+                        if (std_id.Text == "V_DirectParameters_1" || std_id.Text == "V_SystemCommand")
                         {
                             if (System.Convert.ToInt16(StdValueRangeLowerBox.Text) < 256 && System.Convert.ToInt16(StdValueRangeLowerBox.Text) > 159 &&
                                 System.Convert.ToInt16(StdValueRangeUpperBox.Text) < 256 && System.Convert.ToInt16(StdValueRangeUpperBox.Text) > 159)
@@ -289,7 +289,7 @@ namespace IODD_Generator
                                     local_valueRange.Name = new External_Text_Collection_t("", StdValueRangeNameBox.Text);
                                 }
 
-                                if (StandardVariablesGridView.SelectedRows[0].Index == 0)
+                                if (std_id.Text != "V_DirectParameters_1")
                                 {
                                     local_stdvar.valueranges.Add(local_valueRange);
                                     local_stdvar.valueranges.Sort(delegate(ValueRange_t x, ValueRange_t y) { return x.lower_value.CompareTo(y.lower_value); });
@@ -310,7 +310,7 @@ namespace IODD_Generator
                         else
                                 WriteError("Error: The LowerValue nad UpperValue are in reserved range!\n", true);
                         }
-                        else if (StandardVariablesGridView.SelectedRows[0].Index == 18)
+                        else if (std_id.Text == "V_OffsetTime")
                         {
                             if (System.Convert.ToInt16(StdValueRangeLowerBox.Text) >= 0 && System.Convert.ToInt16(StdValueRangeLowerBox.Text) <= 255 &&
                                 System.Convert.ToInt16(StdValueRangeUpperBox.Text) >= 0 && System.Convert.ToInt16(StdValueRangeUpperBox.Text) <= 255)
@@ -322,7 +322,7 @@ namespace IODD_Generator
                                 {
                                     local_valueRange.Name = new External_Text_Collection_t("", StdValueRangeNameBox.Text);
                                 }
-                                if (StandardVariablesGridView.SelectedRows[0].Index == 0)
+                                if (std_id.Text != "V_DirectParameters_1")
                                 {
                                     local_stdvar.valueranges.Add(local_valueRange);
                                     local_stdvar.valueranges.Sort(delegate(ValueRange_t x, ValueRange_t y) { return x.lower_value.CompareTo(y.lower_value); });

@@ -7942,6 +7942,7 @@ namespace IODD_Generator
             this.VRread.TabIndex = 8;
             this.VRread.Text = "read";
             this.VRread.UseVisualStyleBackColor = true;
+            this.VRread.Enter += new System.EventHandler(this.onFocusInfo);
             // 
             // VRwrite
             // 
@@ -7952,6 +7953,7 @@ namespace IODD_Generator
             this.VRwrite.TabIndex = 9;
             this.VRwrite.Text = "write";
             this.VRwrite.UseVisualStyleBackColor = true;
+            this.VRwrite.Enter += new System.EventHandler(this.onFocusInfo);
             // 
             // VariableRefStep2Back
             // 
@@ -8256,6 +8258,7 @@ namespace IODD_Generator
             this.RIRread.TabIndex = 8;
             this.RIRread.Text = "read";
             this.RIRread.UseVisualStyleBackColor = true;
+            this.RIRread.Enter += new System.EventHandler(this.onFocusInfo);
             // 
             // RIRwrite
             // 
@@ -8266,6 +8269,7 @@ namespace IODD_Generator
             this.RIRwrite.TabIndex = 9;
             this.RIRwrite.Text = "write";
             this.RIRwrite.UseVisualStyleBackColor = true;
+            this.RIRwrite.Enter += new System.EventHandler(this.onFocusInfo);
             // 
             // RecordItemRefStep2backfunct
             // 

@@ -234,6 +234,7 @@ namespace IODD_Generator
             ResetCombobox(FeaturesBlockParameter);
             ResetCombobox(FeaturesDataStorage);
             FeaturesProfileCharacteristic.Nodes.Clear();
+            features.profileCharacteristic.Clear();
             txtFunctionClass.ResetText();
             
             supportedAccessLocksGroupBox.Enabled = false;
@@ -250,6 +251,8 @@ namespace IODD_Generator
             ResetCombobox(OperateTypecomboBox);
             ResetCombobox(PreOperateTypecomboBox);
             OperateRTB.ResetText();
+            ModeLabel.ResetText();
+            ResetMseqBits();
             ResetFeatures();
             FunctionClassComponents(false);
         }

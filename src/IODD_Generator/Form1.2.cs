@@ -544,7 +544,7 @@ namespace IODD_Generator
                 DataGridViewColumn datacolumn = new DataGridViewColumn();
                 datacolumn = StandardErrorGridViewView.Columns[1];   // Column used for sorting
 
-                if (StdErrorAdditionalCodes.Contains(Convert.ToInt32(AddedErrors.SelectedRows[0].Cells[1].Value.ToString())))
+                if (AddedErrors.SelectedRows[0].Cells[0].Value.ToString() == "128" && StdErrorAdditionalCodes.Contains(Convert.ToInt32(AddedErrors.SelectedRows[0].Cells[1].Value.ToString())))
                 {
 
                     StandardErrorGridViewView.Rows.Add(AddedErrors.SelectedRows[0].Cells[0].Value.ToString(),

@@ -100,14 +100,62 @@ namespace IODD_Generator.Tests
                 AddProfile(form, "1");
                 var blob = FormDriver.Get<CheckBox>(form, "checkBoxBLOBSupport");
                 blob.Checked = true;
-                Assert.Equal(new[] { "0x0001 - Smart Sensor Profile", "0x0030 - BLOB tansfer support" }, Tree(form));
+                Assert.Equal(new[] { "0x1", "0x0030 - BLOB tansfer support" }, Tree(form));
                 blob.Checked = false;
-                Assert.Equal(new[] { "0x0001 - Smart Sensor Profile" }, Tree(form));
+                Assert.Equal(new[] { "0x1" }, Tree(form));
 
                 FormDriver.Click(form, "button3");
 
                 Assert.Empty(FormDriver.Get<Features_t>(form, "features").profileCharacteristic);
                 Assert.Empty(Tree(form));
+            }
+        }
+
+        [Fact]
+        public void OnlyAProfileThatAChoiceRequiresIsRefusedRemoval()
+        {
+            using (var form = NewIODD())
+            {
+                FillPage(form);
+                FormDriver.Get<CheckBox>(form, "cbSmartSensor").Checked = false;
+                AddProfile(form, "0x8001");
+                FormDriver.Get<CheckBox>(form, "checkBoxBLOBSupport").Checked = true;
+                var tree = FormDriver.Get<TreeView>(form, "FeaturesProfileCharacteristic");
+                foreach (var profile in new[] { "48", "32769" })
+                {
+                    tree.SelectedNode = tree.Nodes[profile];
+                    FormDriver.Click(form, "RemovePc");
+                }
+
+                Assert.Contains("This function class is required", FormDriver.Get<RichTextBox>(form, "errorRTB").Text);
+                Assert.Equal(new[] { "48" }, FormDriver.Get<Features_t>(form, "features").profileCharacteristic);
+                Assert.Equal(new[] { "0x0030 - BLOB tansfer support" }, Tree(form));
+            }
+        }
+
+        [Fact]
+        public void IsduNotSupportedDropsTheProfiles()
+        {
+            using (var form = NewIODD())
+            {
+                FillPage(form);
+                AddProfile(form, "0x8001");
+                FormDriver.Get<ComboBox>(form, "ISDUcomboBox").SelectedItem = "Not supported";
+                Assert.Empty(FormDriver.Get<Features_t>(form, "features").profileCharacteristic);
+            }
+        }
+
+        [Fact]
+        public void NewIoddClearsTheCodedMsequenceByte()
+        {
+            using (var form = NewIODD())
+            {
+                FillPage(form);
+                FormDriver.AnswerDialogs(DialogResult.Yes);
+                FormDriver.Get<ToolStripMenuItem>(form, "newToolStripMenuItem").PerformClick();
+                var bits = new[] { "bit5", "bit4", "bit03", "bit2", "bit1", "bit0" }.Select(bit => FormDriver.Get<Button>(form, bit).Text);
+                Assert.Equal("000000", string.Concat(bits));
+                Assert.Equal("", FormDriver.Get<Label>(form, "ModeLabel").Text);
             }
         }
     }

@@ -200,20 +200,21 @@ namespace IODD_Generator.Tests
 
                 ClickRow(form, "StandardErrorGridViewView", RowOf(form, "StandardErrorGridViewView", 1, "35"));
                 FormDriver.Click(form, "AddErrorButton");
-                Type(form, "additionalCodeErrorBox", "200");
-                Type(form, "errorNameBox", "Motor blocked");
+                Type(form, "additionalCodeErrorBox", "49");
+                Type(form, "errorNameBox", "Sensor fault");
                 FormDriver.Click(form, "AddNewError");
 
                 Assert.Equal("", Errors(form));
                 Assert.Equal("35", errors.stdErrortypeRefs.Single().additionalCode);
-                Assert.Equal("129", errors.errors.Single(x => x.additionalCode == "200").code);
+                Assert.Equal("129", errors.errors.Single(x => x.additionalCode == "49").code);
                 Assert.Equal(2, added.Rows.Count);
 
-                ClickRow(form, "AddedErrors", RowOf(form, "AddedErrors", 1, "200"));
+                ClickRow(form, "AddedErrors", RowOf(form, "AddedErrors", 1, "49"));
                 Assert.True(FormDriver.Get<Button>(form, "DeletAddedError").Enabled);
                 FormDriver.Click(form, "DeletAddedError");
 
                 Assert.Empty(errors.errors);
+                Assert.Single(FormDriver.Get<DataGridView>(form, "StandardErrorGridViewView").Rows.Cast<DataGridViewRow>(), r => r.Cells[1].Value.ToString() == "49");
                 Assert.Equal("35", added.Rows[0].Cells[1].Value.ToString());
             }
         }

@@ -330,5 +330,17 @@ namespace IODD_Generator.Tests
                 Assert.Empty(FormDriver.Get<ComboBox>(form, "ProcessDataRefIds").Items);
             }
         }
+
+        [Fact]
+        public void EnteringAnAccessRightRestrictionShowsItsFieldHelp()
+        {
+            using (var form = OpenUserInterfacePage())
+                foreach (var box in new[] { "VRread", "VRwrite", "RIRread", "RIRwrite" })
+                {
+                    FormDriver.Get<RichTextBox>(form, "InfoRTB").Clear();
+                    FormDriver.Call(FormDriver.Get<CheckBox>(form, box), "OnEnter", System.EventArgs.Empty);
+                    Assert.Contains("accessRightRestriction", FormDriver.Get<RichTextBox>(form, "InfoRTB").Text);
+                }
+        }
     }
 }

@@ -118,6 +118,29 @@ namespace IODD_Generator.Tests
         }
 
         [Fact]
+        public void StandardValueRangesGoIntoTheirVariableAndAreDeleted()
+        {
+            using (var form = OpenDeviceFunction())
+            {
+                ClickRow(form, "StandardVariablesGridView", "V_SystemCommand");
+                foreach (var range in new[] { "200..210", "220..230" })
+                {
+                    SetText(form, "StdValueRangeLowerBox", range.Substring(0, 3));
+                    SetText(form, "StdValueRangeUpperBox", range.Substring(5));
+                    SetText(form, "StdValueRangeNameBox", "Vendor commands");
+                    FormDriver.Click(form, "AddStdValueRange");
+                }
+                var view = FormDriver.Get<DataGridView>(form, "StdValueRangeView");
+                view.ClearSelection();
+                view.Rows[1].Selected = true;
+                FormDriver.Click(form, "DeletStdValueRange");
+                FormDriver.Click(form, "AddStandardVariableButton");
+
+                Assert.Equal(new[] { "200..210" }, Std(form, "V_SystemCommand").valueranges.Select(x => x.lower_value + ".." + x.Upper_Value));
+            }
+        }
+
+        [Fact]
         public void VariablesAreAddedEditedAndDeleted()
         {
             using (var form = OpenDeviceFunction())

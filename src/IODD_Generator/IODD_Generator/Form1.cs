@@ -257,7 +257,7 @@ namespace IODD_Generator
             smart_sensor = new SmartSensorProfile_t();
         }
 
-        //fills the profile characteristic tree from the features, the predefined profiles with their names
+        //fills the profile characteristic tree from the features, the profiles required by a choice on the page with their names
         private void RefreshProfileCharacteristicTree()
         {
             uint functionClass;
@@ -266,12 +266,26 @@ namespace IODD_Generator
             {
                 string text = profile;
                 Tuple<string, string> predefined = _predefinedProfiles.Find(x => x.Item1 == profile);
-                if (predefined != null)
+                if (predefined != null && IsRequiredProfile(profile))
                     text = predefined.Item2;
                 else if (UInt32.TryParse(profile, out functionClass))
                     text = "0x" + functionClass.ToString("X") + (functionClass == 0x8004 ? " - TeachChannel" : "");
                 FeaturesProfileCharacteristic.Nodes.Add(profile, text);
             }
+        }
+
+        //the smart sensor profile and its sensor type, BLOB and firmware upgrade support require their profiles
+        private bool IsRequiredProfile(string profile)
+        {
+            switch (profile)
+            {
+                case "1": return cbSmartSensor.Checked;
+                case "48": return checkBoxBLOBSupport.Checked;
+                case "49": return checkBoxFirmwareUpgradeSupport.Checked;
+                case "32769": return cbSmartSensor.Checked && (rbBinary.Checked || rbAnalogBinary.Checked);
+                case "32770": return cbSmartSensor.Checked && (rbAnalog.Checked || rbAnalogBinary.Checked);
+            }
+            return false;
         }
 
         //removes the profiles added by the smart sensor, BLOB and firmware upgrade choices which are not selected
