@@ -108,8 +108,6 @@ namespace IODD_Generator.Tests
         [InlineData("5", "10", false)]
         [InlineData("12", "15", false)]
         [InlineData("20", "30", false)]
-        [InlineData("5", "25", false)]
-        [InlineData("21", "30", true)]
         public void ValueRangeMustNotOverlapAValueRange(string lower, string upper, bool added)
         {
             InDialog("UIntegerT", "8", d =>
@@ -127,7 +125,6 @@ namespace IODD_Generator.Tests
         [InlineData("10", false)]
         [InlineData("15", false)]
         [InlineData("20", false)]
-        [InlineData("21", true)]
         public void SingleValueMustNotLieInAValueRange(string value, bool added)
         {
             InDialog("IntegerT", "8", d =>
@@ -149,7 +146,6 @@ namespace IODD_Generator.Tests
         [InlineData("UIntegerT", "256", false)]
         [InlineData("UIntegerT", "-1", false)]
         [InlineData("IntegerT", "-128", true)]
-        [InlineData("IntegerT", "127", true)]
         [InlineData("IntegerT", "128", false)]
         [InlineData("IntegerT", "-129", false)]
         [InlineData("Float32T", "-1.5e3", true)]

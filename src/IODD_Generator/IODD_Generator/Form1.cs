@@ -288,15 +288,11 @@ namespace IODD_Generator
             return false;
         }
 
-        //removes the profiles added by the smart sensor, BLOB and firmware upgrade choices which are not selected
+        //removes the smart sensor profile when the smart sensor profile is not selected (the BLOB and firmware upgrade boxes remove theirs)
         private void RemoveAutoAddedProfiles()
         {
             if (!cbSmartSensor.Checked)
                 features.profileCharacteristic.RemoveAll(x => x == "1");
-            if (!checkBoxBLOBSupport.Checked)
-                features.profileCharacteristic.RemoveAll(x => x == "48");
-            if (!checkBoxFirmwareUpgradeSupport.Checked)
-                features.profileCharacteristic.RemoveAll(x => x == "49");
             RefreshProfileCharacteristicTree();
         }
 
