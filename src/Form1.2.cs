@@ -286,7 +286,7 @@ namespace IODD_Generator
                                 local_valueRange.Upper_Value = StdValueRangeUpperBox.Text;
                                 if (StdValueRangeNameBox.Text != "")
                                 {
-                                    local_valueRange.Name = new External_Text_Collection_t("", StdValueRangeNameBox.Text);
+                                    local_valueRange.Name = new External_Text_Collection_t("Std_V_" + HelperClass.GetRandomId(), StdValueRangeNameBox.Text);
                                 }
 
                                 if (std_id.Text != "V_DirectParameters_1")
@@ -299,7 +299,7 @@ namespace IODD_Generator
                                     stdrecorditemref.valueranges.Add(local_valueRange);
                                     stdrecorditemref.valueranges.Sort(delegate(ValueRange_t x, ValueRange_t y) { return x.lower_value.CompareTo(y.lower_value); });
                                 }
-                                StdValueRangeView.Rows.Add(new string[] { local_valueRange.lower_value, local_valueRange.Upper_Value, local_valueRange.Name.value });
+                                StdValueRangeView.Rows.Add(new string[] { local_valueRange.lower_value, local_valueRange.Upper_Value, StdValueRangeNameBox.Text });
                                 System.Windows.Forms.DataGridViewColumn sortColumn = new DataGridViewColumn();
                                 sortColumn = StdValueRangeView.Columns[0];
                                 StdValueRangeView.Sort(sortColumn, System.ComponentModel.ListSortDirection.Ascending);
@@ -320,7 +320,7 @@ namespace IODD_Generator
                                 local_valueRange.Upper_Value = StdValueRangeUpperBox.Text;
                                 if (StdValueRangeNameBox.Text != "")
                                 {
-                                    local_valueRange.Name = new External_Text_Collection_t("", StdValueRangeNameBox.Text);
+                                    local_valueRange.Name = new External_Text_Collection_t("Std_V_" + HelperClass.GetRandomId(), StdValueRangeNameBox.Text);
                                 }
                                 if (std_id.Text != "V_DirectParameters_1")
                                 {
@@ -332,7 +332,7 @@ namespace IODD_Generator
                                     stdrecorditemref.valueranges.Add(local_valueRange);
                                     stdrecorditemref.valueranges.Sort(delegate(ValueRange_t x, ValueRange_t y) { return x.lower_value.CompareTo(y.lower_value); });
                                 }
-                                StdValueRangeView.Rows.Add(new string[] { local_valueRange.lower_value, local_valueRange.Upper_Value, local_valueRange.Name.value });
+                                StdValueRangeView.Rows.Add(new string[] { local_valueRange.lower_value, local_valueRange.Upper_Value, StdValueRangeNameBox.Text });
                                 System.Windows.Forms.DataGridViewColumn sortColumn = new DataGridViewColumn();
                                 sortColumn = StdValueRangeView.Columns[0];
                                 StdValueRangeView.Sort(sortColumn, System.ComponentModel.ListSortDirection.Ascending);

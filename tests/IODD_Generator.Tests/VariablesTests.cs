@@ -127,16 +127,23 @@ namespace IODD_Generator.Tests
                 {
                     SetText(form, "StdValueRangeLowerBox", range.Substring(0, 3));
                     SetText(form, "StdValueRangeUpperBox", range.Substring(5));
-                    SetText(form, "StdValueRangeNameBox", "Vendor commands");
+                    SetText(form, "StdValueRangeNameBox", range == "200..210" ? "Vendor commands" : "");
                     FormDriver.Click(form, "AddStdValueRange");
                 }
                 var view = FormDriver.Get<DataGridView>(form, "StdValueRangeView");
+                Assert.Equal(new object[] { "220", "" }, new[] { view.Rows[1].Cells[0].Value, view.Rows[1].Cells[2].Value });
                 view.ClearSelection();
                 view.Rows[1].Selected = true;
                 FormDriver.Click(form, "DeletStdValueRange");
                 FormDriver.Click(form, "AddStandardVariableButton");
 
                 Assert.Equal(new[] { "200..210" }, Std(form, "V_SystemCommand").valueranges.Select(x => x.lower_value + ".." + x.Upper_Value));
+                var name = Std(form, "V_SystemCommand").valueranges.Single().Name;
+                var identity = FormDriver.Get<DeviceIdentity_t>(form, "device_identity");
+                identity.Vendor_Text = identity.Device_Name = identity.Device_Family = identity.Vendor_URL = new External_Text_Collection_t("TI_Vendor", "Vendor");
+                FormDriver.Call(form, "makeExternalText");
+                Assert.NotEqual("", name.textId);
+                Assert.Equal("Vendor commands", form.externaltexts.externaltexts.Single(x => x.textId == name.textId).value);
             }
         }
 
