@@ -718,6 +718,14 @@ namespace IODD_Generator
             EditProcessData.Enabled = true;
             DeletProcessData.Enabled = true;
         }
+        private void ShowPDstep(Process_Data_inout_t pd, TextBox id, TextBox bitl, TextBox name, RichTextBox info)
+        {
+            id.Text = pd.id;
+            bitl.Text = pd.bitLength;
+            name.Text = pd.name.value;
+            WriteInformation(info, pd.datatype);
+            bitl.Enabled = false;
+        }
         private void ShowProcessData()
         {
             panel22.Enabled = false;
@@ -729,22 +737,8 @@ namespace IODD_Generator
             ProcessDataCommentTextBox.Text = "Leave a comment:";
 
             ProcessDataId.Text = proces_data.id;
-            if (proces_data.processdatain != null)
-            {
-                PDinID.Text = proces_data.processdatain.id;
-                PDinBitlength.Text = proces_data.processdatain.bitLength;
-                PDinName.Text = proces_data.processdatain.name.value;
-                WriteInformation(PDinINFO, proces_data.processdatain.datatype);
-                PDinBitlength.Enabled = false;
-            }
-            if (proces_data.processdataout != null)
-            {
-                PDoutId.Text = proces_data.processdataout.id;
-                PDoutBitlength.Text = proces_data.processdataout.bitLength;
-                PDoutName.Text = proces_data.processdataout.name.value;
-                WriteInformation(PDoutINFO, proces_data.processdataout.datatype);
-                PDoutBitlength.Enabled = false;
-            }
+            if (proces_data.processdatain != null) ShowPDstep(proces_data.processdatain, PDinID, PDinBitlength, PDinName, PDinINFO);
+            if (proces_data.processdataout != null) ShowPDstep(proces_data.processdataout, PDoutId, PDoutBitlength, PDoutName, PDoutINFO);
             if (proces_data.condition != null)
             {
                 PdconditionVariableIds.SelectedItem = proces_data.condition.variableid;
