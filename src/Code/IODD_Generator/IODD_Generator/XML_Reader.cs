@@ -3391,6 +3391,10 @@ namespace IODD_Generator
         public OPERATE_MODE_t DeterminingOperateMode()
         {
             int bitlength;
+            if (processdata_collection == null || processdata_collection.processdata == null || processdata_collection.processdata.Count == 0)
+            {
+                return OPERATE_MODE_t.OPERATE_MODE_OPERATE_MODE_Interleaved;
+            }
             //Operate mode 1 Only IN data. If there is only process data in in the processdatacollection and the lenght of processdatain is <9
             if (processdata_collection.processdata[0].processdatain != null && Convert.ToInt16(processdata_collection.processdata[0].processdatain.bitLength) < 9 && processdata_collection.processdata[0].processdataout == null)
             {
