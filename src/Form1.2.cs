@@ -140,9 +140,9 @@ namespace IODD_Generator
             if (IODD_version == IODD_VERSION_t.IODD_VERSION_11)
             {
                if (std_id.Text == "V_DirectParameters_1")
-                    stdrecorditemref.stdsinglevaluerefs.RemoveAt(AddedStdSingleValueRefsView.SelectedRows[0].Index);
+                    stdrecorditemref.stdsinglevaluerefs.RemoveAt(stdrecorditemref.stdsinglevaluerefs.FindIndex(x => x.value == AddedStdSingleValueRefsView.SelectedRows[0].Cells[1].Value.ToString()));
                 else
-                    local_stdvar.stdsinglevalueref.RemoveAt(AddedStdSingleValueRefsView.SelectedRows[0].Index);
+                    local_stdvar.stdsinglevalueref.RemoveAt(local_stdvar.stdsinglevalueref.FindIndex(x => x.value == AddedStdSingleValueRefsView.SelectedRows[0].Cells[1].Value.ToString()));
                 StdSingleValueRefsView.Rows.Add(new string[] { AddedStdSingleValueRefsView.SelectedRows[0].Cells[0].Value.ToString(), AddedStdSingleValueRefsView.SelectedRows[0].Cells[1].Value.ToString() });
                 System.Windows.Forms.DataGridViewColumn sortColumn = new DataGridViewColumn();
                 sortColumn = StdSingleValueRefsView.Columns[0];
@@ -169,7 +169,7 @@ namespace IODD_Generator
                     SingleValue_t local_single = new SingleValue_t();
                     if (std_id.Text == "V_DirectParameters_1" || std_id.Text == "V_SystemCommand")
                     {
-                        if (Int16.TryParse(StdSingleValueValueBox.Text, out val))
+                        if (Int16.TryParse(StdSingleValueValueBox.Text, out val) && val >= 160 && val <= 255)
                         {
                             AddSingleValue(local_single);
                         }
@@ -188,7 +188,7 @@ namespace IODD_Generator
                     }
                     else if (std_id.Text == "V_OffsetTime")
                     {
-                        if (System.Convert.ToInt64(StdSingleValueValueBox.Text) < 256 && System.Convert.ToInt64(StdSingleValueValueBox.Text) >= 0)
+                        if (Int16.TryParse(StdSingleValueValueBox.Text, out val) && val < 256 && val >= 0)
                         {
                             Random rand_num = new Random();
                             int generated_id = rand_num.Next(1, 1000000);
@@ -249,9 +249,9 @@ namespace IODD_Generator
             if (IODD_version == IODD_VERSION_t.IODD_VERSION_11)
             {
                 if (std_id.Text == "V_DirectParameters_1")
-                    stdrecorditemref.singlevalues.RemoveAt(StdSingleVAlueView.SelectedRows[0].Index);
+                    stdrecorditemref.singlevalues.RemoveAt(stdrecorditemref.singlevalues.FindIndex(x => x.value == StdSingleVAlueView.SelectedRows[0].Cells[1].Value.ToString()));
                 else
-                    local_stdvar.singlevalues.RemoveAt(StdSingleVAlueView.SelectedRows[0].Index);
+                    local_stdvar.singlevalues.RemoveAt(local_stdvar.singlevalues.FindIndex(x => x.value == StdSingleVAlueView.SelectedRows[0].Cells[1].Value.ToString()));
                 StdSingleVAlueView.Rows.RemoveAt(StdSingleVAlueView.SelectedRows[0].Index);
             }
             DeletStdSingleValue.Enabled = false;
@@ -274,7 +274,8 @@ namespace IODD_Generator
             {
                 if (StdValueRangeLowerBox.Text != "" && StdValueRangeUpperBox.Text != "")
                 {
-                    if (System.Convert.ToInt16(StdValueRangeLowerBox.Text) < System.Convert.ToInt16(StdValueRangeUpperBox.Text))
+                    Int16 lower_bound, upper_bound;
+                    if (Int16.TryParse(StdValueRangeLowerBox.Text, out lower_bound) && Int16.TryParse(StdValueRangeUpperBox.Text, out upper_bound) && lower_bound < upper_bound)
                     {
                         if (std_id.Text == "V_DirectParameters_1" || std_id.Text == "V_SystemCommand")
                         {
