@@ -1097,22 +1097,30 @@ namespace IODD_Generator
             tip.Append(Mandatory);
             tip.Append(@" \line ");
             tip.Append(@"\b Data type: \b0 ");
-            tip.Append(DataType);
+            tip.Append(EscapeRtf(DataType));
             tip.Append(@" \line ");
             tip.Append(@"\b Data range: \b0 ");
-            tip.Append(DataRange);
+            tip.Append(EscapeRtf(DataRange));
             tip.Append(@" \line ");
             tip.Append(@"\b Reference: \b0 ");
-            tip.Append(reference);
+            tip.Append(EscapeRtf(reference));
             tip.Append(@" \line ");
             tip.Append(@"\b Description: \b0 ");
-            tip.Append(tips);
+            tip.Append(EscapeRtf(tips));
             tip.Append("}");
 
             tabControl4.SelectedIndex = 0;
             InfoRTB.Clear();
             InfoRTB.Rtf = tip.ToString();
 
+        }
+
+        private static string EscapeRtf(string text)
+        {
+            return text.Replace("\\", "\\\\")
+                       .Replace("{", "\\{")
+                       .Replace("}", "\\}")
+                       .Replace("\n", "\\line ");
         }
 
     }
