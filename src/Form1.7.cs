@@ -87,9 +87,9 @@ namespace IODD_Generator
                     ExtractFeatures();
                     ExtractDeviceIdetity(_xml_reader.device_identity, _xml_reader.document_info);
                     ExtarctDatatypeCollection(_xml_reader.datatype_collection);
+                    ExtarctVariableCollection(_xml_reader.variable_collection);
                     ExtarctProcessDataCollection(_xml_reader.processdata_collection);
                     ExtractMsequence(_xml_reader.commnetwork.transportLayer.physicalLayer.mSequencecapability);
-                    ExtarctVariableCollection(_xml_reader.variable_collection);
                     ExtractStandardVariables();
                     ExtractLanguageCollection(_xml_reader.added_languages, _xml_reader.languages);
                     ExtractEventCollection(_xml_reader.event_collection);
@@ -277,8 +277,7 @@ namespace IODD_Generator
                         _make_ioddv10 = true;
                         _pdoperate_type = OPERATE_MODE_t.OPERATE_MODE_OPERATE_MODE_2;
                     }
-                    else if (proces_data_collection.processdata[0].processdataout != null && Convert.ToInt16(proces_data_collection.processdata[0].processdataout.bitLength) > 8 &&
-                        Convert.ToInt16(proces_data_collection.processdata[0].processdataout.bitLength) < 17 &&
+                    else if (proces_data_collection.processdata[0].processdataout != null && Convert.ToInt16(proces_data_collection.processdata[0].processdataout.bitLength) < 9 &&
                         proces_data_collection.processdata[0].processdatain == null)
                     {
                         OperateTypecomboBox.SelectedIndex = 6;
