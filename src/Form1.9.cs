@@ -128,7 +128,7 @@ namespace IODD_Generator
         private void ClearProcessDataMenuReferences(string id)
         {
             ProcessData_t item = proces_data_collection.processdata.Find(x => x.id == id);
-            if (proces_data != null)
+            if (item != null)
             {
                 
                 //IN and OUT DATA IDs are hardcoded
@@ -242,13 +242,14 @@ namespace IODD_Generator
         {
             InitializeDependencyTreeView(VariableDepencendyTreeView);
             PopulateReferenceInMenuNodes(id, VariableDepencendyTreeView);
-            PopulateReferenceAsCondition(VariableDepencendyTreeView);
+            PopulateReferenceAsCondition(id, VariableDepencendyTreeView);
             VariableDepencendyTreeView.ExpandAll();
         }
-        private void PopulateReferenceAsCondition(TreeView VariableDepencendyTreeView)
+        private void PopulateReferenceAsCondition(string id, TreeView VariableDepencendyTreeView)
         {
             for (int c = 0; c < variable_collection.variables.Count; c++)
             {
+                if (variable_collection.variables[c].id != id) continue;
                 if (userInterface.MenuCollection.Exists(x=>x.menuRefs.Exists(y=>y.condition != null && y.condition.variableid == variable_collection.variables[c].id)))
                 {
                     List<Menu_t> menusWithReferenceCondition = userInterface.MenuCollection.FindAll(x => x.menuRefs.Exists(y => y.condition != null && y.condition.variableid == variable_collection.variables[c].id));
