@@ -93,9 +93,12 @@ namespace IODD_Generator
                     Show();
                     OpenFromXmlFile(opening_file_path);
                 }
-            }catch
+            }catch (Exception ex)
             {
-
+                RemoveTabPages(_tabPages.Length, true);
+                tabControl1.TabPages.Add(start);
+                tabControl1.Show();
+                MessageBox.Show(ex.Message, HEADER_TEXT, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             
         }
@@ -236,8 +239,8 @@ namespace IODD_Generator
                     device_variant.Product_Id = productIdBox.Text;
                     if (DeviceVariantProductName.Text != "")
                     {
-                        if (device_variant.Name != null)
-                            ChangeTextIDinLanguages(device_variant.Name.textId, "TI_Device_" + productIdBox.Text + "_Name");
+                        if (device_identity.device_variant_collection.device_variants[editedvariantIndex].Name != null)
+                            ChangeTextIDinLanguages(device_identity.device_variant_collection.device_variants[editedvariantIndex].Name.textId, "TI_Device_" + productIdBox.Text + "_Name");
                         device_variant.Name = new External_Text_Collection_t("TI_Device_" + productIdBox.Text + "_Name", DeviceVariantProductName.Text);
                         if (DeviceVariantProductText.Text != "")
                         {
@@ -248,8 +251,8 @@ namespace IODD_Generator
                             DeletDeviceVariantFunction(editedvariantIndex);
                             if (dv.Product_Id != device_variant.Product_Id)
                                 ChangeProductIdINConnection(dv.Product_Id, device_variant.Product_Id);
-                            if (device_variant.Description != null)
-                                ChangeTextIDinLanguages(device_variant.Description.textId, "TI_Device_" + productIdBox.Text + "_Description");
+                            if (dv.Description != null)
+                                ChangeTextIDinLanguages(dv.Description.textId, "TI_Device_" + productIdBox.Text + "_Description");
                             device_variant.Description = new External_Text_Collection_t("TI_Device_" + productIdBox.Text + "_Description", DeviceVariantProductText.Text);
                             device_identity.device_variant_collection.device_variants.Add(device_variant);
                             device_identity.device_variant_collection.device_variants.Sort((x, y) => x.Product_Id.CompareTo(y.Product_Id)); // Sort product Ids
