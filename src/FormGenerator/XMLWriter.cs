@@ -612,10 +612,6 @@ namespace IODD_Generator
                                 if (arrayt.userComment != null)
                                     WriteComment(simpleData, arrayt.userComment);
 
-                                XmlAttribute id = xDoc.CreateAttribute("id");
-                                id.Value = arrayt.count;
-                                simpleData.Attributes.Append(id);
-
                                 switch (arrayt.simpledatatype)
                                 {
                                     case E_DATA_TYPE_t.E_DATA_TYPE_BOOLEANT:
