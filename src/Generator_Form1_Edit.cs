@@ -324,7 +324,7 @@ namespace IODD_Generator
                         {
                             Variable_t_v11 var_ref = variable_collection.variables.Find(x => x.id == PdconditionVariableIds.SelectedItem.ToString());
                             
-                            if (var_ref.data.e_data_type != E_DATA_TYPE_t.E_DATA_TYPE_RECORDT)
+                            if (var_ref.data.e_data_type != E_DATA_TYPE_t.E_DATA_TYPE_RECORDT && var_ref.data.e_data_type != E_DATA_TYPE_t.E_DATA_TYPE_REF)
                             {
                                 if (var_ref.defaultvalue == null || var_ref.defaultvalue == "")
                                 {
