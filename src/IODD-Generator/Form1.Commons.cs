@@ -734,7 +734,7 @@ namespace IODD_Generator
                         return;
                     }
                 }
-                var oldProcessData = proces_data_collection.processdata.Find(x => x.id == proces_data.id);
+                var oldProcessData = proces_data_collection.processdata[ProcessDataCollectionTreeView.SelectedNode.Index];
                 proces_data_collection.processdata.Remove(oldProcessData);
 
                 if (clear_processdata_references)
@@ -749,10 +749,10 @@ namespace IODD_Generator
                     try
                     {
                         if (oldProcessData.processdatain != null)
-                            CheckNameChanged(oldProcessData.processdatain.id, proces_data);
+                            CheckNameChanged(oldProcessData.processdatain.id, new ProcessData_t { processdatain = proces_data.processdatain });
 
                         if (oldProcessData.processdataout != null)
-                            CheckNameChanged(oldProcessData.processdataout.id, proces_data);
+                            CheckNameChanged(oldProcessData.processdataout.id, new ProcessData_t { processdataout = proces_data.processdataout });
                     }
                     catch { }
                 }
