@@ -610,11 +610,11 @@ namespace IODD_Generator
                                     if (proces_data_collection.processdata[ProcessDataCollectionTreeView.SelectedNode.Index].processdatain != null)
                                         CheckNameChanged(
                                             proces_data_collection.processdata[ProcessDataCollectionTreeView.SelectedNode.Index].processdatain.id,
-                                            proces_data);
+                                            new ProcessData_t { processdatain = proces_data.processdatain });
                                     if (proces_data_collection.processdata[ProcessDataCollectionTreeView.SelectedNode.Index].processdataout != null)
                                         CheckNameChanged(
                                             proces_data_collection.processdata[ProcessDataCollectionTreeView.SelectedNode.Index].processdataout.id,
-                                            proces_data);
+                                            new ProcessData_t { processdataout = proces_data.processdataout });
                                 }
                                 catch
                                 {
