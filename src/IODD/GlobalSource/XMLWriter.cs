@@ -46,6 +46,7 @@ namespace IODD_Generator
                     new_attr.Value = menuref.condition.subindex;
                     nodeconditionnode.Attributes.Append(new_attr);
                 }
+                node.AppendChild(nodeconditionnode);
             }
             return node;
         }
