@@ -176,6 +176,7 @@ namespace IODD_Generator
             {
                 RemoveTabPages(_tabPages.Length, true);
                 tabControl1.TabPages.Add(start);
+                tabControl1.Show();
                 MessageBox.Show(exc.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
