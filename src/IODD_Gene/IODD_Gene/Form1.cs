@@ -410,7 +410,7 @@ namespace IODD_Generator
                     if (device_identity.Vendor_Logo != null)
                         VendorLogoPictureBox.Image = Vendor_Logo;
                 }
-                else if (device_identity.device_variant_collection.device_variants.Count != 0)
+                if (device_identity.device_variant_collection.device_variants.Count != 0)
                 {
                     for (int i = 0; i < device_identity.device_variant_collection.device_variants.Count; i++)
                         AddedDeviceVariants.Rows.Add(new object[] { device_identity.device_variant_collection.device_variants[i].Product_Id, device_identity.device_variant_collection.device_variants[i].Name.value, device_identity.device_variant_collection.device_variants[i].Description.value });
@@ -457,7 +457,8 @@ namespace IODD_Generator
                 string data = "";
                 for (int i = 0; i < variable_collection.standard_variables.Count; i++)
                 {
-                    switch (local_var.data.e_data_type)
+                    data = "";
+                    switch (variable_collection.standard_variables[i].e_datatype)
                     {
                         case E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT: data = "UIntegerT"; break;
                         case E_DATA_TYPE_t.E_DATA_TYPE_STRINGT: data = "StringT"; break;
