@@ -84,6 +84,7 @@ namespace IODD_Generator
                 _referenced_variable = variable_collection.variables.Find(x => x.id == VRIvariableId.SelectedItem.ToString());
                 if (_referenced_variable != null)
                 {
+                    _referenced_stdvariable = null;
                 }
                 else
                 {
@@ -540,22 +541,22 @@ namespace IODD_Generator
 
                                             RecordItemRefButtonValue.Items.Clear();
 
-                                            if (_referenced_recorditem.simpledatatype == E_DATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
+                                            if (datatype.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
                                             {
-                                                for (int i = 0; i < ((BooleanT_t)_referenced_recorditem.data).singlevalues.Count; i++)
-                                                    RecordItemRefButtonValue.Items.Add(((BooleanT_t)_referenced_recorditem.data).singlevalues[i].value);
+                                                for (int i = 0; i < ((BooleanT_t)datatype.data).singlevalues.Count; i++)
+                                                    RecordItemRefButtonValue.Items.Add(((BooleanT_t)datatype.data).singlevalues[i].value);
                                             }
 
-                                            if (_referenced_recorditem.simpledatatype == E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT)
+                                            if (datatype.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT)
                                             {
-                                                for (int i = 0; i < ((UIntegerT_t)_referenced_recorditem.data).singlevalues.Count; i++)
-                                                    RecordItemRefButtonValue.Items.Add(((UIntegerT_t)_referenced_recorditem.data).singlevalues[i].value);
+                                                for (int i = 0; i < ((UIntegerT_t)datatype.data).singlevalues.Count; i++)
+                                                    RecordItemRefButtonValue.Items.Add(((UIntegerT_t)datatype.data).singlevalues[i].value);
                                             }
 
-                                            if (_referenced_recorditem.simpledatatype == E_DATA_TYPE_t.E_DATA_TYPE_INTEGERT)
+                                            if (datatype.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_INTEGERT)
                                             {
-                                                for (int i = 0; i < ((IntegerT_t)_referenced_recorditem.data).singlevalues.Count; i++)
-                                                    RecordItemRefButtonValue.Items.Add(((IntegerT_t)_referenced_recorditem.data).singlevalues[i].value);
+                                                for (int i = 0; i < ((IntegerT_t)datatype.data).singlevalues.Count; i++)
+                                                    RecordItemRefButtonValue.Items.Add(((IntegerT_t)datatype.data).singlevalues[i].value);
                                             }
 
                                             RecordItemRefStep3GB.Enabled = true;
@@ -696,6 +697,7 @@ namespace IODD_Generator
                             _recorditemref.offset = null;
                             _recorditemref.unitCode = null;
                             _recorditemref.displayFormat = "default";
+                            _recorditemref.button = Clone(button);
 
 
                         }
