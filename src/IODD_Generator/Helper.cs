@@ -1238,7 +1238,7 @@ namespace IODD_Generator
         /// </summary>
         public static string GetVendorName(string _vendor, string fileNameVendor)
         {
-            if (fileNameVendor == null && fileNameVendor != "")
+            if (fileNameVendor != null && fileNameVendor != "")
                 return fileNameVendor;
             else
             {
