@@ -53,6 +53,7 @@ namespace IODD_Generator
                     !variable_collection.standard_variables.Exists(x => x.id == "V_ApplicationSpecificTag")
                    )
                 {
+                    FinishFlag = false;
                     error_string += "The identification function class objects are required: V_ProductID, V_FirmwareRevision, V_ApplicationSpecificTag!\n";
                 }
 
@@ -60,7 +61,10 @@ namespace IODD_Generator
                 {
                     case E_Sensortype.Binary:
                         if (VariablesTreeView.Nodes[1].Nodes[0].Nodes[0].Nodes.Count == 0)
+                        {
+                            FinishFlag = false;
                             error_string += "At least one BDC required for binary sensor.\n";
+                        }
                         break;
                     default:
                         break;
