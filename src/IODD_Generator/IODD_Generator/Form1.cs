@@ -691,7 +691,7 @@ namespace IODD_Generator
                         {
                             message += ("For the process data: " + proces_data_collection.processdata[idx].id + " The allowed process data out bitlength 1..8bit, because the selected operate mode type!\n");
                         }
-                        else if (_pdoperate_type == OPERATE_MODE_t.OPERATE_MODE_OPERATE_MODE_6)
+                        else if (_pdoperate_type == OPERATE_MODE_t.OPERATE_MODE_OPERATE_MODE_6 && proces_data_collection.processdata[idx].processdatain != null)
                         {
                             if (Convert.ToInt16(proces_data_collection.processdata[idx].processdatain.bitLength) > 8)
                             {
