@@ -286,7 +286,7 @@ namespace IODD_Generator
         private bool DatatypeReferencedAsContition(string datatypeID)
         {
             var dt_in_variables = variable_collection.variables.FindAll(x => (x.data.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_REF && ((DatatypeRef_t)x.data.data).datatypeId == datatypeID) ||
-                (x.data.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_ARRAYT && ((ArrayT_t)x.data.data).simpledatatype == E_DATA_TYPE_t.E_DATA_TYPE_ARRAYT && ((DatatypeRef_t)((ArrayT_t)x.data.data).data).datatypeId == datatypeID) ||
+                (x.data.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_ARRAYT && ((ArrayT_t)x.data.data).simpledatatype == E_DATA_TYPE_t.E_DATA_TYPE_REF && ((DatatypeRef_t)((ArrayT_t)x.data.data).data).datatypeId == datatypeID) ||
                 (x.data.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_RECORDT && ((RecordT_t)x.data.data).record_items.Exists(y => y.simpledatatype == E_DATA_TYPE_t.E_DATA_TYPE_REF && ((DatatypeRef_t)y.data).datatypeId == datatypeID)));
             if (dt_in_variables != null)
             {
@@ -850,7 +850,7 @@ namespace IODD_Generator
         public void ClearConditionReferences(string datatypeID)
         {
             var dt_in_variables = variable_collection.variables.FindAll(x => (x.data.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_REF && ((DatatypeRef_t)x.data.data).datatypeId == datatypeID) ||
-                (x.data.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_ARRAYT && ((ArrayT_t)x.data.data).simpledatatype == E_DATA_TYPE_t.E_DATA_TYPE_ARRAYT && ((DatatypeRef_t)((ArrayT_t)x.data.data).data).datatypeId == datatypeID) ||
+                (x.data.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_ARRAYT && ((ArrayT_t)x.data.data).simpledatatype == E_DATA_TYPE_t.E_DATA_TYPE_REF && ((DatatypeRef_t)((ArrayT_t)x.data.data).data).datatypeId == datatypeID) ||
                 (x.data.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_RECORDT && ((RecordT_t)x.data.data).record_items.Exists(y => y.simpledatatype == E_DATA_TYPE_t.E_DATA_TYPE_REF && ((DatatypeRef_t)y.data).datatypeId == datatypeID)));
             if (dt_in_variables != null)
             {
