@@ -267,6 +267,8 @@ namespace IODD_Generator
                             ArrayTDatatypeGridView.Rows[3].Selected = true;
 
                             //step3:
+                            ArrayTStep3SingleValueGB.Enabled = true;
+                            ArrayTStep3ValueRangeGB.Enabled = true;
                     
                             for (int i = 0; i < ((Float32T_t)((ArrayT_t)_newDatatype.data).data).singlevalues.Count; i++)
                                 if (((Float32T_t)((ArrayT_t)_newDatatype.data).data).singlevalues[i].Name != null)
