@@ -523,7 +523,7 @@ namespace IODD_Generator
             int bitoffset = Convert.ToInt16(AddedRecordItemGridView.SelectedRows[0].Cells[2].Value.ToString());
             int length = Convert.ToInt16(AddedRecordItemGridView.SelectedRows[0].Cells[4].Value.ToString());
             CleareBitRange(bitoffset, length);
-            ((RecordT_t)_newDatatype.data).record_items.RemoveAt(AddedRecordItemGridView.SelectedRows[0].Index);
+            ((RecordT_t)_newDatatype.data).record_items.RemoveAll(x => x.subindex == (string)AddedRecordItemGridView.SelectedRows[0].Cells[0].Value);
             AddedRecordItemGridView.Rows.RemoveAt(AddedRecordItemGridView.SelectedRows[0].Index);
             DeletRecordItem.Enabled = false;
             btnCopy.Enabled = false;
