@@ -14,8 +14,6 @@ namespace IODD_Generator
             string ret = null;
             ulong tempUint;
             long tempInt;
-            uint tempui;
-            int tempi;
             DateTime tempTime;
             TimeSpan tempTimespan;
             switch (datatype)
@@ -28,7 +26,7 @@ namespace IODD_Generator
                     break;
                 case E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
                     
-                    if(UInt32.TryParse(defValue, out tempui))
+                    if(UInt64.TryParse(defValue, out tempUint))
                     {
                         ulong upperunit= PowerOfNUinteger(Convert.ToInt32(((UIntegerT_t)data).bitlength))-1;
                         if (!(ulong.TryParse(defValue,out tempUint) && !(tempUint<0 || tempUint >upperunit))){
@@ -40,7 +38,7 @@ namespace IODD_Generator
                     }
                     break;
                 case E_DATA_TYPE_t.E_DATA_TYPE_INTEGERT:
-                    if (Int32.TryParse(defValue, out tempi))
+                    if (Int64.TryParse(defValue, out tempInt))
                     {
                         long upper = (PowerOfNInteger(Convert.ToInt32(((IntegerT_t)data).bitlength)-1) - 1);
                         long lower = (upper + 1) * -1;
