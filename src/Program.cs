@@ -210,9 +210,9 @@ namespace IODD_Generator
 
         private bool SingleValueOverlapWithValueRange(ValueRange_t _ranges, SingleValue_t _single)
         {
-            long sv = Convert.ToInt32(_single.value);
-            long lv = Convert.ToInt32(_ranges.lower_value);
-            long uv = Convert.ToInt32(_ranges.Upper_Value);
+            long sv = Convert.ToInt64(_single.value);
+            long lv = Convert.ToInt64(_ranges.lower_value);
+            long uv = Convert.ToInt64(_ranges.Upper_Value);
 
             if (((lv == sv) || (uv == sv)) || ((sv > lv) && (sv < uv)))
                 return true;
@@ -789,6 +789,9 @@ namespace IODD_Generator
                     MenuElement_t me = local_menu.elementOrder[AddedReferences.SelectedRows[0].Index];
                     AddedReferences.Rows.RemoveAt(AddedReferences.SelectedRows[0].Index);
                     local_menu.elementOrder.Remove(me);
+                    local_menu.menuRefs.RemoveAll(x => ReferenceEquals(x, me));
+                    local_menu.variableRefs.RemoveAll(x => ReferenceEquals(x, me));
+                    local_menu.recordItemRefs.RemoveAll(x => ReferenceEquals(x, me));
                     AddedReferences.ClearSelection();
                     ResetRefParameterView();
                     ResetRefButtonParameterView();
