@@ -359,9 +359,9 @@ namespace IODD_Generator
         //This Method Change the referencedID in connection
         private void ChangeProductIdINConnection(string oldID, string newID)
         {
-            if (commnetwork.transportLayer.physicalLayer.connections.Exists(x => x.productIds.Exists(y => y.Contains(oldID))))
+            if (commnetwork.transportLayer.physicalLayer.connections.Exists(x => x.productIds.Exists(y => y == oldID)))
             {
-                Connection_t connectiondatatpye = commnetwork.transportLayer.physicalLayer.connections.Find(x => x.productIds.Exists(y => y.Contains(oldID)));
+                Connection_t connectiondatatpye = commnetwork.transportLayer.physicalLayer.connections.Find(x => x.productIds.Exists(y => y == oldID));
                 if (connectiondatatpye != null)
                 {
                     connectiondatatpye.productIds.Remove(oldID);
