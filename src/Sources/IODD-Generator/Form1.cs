@@ -229,8 +229,7 @@ namespace IODD_Generator
         /// <param name="e"></param>
         private void ClearPDoutDatatype_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            proces_data.processdataout = null;
-            PDoutINFO.ResetText();
+            ClearPDoutDatatypeFunction();
         }
 
         #endregion
@@ -352,7 +351,12 @@ namespace IODD_Generator
                     }
                     else
                     {
-                        _choosed_procdata_inout = _ref_processdata.processdataout;
+                        _choosed_procdata_inout = Clone(_ref_processdata.processdataout);
+                        if (_choosed_procdata_inout.datatype.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_REF)
+                        {
+                            Datatype_t datatype = datatype_collection.datatypes.Find(x => x.id == ((DatatypeRef_t)_choosed_procdata_inout.datatype.data).datatypeId);
+                            _choosed_procdata_inout.datatype = datatype;
+                        }
                         if (_ref_processdata.processdataout.datatype.e_data_type != E_DATA_TYPE_t.E_DATA_TYPE_ARRAYT)
                             ReadInformations(_ref_processdata.processdataout.datatype.e_data_type, PDrefDatatypeInformations, _ref_processdata.processdataout.datatype);
                         else
@@ -733,7 +737,7 @@ namespace IODD_Generator
                         break;
                     case E_DATA_TYPE_t.E_DATA_TYPE_REF:
                         Datatype_t datatype = datatype_collection.datatypes.Find(x => x.id == ((DatatypeRef_t)data.data).datatypeId);
-                        DisplayFormatChangeFunction(data, datatype.e_data_type, displayformat, gradient, offset, unitcode, xvalue);
+                        DisplayFormatChangeFunction(datatype, datatype.e_data_type, displayformat, gradient, offset, unitcode, xvalue);
                         break;
                 }
             }
@@ -756,7 +760,7 @@ namespace IODD_Generator
                         break;
                     case E_DATA_TYPE_t.E_DATA_TYPE_REF:
                         Datatype_t datatype = datatype_collection.datatypes.Find(x => x.id == ((DatatypeRef_t)data.data).datatypeId);
-                        DisplayFormatChangeFunction(data, datatype.e_data_type, displayformat, gradient, offset, unitcode, xvalue);
+                        DisplayFormatChangeFunction(datatype, datatype.e_data_type, displayformat, gradient, offset, unitcode, xvalue);
                         break;
                 }
             }
