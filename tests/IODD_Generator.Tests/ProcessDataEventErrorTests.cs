@@ -145,16 +145,18 @@ namespace IODD_Generator.Tests
                 tree.SelectedNode = tree.Nodes[1];
                 Assert.Equal("PD_B_In", FormDriver.Get<TextBox>(form, "PDinID").Text);
                 FormDriver.Click(form, "EditProcessData");
+                Type(form, "ProcessDataId", "PD_C");
                 Type(form, "PDCValue", "2");
                 FormDriver.Click(form, "AddCondition");
+                Assert.Equal(new[] { "PD_A", "PD_C" }, collection.processdata.Select(p => p.id));
                 Assert.Equal("2", collection.processdata[1].condition.value);
 
                 tree.SelectedNode = tree.Nodes[0];
                 Assert.True(FormDriver.Get<Button>(form, "DeletProcessData").Enabled);
                 FormDriver.Click(form, "DeletProcessData");
 
-                Assert.Equal(new[] { "PD_B" }, collection.processdata.Select(p => p.id));
-                Assert.Equal(new[] { "PD_B" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "PD_C" }, collection.processdata.Select(p => p.id));
+                Assert.Equal(new[] { "PD_C" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
             }
         }
 

@@ -136,6 +136,7 @@ namespace IODD_Generator.Tests
                     "CommunicationsGridView: DS100,DS200 | M12-4ConnectionT", "AddedMenusGridView/M_Param", "MRMparameter: M_Param", "AddedLanguagesGridView: de | German" })
                     Assert.Contains(field, shown);
                 Assert.Equal(2, ((RecordT_t)FormDriver.Get<Datatype_collection_t>(form, "datatype_collection").datatypes.Single().data).record_items.Count);
+                Assert.Contains("V_SwitchPoint", FormDriver.Get<ComboBox>(form, "PdconditionVariableIds").Items.Cast<object>());
                 Assert.Equal("Schaltpunkt", form._added_languages.Single().externaltexts.Find(x => x.textId == "TI_SwitchPoint").value);
 
                 // the XML comments read from it, in their window
@@ -194,6 +195,15 @@ namespace IODD_Generator.Tests
             TabPage shown = null;
             RunProgram(new[] { text }, form => shown = FormDriver.Get<TabControl>(form, "tabControl1").SelectedTab, Answer(null, null, messages));
             Assert.Contains("The file is not well-formed XML", Assert.Single(messages));
+            Assert.Equal("start", shown.Name);
+
+            // a project file that can't be read: its message, then the start page
+            var project = Path.Combine(dir, "Broken.ioddprj");
+            File.WriteAllText(project, "no project");
+            messages.Clear();
+            shown = null;
+            RunProgram(new[] { project }, form => shown = FormDriver.Get<TabControl>(form, "tabControl1").Visible ? FormDriver.Get<TabControl>(form, "tabControl1").SelectedTab : null, Answer(null, null, messages));
+            Assert.Single(messages);
             Assert.Equal("start", shown.Name);
         }
 

@@ -135,6 +135,10 @@ namespace IODD_Generator.Tests
                 SelectMenu(form, "M_Top");
                 FormDriver.Click(form, "EditMenuButton");
                 Type(form, "MenuName", "Top");
+                AddVariableReference(form, "V_Speed");
+                references.ClearSelection();
+                references.Rows[1].Selected = true;
+                FormDriver.Click(form, "DeletReference");
                 FormDriver.Click(form, "SaveMenu");
 
                 foreach (var role in new[] { "IdentificationMenu", "MRMSidentification", "SRMSidentification" })
@@ -164,6 +168,7 @@ namespace IODD_Generator.Tests
                 var top = ui.MenuCollection[1];
                 Assert.Equal("Top", top.name.value);
                 Assert.Equal("M_Main", top.menuRefs[0].menuId);
+                Assert.Empty(top.variableRefs);
                 Assert.Equal("M_Top", ui.ObserverRoleMenuSet.IdentificationMenu.menuid);
                 Assert.Equal("M_Top", ui.MaintenanceRoleMenuSet.IdentificationMenu.menuid);
                 Assert.Equal("M_Top", ui.SpecialistRoleMenuSet.IdentificationMenu.menuid);

@@ -281,6 +281,21 @@ namespace IODD_Generator.Tests
                 SetText(form, "StdSingleValueValueBox", "160");
                 FormDriver.Click(form, "AddStdSingleValue");
                 Assert.Contains("The value field and name field is required!", Errors(form));
+                SetText(form, "StdSingleValueNameBox", "Low");
+                SetText(form, "StdSingleValueValueBox", "50");
+                FormDriver.Click(form, "AddStdSingleValue");
+                Assert.Contains("The allowed value range is 160..255!", Errors(form));
+                SetText(form, "StdValueRangeLowerBox", "low");
+                SetText(form, "StdValueRangeUpperBox", "210");
+                FormDriver.Click(form, "AddStdValueRange");
+                Assert.Contains("The LowerValue must be less then the UpperValue!", Errors(form));
+                Assert.Empty(FormDriver.Get<DataGridView>(form, "StdSingleVAlueView").Rows);
+
+                ClickRow(form, "StandardVariablesGridView", "V_OffsetTime");
+                SetText(form, "StdSingleValueNameBox", "Slow");
+                SetText(form, "StdSingleValueValueBox", "slow");
+                FormDriver.Click(form, "AddStdSingleValue");
+                Assert.Contains("The value is out of value range!", Errors(form));
 
                 ClickRow(form, "StandardVariablesGridView", "V_DirectParameters_1");
                 FormDriver.Click(form, "AddStdRecordItemRefButton");

@@ -46,6 +46,7 @@ namespace IODD_Generator.Tests
             Compare(p.languages, FormDriver.Get<List<string>>(reader, "languages"), "LanguageCodes", differences);
             Compare(p.comments.deviceIdentityComments, FormDriver.Get<ReadedXmlComments_t>(reader, "xmlComments").deviceIdentityComments, "Comments", differences);
             Assert.Empty(differences);
+            Assert.Empty(doc.SelectNodes("//*[local-name()='SimpleDatatype']/@id").Cast<XmlNode>());
 
             // the images were written beside it and found again under their names
             Assert.NotNull(FormDriver.Get<ImageWithName_t>(reader, "vendor_logo"));
@@ -91,6 +92,11 @@ namespace IODD_Generator.Tests
             Assert.Equal("SensorX", FormDriver.Get<DeviceIdentity_t>(reader, "device_identity").Device_Name.value);
             Assert.Equal(new[] { "V_SystemCommand", "V_VendorName", "V_ProcessDataInput" }, FormDriver.Get<Variable_Collection>(reader, "variable_collection").standard_variables.Select(x => x.id));
             Assert.Equal(new[] { "de" }, FormDriver.Get<List<string>>(reader, "languages"));
+
+            // a V1.0 IODD without process data is read too
+            var processData = all("//i:ProcessDataCollection")[0];
+            processData.ParentNode.RemoveChild(processData);
+            Activator.CreateInstance(reader.GetType(), doc, dir, "Acme-SensorX-20240501-IODD1.0.1.xml");
         }
 
         [Fact]
@@ -207,7 +213,7 @@ namespace IODD_Generator.Tests
                 pdIn.record_items.Add(Item("2", "15", E_DATA_TYPE_t.E_DATA_TYPE_BOOLEANT, new BooleanT_t(), Text("TI_PD_Switch", "Switch")));
                 processdata.processdata.Add(new ProcessData_t { id = "PD_1", condition = new Process_Data_condition_t { variableid = "V_Level", value = "1" },
                     processdatain = new Process_Data_inout_t { id = "PD_In", bitLength = "16", name = Text("TI_PD_In", "Process data in"), datatype = Type(E_DATA_TYPE_t.E_DATA_TYPE_RECORDT, pdIn) },
-                    processdataout = new Process_Data_inout_t { id = "PD_Out", bitLength = "8", name = Text("TI_PD_Out", "Process data out"), datatype = Type(E_DATA_TYPE_t.E_DATA_TYPE_REF, new DatatypeRef_t { datatypeId = "D_Level" }) } });
+                    processdataout = new Process_Data_inout_t { id = "PD_Out", bitLength = "8", name = Text("TI_PD_Out", "Process data out"), datatype = Type(E_DATA_TYPE_t.E_DATA_TYPE_ARRAYT, new ArrayT_t { count = "2", simpledatatype = E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT, data = new UIntegerT_t { bitlength = "4" } }) } });
 
                 errors.stdErrortypeRefs.Add(new StdErrorTypeRef_t("48"));
                 errors.errors.Add(new ErrorType_t { additionalCode = "1", name = Text("TI_Err_Name", "Lens dirty"), description = Text("TI_Err_Desc", "Clean the lens") });
