@@ -1,832 +1,554 @@
 using System;
-using System.Xml.Serialization;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace IODD_Generator
 {
     public partial class MakeNewDataType : Form
-    {//FORM CAN CREATE NEW DATATYPE WITH FOLLOWING INFORMATION: ID,BASICDATATYPE,ATTRIBUTES(COUNT,FIXEDLEHGTH,ENCODE,BITLENGTH,SUBINDEXACCESSSUPPORTED),
-        //COMMENT ABOUT DATATYPE CONCRET USEFUL INFORMATION, DATATYPES DIFFER BY THEIR BASIC DATATYPE CASES, RECORDITEM COLLECTION
-
-        private void ApplyDatatypeStep2_Click(object sender, EventArgs e)
-        {//CHECKING OF INPUS ACCORDING TO CONCRET CASES AND XSD RESTRICTIONS
-            ResetErrorRTB();
-            //XSD_CHECK
-            UInt32 container = 0;
-            bool XSD_OK = true;
-            string Error_Message = "";
-            bool pdCheck = true;
-
-            switch (_newDatatype.e_data_type)
-            {
-                case E_DATA_TYPE_t.E_DATA_TYPE_BOOLEANT:
-                    DatatypeStep3GB.Enabled = true;
-                    ApplyStep2Function();
-                    DatatypeSingleValue.Enabled = true;
-                    DTsinglevalueboolean.Visible = true;
-                    DTsinglevalue.Visible = false;
-                    SaveDatatypeStep3.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
-                    //checking
-                    if (!(bitLengthBox.Text != "" && UInt32.TryParse(bitLengthBox.Text, out container) && container >= 2 && container <= 64))
-                    {
-
-                        XSD_OK = false;
-                        Error_Message += "The bitlength is required and must be in value range 2..64!\n\n";
-
-                    }
-                    if (this._make_pd_datatype_OUT || this._make_pd_datatype_IN && UInt32.TryParse(bitLengthBox.Text, out container))
-                    {
-                        if (!((int)container == Form1._processDataBitRange.upper))
-                        {
-                            pdCheck = false;
-                            Error_Message += "The defined datatype's bitlength must be equal than the process data in/out bitlength\n\n";
-                        }
-                    }
-
-                    if (pdCheck && XSD_OK)
-                    {
-                        ((UIntegerT_t)_newDatatype.data).bitlength = this.bitLengthBox.Text;
-                        DatatypeStep3GB.Enabled = true;
-                        ApplyStep2Function();
-                        this.DatatypeVRGB.Enabled = true;
-                        DatatypeSingleValue.Enabled = true;
-                        DTsinglevalueboolean.Visible = false;
-                        DTsinglevalue.Visible = true;
-                        SaveDatatypeStep3.Enabled = true;
-                    }
-                    else
-                    {
-
-                        WriteError(Error_Message);
-
-                    }
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_INTEGERT:
-                    //checking
-                    if (!(bitLengthBox.Text != "" && UInt32.TryParse(bitLengthBox.Text, out container) && container >= 2 && container <= 64))
-                    {
-
-                        XSD_OK = false;
-                        Error_Message += "The bitlength is required and must be in value range 2..64!\n\n";
-
-                    }
-                    if (this._make_pd_datatype_OUT || this._make_pd_datatype_IN && UInt32.TryParse(bitLengthBox.Text, out container))
-                    {
-                        if (!((int)container == Form1._processDataBitRange.upper))
-                        {
-                            pdCheck = false;
-                            Error_Message += "The defined datatype's bitlength must be equal than the process data in/out bitlength\n\n";
-                        }
-                    }
-
-                    if (pdCheck && XSD_OK)
-                    {
-                        ((IntegerT_t)_newDatatype.data).bitlength = this.bitLengthBox.Text;
-                        DatatypeStep3GB.Enabled = true;
-                        ApplyStep2Function();
-                        this.DatatypeVRGB.Enabled = true;
-                        DatatypeSingleValue.Enabled = true;
-                        DTsinglevalueboolean.Visible = false;
-                        DTsinglevalue.Visible = true;
-                        SaveDatatypeStep3.Enabled = true;
-                    }
-                    else
-                    {
-
-                        WriteError(Error_Message);
-
-                    }
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_FLOAT32T:
-                    //checking
-                    if (this._make_pd_datatype_OUT || this._make_pd_datatype_IN)
-                    {
-                        if (!((int)32 == Form1._processDataBitRange.upper))
-                        {
-                            pdCheck = false;
-                        }
-                    }
-
-                    if (pdCheck)
-                    {
-                        DatatypeStep3GB.Enabled = true;
-                        ApplyStep2Function();
-                        this.DatatypeVRGB.Enabled = true;
-                        DatatypeSingleValue.Enabled = true;
-                        DTsinglevalueboolean.Visible = false;
-                        DTsinglevalue.Visible = true;
-                        SaveDatatypeStep3.Enabled = true;
-                    }
-                    else
-                    {
-
-                        WriteError("The defined datatype's bitlength must be equal than the process data in/out bitlength\n\n");
-
-                    }
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_STRINGT:
-                    //checking
-                    if (encodeComboBox.SelectedItem == null)
-                    {
-
-                        XSD_OK = false;
-                        Error_Message += "The encoding is required!\n\n";
-
-                    }
-                    if (this.fixedLengthBox.Text == "")
-                    {
-                        XSD_OK = false;
-                        Error_Message += "The fixedlength is required!\n\n";
-
-                    }
-                    if (UInt32.TryParse(fixedLengthBox.Text, out container))
-                    {
-                        if (container == 0)
-                        {
-                            WriteError("The fixedlength must be a non negative number greater then 0!\n\n");
-                        }
-                        else
-                        {
-                            if (this._make_pd_datatype_OUT || this._make_pd_datatype_IN)
-                            {
-                                if (!(Convert.ToInt32(this.fixedLengthBox.Text) * 8 == Form1._processDataBitRange.upper))
-                                {
-                                    pdCheck = false;
-                                    Error_Message += "The defined datatype's bitlength must be equal than the process data in/out bitlength\n\n";
-                                }
-                            }
-
-                            if (pdCheck && XSD_OK)
-                            {
-                                ((StringT_t)_newDatatype.data).encoding = encodeComboBox.SelectedItem.ToString();
-                                ((StringT_t)_newDatatype.data).fixedlength = this.fixedLengthBox.Text;
-                                DatatypeStep3GB.Enabled = true;
-                                ApplyStep2Function();
-                                SaveDatatypeStep3.Enabled = true;
-                            }
-                            else
-                            {
-
-                                WriteError(Error_Message);
-
-                            }
-                        }
-                    }
-                    else
-                    {
-
-                        WriteError("The fixedlength must be a non negative number greater then 0!\n\n");
-
-                    }
-
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_OCTETSTRINGT:
-                    //checking
-                    if (this.fixedLengthBox.Text == "")
-                    {
-                        XSD_OK = false;
-                        Error_Message += "The fixedlength is required!\n\n";
-
-                    }
-                    if (UInt32.TryParse(fixedLengthBox.Text, out container))
-                    {
-                        if (container == 0)
-                        {
-                            WriteError("The fixedlength must be a non negative number greater then 0!\n\n");
-                        }
-                        else
-                        {
-                            if (this._make_pd_datatype_OUT || this._make_pd_datatype_IN)
-                            {
-                                if (!(Convert.ToInt32(this.fixedLengthBox.Text) * 8 == Form1._processDataBitRange.upper))
-                                {
-                                    pdCheck = false;
-                                    Error_Message += "The defined datatype's bitlength must be equal than the process data in/out bitlength\n\n";
-                                }
-                            }
-
-                            if (pdCheck && XSD_OK)
-                            {
-                                ((OctetStringT_t)_newDatatype.data).fixedlength = this.fixedLengthBox.Text;
-                                DatatypeStep3GB.Enabled = true;
-                                ApplyStep2Function();
-                                SaveDatatypeStep3.Enabled = true;
-                            }
-                            else
-                            {
-
-                                WriteError(Error_Message);
-
-                            }
-                        }
-                    }
-                    else
-                    {
-                        WriteError("The fixedlength must be a non negative number greater then 0!\n\n");
-
-                    }
-
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_TIMET:
-                    if (this._make_pd_datatype_OUT || this._make_pd_datatype_IN)
-                    {
-                        if (!((int)64 == Form1._processDataBitRange.upper))
-                        {
-                            pdCheck = false;
-
-                        }
-                    }
-                    if (pdCheck)
-                    {
-                        DatatypeStep3GB.Enabled = true;
-                        ApplyStep2Function();
-                        SaveDatatypeStep3.Enabled = true;
-                    }
-                    else
-                    {
-
-                        WriteError("The defined datatype's bitlength must be equal than the process data in/out bitlength\n\n");
-
-                    }
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_TIMESPANT:
-                    if (this._make_pd_datatype_OUT || this._make_pd_datatype_IN)
-                    {
-                        if (!((int)64 == Form1._processDataBitRange.upper))
-                        {
-                            pdCheck = false;
-
-                        }
-                    }
-                    if (pdCheck)
-                    {
-                        DatatypeStep3GB.Enabled = true;
-                        ApplyStep2Function();
-                        SaveDatatypeStep3.Enabled = true;
-                    }
-                    else
-                    {
-
-                        WriteError("The defined datatype's bitlength must be equal than the process data in/out bitlength\n\n");
-
-                    }
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_ARRAYT:
-                    //checking
-                    if (countBox.Text != "" && UInt32.TryParse(countBox.Text, out container) && container != 0)
-                    {
-                        ((ArrayT_t)_newDatatype.data).count = this.countBox.Text;
-
-                        if (subIndexAccesSupComboBox.SelectedItem != null)
-                        {
-                            ((ArrayT_t)_newDatatype.data).subindexaccesssupported = subIndexAccesSupComboBox.SelectedItem.ToString();
-
-                        }
-
-                        ShowTabPage(1);
-                        BasicStep1Information();
-                    }
-                    else
-                    {
-                        WriteError("The count attribute is required and restricted to 1..255!\n\n");
-                    }
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_RECORDT:
-                    //checking
-                    if (!this._make_dpo_datatype)
-                    {
-                        if (!(bitLengthBox.Text != "" && UInt32.TryParse(bitLengthBox.Text, out container) && container >= 2 && container <= 1856))
-                        {
-                            XSD_OK = false;
-                            Error_Message += "The bitlength is required and must be in value range 1..1856!\n\n";
-
-                        }
-                    }
-                    if (this._make_pd_datatype_OUT || this._make_pd_datatype_IN)
-                    {
-                        int pdBitLength;
-                        if (!(Int32.TryParse(this.bitLengthBox.Text, out pdBitLength) && pdBitLength == Form1._processDataBitRange.upper))
-                        {
-                            pdCheck = false;
-                            Error_Message += "The defined datatype's bitlength must be equal than the process data in/out bitlength\n\n";
-                        }
-                    }
-                    if (this._make_dpo_datatype)
-                    {
-                        if (!(UInt32.TryParse(bitLengthBox.Text, out container) && container >= 1 && container <= 128))
-                        {
-
-                            pdCheck = false;
-                            Error_Message += "The record must be with a minimum length of 1 bit and a maximum length of 128 bits.\n\n";
-
-                        }
-                    }
-                    if (pdCheck && XSD_OK)
-                    {
-                        ((RecordT_t)_newDatatype.data).bitlength = this.bitLengthBox.Text;
-                        if (subIndexAccesSupComboBox.SelectedItem != null)
-                        {
-                            ((RecordT_t)_newDatatype.data).subindexaccesssupported = subIndexAccesSupComboBox.SelectedItem.ToString();
-                        }
-                        Form1.bitOffSetRange = new BitOffSet_t((int)container);
-                        ShowTabPage(3);
-                        _recordT = true;
-                        MenuBasicStep1Information();
-
-                    }
-                    else
-                    {
-                        WriteError(Error_Message);
-                    }
-                    break;
-                case E_DATA_TYPE_t.E_DATA_Type_PROCESSDATAIN:
-
-                    DatatypeStep3GB.Enabled = true;
-                    ApplyStep2Function();
-                    SaveDatatypeStep3.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_Type_PROCESSDATAOUT:
-
-                    DatatypeStep3GB.Enabled = true;
-                    ApplyStep2Function();
-                    SaveDatatypeStep3.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_REF:
-                    //checking
-                    if (this.DatatypeIdsComboBox.SelectedItem != null)
-                    {
-                        if (DatatypeIdsComboBox.SelectedItem == null)
-                        {
-                            XSD_OK = false;
-                            Error_Message += "Must be one selected datatypeId if you want to use datatype reference!\n\n";
-                        }
-                        var del = datatype_collection.datatypes.Find(x => x.id == this.DatatypeIdsComboBox.SelectedItem.ToString());
-                        if (del == null)
-                        {
-                            XSD_OK = false;
-                            Error_Message += "The referenced datatype does not exists in collection!\n\n";
-                        }
-                        if (this.referenced_as_condition)
-                        {
-                            if (del.e_data_type != E_DATA_TYPE_t.E_DATA_TYPE_BOOLEANT &&
-                                del.e_data_type != E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT &&
-                                del.e_data_type != E_DATA_TYPE_t.E_DATA_TYPE_INTEGERT)
-                            {
-                                DialogResult answ_2 = MessageBox.Show("The datatype is used as condition element, the datatype must be BooleanT, UintegerT or IntegerT if you continue all the references will be cleared!\nAre you sure to continue?",
-                                   "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                                if (answ_2 == DialogResult.No)
-                                    return;
-                                this.SetClearingReferencesFlag();
-                            }
-                        }
-                        if (this._make_pd_datatype_OUT || this._make_pd_datatype_IN)
-                        {
-                            switch (del.e_data_type)
-                            {
-                                case E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
-                                    if (!((Convert.ToInt32(((UIntegerT_t)del.data).bitlength) == Form1._processDataBitRange.upper)))
-                                    {
-                                        pdCheck = false;
-                                        Error_Message += "The defined datatype's bitlength must be equal than the process data in/out bitlength";
-
-                                    }
-                                    break;
-                                case E_DATA_TYPE_t.E_DATA_TYPE_INTEGERT:
-                                    if (!((Convert.ToInt32(((IntegerT_t)del.data).bitlength) == Form1._processDataBitRange.upper)))
-                                    {
-                                        pdCheck = false;
-                                        Error_Message += "The defined datatype's bitlength must be equal than the process data in/out bitlength";
-
-                                    }
-                                    break;
-                                case E_DATA_TYPE_t.E_DATA_TYPE_FLOAT32T:
-                                    if (!((int)32 == Form1._processDataBitRange.upper))
-                                    {
-                                        pdCheck = false;
-                                        Error_Message += "The defined datatype's bitlength must be equal than the process data in/out bitlength";
-
-                                    }
-                                    break;
-                                case E_DATA_TYPE_t.E_DATA_TYPE_STRINGT:
-                                    if (!((Convert.ToInt32(((StringT_t)del.data).fixedlength) * 8 == Form1._processDataBitRange.upper)))
-                                    {
-                                        pdCheck = false;
-                                        Error_Message += "The defined datatype's bitlength must be equal than the process data in/out bitlength";
-
-                                    }
-                                    break;
-                                case E_DATA_TYPE_t.E_DATA_TYPE_OCTETSTRINGT:
-                                    if (!((Convert.ToInt32(((OctetStringT_t)del.data).fixedlength) * 8 == Form1._processDataBitRange.upper)))
-                                    {
-                                        pdCheck = false;
-                                        Error_Message += "The defined datatype's bitlength must be equal than the process data in/out bitlength";
-
-                                    }
-                                    break;
-                                case E_DATA_TYPE_t.E_DATA_TYPE_TIMET:
-                                    if (!((int)64 == Form1._processDataBitRange.upper))
-                                    {
-                                        pdCheck = false;
-                                        Error_Message += "The defined datatype's bitlength must be equal than the process data in/out bitlength";
-
-                                    }
-                                    break;
-                                case E_DATA_TYPE_t.E_DATA_TYPE_TIMESPANT:
-                                    if (!((int)64 == Form1._processDataBitRange.upper))
-                                    {
-                                        pdCheck = false;
-                                        Error_Message += "The defined datatype's bitlength must be equal than the process data in/out bitlength";
-
-                                    }
-                                    break;
-                            }
-
-                        }
-                        if (pdCheck && XSD_OK)
-                        {
-                            if (this._make_dpo_datatype)
-                            {
-                                if (del.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_RECORDT)
-                                {
-                                    if (Convert.ToInt32(((RecordT_t)del.data).bitlength) > 0 && Convert.ToInt32(((RecordT_t)del.data).bitlength) < 129)
-                                    {
-                                        ((DatatypeRef_t)_newDatatype.data).datatypeId = this.DatatypeIdsComboBox.SelectedItem.ToString();
-                                        DatatypeStep3GB.Enabled = true;
-                                        ApplyStep2Function();
-                                        SaveDatatypeStep3.Enabled = true;
-                                    }
-                                    else
-                                        WriteError("The referenced record must be with a minimum length of 1 bit and a maximum length of 128 bits!");
-                                }
-                                else
-                                    WriteError("The referenced datatype must be RecordT!");
-
-                            }
-                            else
-                            {
-                                ((DatatypeRef_t)_newDatatype.data).datatypeId = this.DatatypeIdsComboBox.SelectedItem.ToString();
-                                DatatypeStep3GB.Enabled = true;
-                                ApplyStep2Function();
-                                SaveDatatypeStep3.Enabled = true;
-                            }
-                        }
-                        else
-                        {
-                            WriteError(Error_Message);
-                        }
-
-                    }
-                    else
-                    {
-                        WriteError("Select referenced datatypeID!");
-                    }
-
-                    break;
-
-
-
-
-
-            }
-
-        }
-
-        private void AddCommentToRecordItem()
-        {//THIS METHOD ADDS COMMENT TO RECORD ITEM
-            if (RecordItemCommentBox.Text != "" && RecordItemCommentBox.Text != "Leave a comment:")
-                _recorditem.userComment = RecordItemCommentBox.Text;
-        }
-
-        private void AddCommentToArrayT()
-        {//THIS METHOD ADD COMMENT TO ARRAYT DATATYPE
-            if (ArrayTCommentTextBox.Text != "" && ArrayTCommentTextBox.Text != "Leave a comment:")
-                ((ArrayT_t)_newDatatype.data).userComment = ArrayTCommentTextBox.Text;
-        }
-
-
-
-        private void AddDatatypeComment()
-        {//THIS METHOD ADD COMMENT TO DATATYPE
-            if (DatatypeCommentTextBox.Text != "" && DatatypeCommentTextBox.Text != "Leave a comment:")
-                _newDatatype.userComment = DatatypeCommentTextBox.Text;
-
-        }
-
-        private void ApplyStep2Function()
+    {
+        public int counter = 1;
+        TabPage[] _tabPages;
+        bool _recordT;
+        Datatype_t _newDatatype;
+        bool _editing_Datatype;
+        bool _make_variable_datatype;
+        bool _make_dpo_datatype;
+        bool _make_pd_datatype_IN;
+        bool _make_pd_datatype_OUT;
+        Datatype_collection_t datatype_collection;
+        RecordItem_t _recorditem;
+        RecordItemInfos_t record_item_infos = new RecordItemInfos_t();
+        string editedID;
+        public bool referenced_as_condition;
+        public bool referenced_as_menu;
+        bool clear_references;
+        Form1 mainform;
+
+        //a flag to check if the form is closed with the Save button or with the X button
+        FORM_CLOSED e_FORM_IS_CLOSED = FORM_CLOSED.WITHOUT_SAVING;
+
+        private IContainer components = null;
+
+        private Button button2;
+        private TabPage DatatypeFirstSteps;
+        private GroupBox DatatypeStep3GB;
+        private LinkLabel ShowStep3Example;
+        private LinkLabel BackToStep2;
+        private Button SaveDatatypeStep3;
+        private GroupBox DatatypeVRGB;
+        private Button AddValueRange;
+        private TextBox DatatypeValueRangeName;
+        private TextBox DatatypeLowerValue;
+        private DataGridView DatatypeValueRangeGridview;
+        private Button DeletDatatypeVR;
+        private TextBox DatatypeUpperValue;
+        private Label label45;
+        private Label label47;
+        private Label label48;
+        private GroupBox DatatypeSingleValue;
+        private ComboBox DTsinglevalueboolean;
+        private Button DeleteDatatypeSV;
+        private Button AddSingleValue;
+        private Label label1;
+        private TextBox DTsinglevalue;
+        private Label label42;
+        private TextBox DTsinglevaluename;
+        private DataGridView singleValueView;
+        private GroupBox DatatypeStep2GB;
+        private Button UnlockDatatypeStep2;
+        private Button ApplyDatatypeStep2;
+        private GroupBox DatatypeReferenceGB;
+        private ComboBox DatatypeIdsComboBox;
+        private Label label283;
+        private Label label284;
+        private TableLayoutPanel DatatypeAttributesLayout;
+        private TextBox countBox;
+        private TextBox fixedLengthBox;
+        private TextBox bitLengthBox;
+        private Label label53;
+        private Label label56;
+        private TextBox xsitypeBox;
+        private Label label55;
+        private Label label52;
+        private Label label43;
+        private ComboBox subIndexAccesSupComboBox;
+        private Label label54;
+        private ComboBox encodeComboBox;
+        private GroupBox DatatypeStep1GB;
+        private Button UnlockDatatypeStep1;
+        private Button ApplyDatatypeStep1;
+        private Label label41;
+        private DataGridView datatypesgridview;
+        private TabPage ArrayTStep;
+        private GroupBox ArrayTStep3GB;
+        private LinkLabel linkLabel1;
+        private LinkLabel linkLabel2;
+        private Button ArrayTSaveDatatype;
+        private GroupBox ArrayTStep3ValueRangeGB;
+        private Button ArrayTVRAdd;
+        private TextBox ArrayTVRname;
+        private TextBox ArrayTVRlower;
+        private DataGridView ArrayTVRview;
+        private Button ArrayTVRDelet;
+        private TextBox ArrayTVRupper;
+        private Label label60;
+        private Label label61;
+        private Label label155;
+        private GroupBox ArrayTStep3SingleValueGB;
+        private ComboBox ArrayTSVB;
+        private Button ArrayTSVDelet;
+        private Button ArrayTSVAdd;
+        private Label label156;
+        private TextBox ArrayTSV;
+        private Label label157;
+        private TextBox ArrayTSVName;
+        private DataGridView ArrayTSVview;
+        private GroupBox ArrayTStep2GB;
+        private GroupBox ArrayTParametersGB;
+        private TableLayoutPanel ArrayTStep2tableLayout;
+        private TextBox ArrayTStep2FixedLength;
+        private TextBox ArrayTStep2BitLength;
+        private Label label59;
+        private TextBox ArrayTStep2Type;
+        private Label label62;
+        private Label label153;
+        private Label label154;
+        private ComboBox ArrayTStep2Encoding;
+        private Button ArrayTStep2Back;
+        private Button ArrayTStep2Next;
+        private GroupBox ArrayTStep2DatatypeRefGB;
+        private ComboBox ArrayTStep2DatatypeRefId;
+        private Label label57;
+        private GroupBox ArrayTStep1GB;
+        private Button ArrayTStep1Back;
+        private Button ArrayTStep1Next;
+        private Label label44;
+        private DataGridView ArrayTDatatypeGridView;
+        private TabPage RecordItemSteps;
+        private GroupBox RecordItemStep3GB;
+        private LinkLabel linkLabel3;
+        private LinkLabel RecordItemStep3Back;
+        private Button SaveRecordItemStep3;
+        private GroupBox RecordItemStep3VRGB;
+        private Button RecordItemAddVR;
+        private TextBox RecordItemVRname;
+        private TextBox RecordItemVRlower;
+        private DataGridView RecordItemVRgridView;
+        private Button RecordItemDeletVR;
+        private TextBox RecordItemVRupper;
+        private Label label288;
+        private Label label289;
+        private Label label290;
+        private GroupBox RecordItemStep3SVGB;
+        private ComboBox RecordItemSVBv;
+        private Button RecordItemDeletSV;
+        private Button RecordItemAddSV;
+        private Label label291;
+        private TextBox RecordItemSVv;
+        private Label label292;
+        private TextBox RecordItemSVName;
+        private DataGridView RecordItemSVgridView;
+        private GroupBox RecordItemStep2GB;
+        private GroupBox RecordItemStep2Attributes;
+        private TableLayoutPanel tableLayoutPanel1;
+        private TextBox RecordItemFixedLength;
+        private TextBox RecordItemBitLength;
+        private Label label159;
+        private TextBox RecordItemXsiType;
+        private Label label160;
+        private Label label285;
+        private Label label286;
+        private ComboBox RecordItemEncoding;
+        private Button RecordItemStep2Back;
+        private Button RecordItemStep2Next;
+        private GroupBox RecordItemDatatypeRefGB;
+        private ComboBox RecordItemDatatypeIds;
+        private Label label287;
+        private GroupBox RecordItemStep1GB;
+        private Button RecordItemStep1Back;
+        private Button RecordItemStep1Next;
+        private Label label158;
+        private DataGridView RecordItemDatatypeGridView;
+        private TabPage RecordItemMenu;
+        private GroupBox RecordItemInfoGroupBox;
+        private Button RecordItemInfoDelet;
+        private Button DeletRecordItemInfo;
+        private DataGridView RecordItemInfoGridView;
+        private GroupBox NewRecordItemInfoGB;
+        private ComboBox RecordItemInfoEfDS;
+        private ComboBox RecordItemInfoMOV;
+        private Label label298;
+        private Label label299;
+        private TextBox RecordItemInfoSubindex;
+        private Label label300;
+        private TextBox RecordItemInfoDefaultValue;
+        private Label label301;
+        private GroupBox AddedRecordItemGB;
+        private Button DeletRecordItem;
+        private Button NewRecordItem;
+        private LinkLabel BackRecordItem;
+        private Button SaveRecordT;
+        private DataGridView AddedRecordItemGridView;
+        private GroupBox RecordItemBasicStepGB;
+        private GroupBox RecordItemBasicStepAttributes;
+        private TableLayoutPanel tableLayoutPanel7;
+        private TextBox RecordItemDescription;
+        private GroupBox groupBox8;
+        private CheckBox RecordItemWrite;
+        private CheckBox RecordItemRead;
+        private TextBox RecordItemBitOffset;
+        private TextBox RecordItemName;
+        private TextBox RecordItemSubindex;
+        private Label label293;
+        private Label label294;
+        private Label label295;
+        private Label label296;
+        private Label label297;
+        private Button BackRecordItemBasicStep;
+        private Button AddDatatypeRecordItemBasicStep;
+        private RichTextBox DatatypeErrorRTB;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn5;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn20;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn22;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
+        private DataGridViewTextBoxColumn Value;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn21;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn77;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn78;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn79;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn80;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn81;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn84;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn87;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn88;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn89;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn90;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn91;
+        private TableLayoutPanel tableLayoutPanel2;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn85;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn86;
+        private TextBox DatatypeCommentTextBox;
+        private TextBox RecordItemCommentBox;
+        private TextBox ArrayTCommentTextBox;
+        private TabControl DatatypeWizard;
+        private Panel panel1;
+        private RichTextBox rtbStepInfo;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn95;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn96;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn97;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn98;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn93;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn92;
+        private DataGridViewTextBoxColumn dataGridViewTextBoxColumn94;
+        private DataGridViewTextBoxColumn Datatype;
+        private DataGridViewTextBoxColumn bitlength;
+        private DataGridViewTextBoxColumn Column1;
+        private Button btnCopy;
+
+        #region BasicForm
+        public MakeNewDataType(bool _dpo, bool _var, bool _pdin, bool _eddata, bool _pdout, ref Datatype_collection_t _dt_collection)
         {
-            DatatypeStep2GB.Enabled = false;
-            DatatypeAttributesLayout.Enabled = false;
-            DatatypeReferenceGB.Enabled = false;
+            InitializeComponent();
+            _make_dpo_datatype = _dpo;
+            _make_variable_datatype = _var;
+            _make_pd_datatype_IN = _pdin;
+            _make_pd_datatype_OUT = _pdout;
+            datatype_collection = _dt_collection;
+            _editing_Datatype = _eddata;
+            
+            Form1.saveFlag = false;
 
-            AddDatatypeComment();
+            if (_dpo | _var)
+                RecordItemInfoGroupBox.Enabled = true;
+            SaveTabPages();
+            RemoveTabPages();
+            ShowTabPage(0);
+            BasicStep1Information();
         }
 
-        private void ResetCommentTextBox(TextBox tb)
+        public MakeNewDataType(bool _dpo, bool _var, bool _pdin, bool _eddata, bool _pdout, Datatype_t _edited_datatype, ref Datatype_collection_t _dt_collection, Form1 mainform)
         {
-            tb.ResetText();
-            tb.Text = "Leave a comment:";
+            InitializeComponent();
+            _make_dpo_datatype = _dpo;
+            _make_variable_datatype = _var;
+            _make_pd_datatype_IN = _pdin;
+            _make_pd_datatype_OUT = _pdout;
+            _editing_Datatype = _eddata;
+            _newDatatype = _edited_datatype;
+            datatype_collection = _dt_collection;
+            editedID = _newDatatype.id;
 
-        }
+            this.mainform = mainform;
 
-        private void UnlockDatatypeStep2_Click(object sender, EventArgs e)
-        {//UNLOCK METHOD RESET THE TEXTBOXES AND DISABLE ATTRIBUTES ACCORDING TO DATATYPE
-
-            if (MessageBoxAnswer())
+            PopulateDatatypeGridview();
+            DatatypeIdsComboBox.Items.Clear();
+            ArrayTStep2DatatypeRefId.Items.Clear();
+            RecordItemDatatypeIds.Items.Clear();
+            for (int i = 0; i < datatype_collection.datatypes.Count; i++)
             {
-                ResetErrorRTB();
-                encodeComboBox.SelectedItem = null;
-                fixedLengthBox.ResetText();
-                countBox.ResetText();
-                bitLengthBox.ResetText();
-                subIndexAccesSupComboBox.SelectedItem = null;
-                DatatypeIdsComboBox.SelectedItem = null;
-                encodeComboBox.Enabled = false;
-                fixedLengthBox.Enabled = false;
-                countBox.Enabled = false;
-                bitLengthBox.Enabled = false;
-                subIndexAccesSupComboBox.Enabled = false;
-                DatatypeAttributesLayout.Enabled = false;
-                DatatypeReferenceGB.Enabled = false;
-                DatatypeStep2GB.Enabled = false;
-                DatatypeStep1GB.Enabled = true;
-                datatypesgridview.Enabled = true;
-                ResetCommentTextBox(this.DatatypeCommentTextBox);
-                xsitypeBox.ResetText();
-            }
-
-        }
-
-        private void BackToStep2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
-        {//BACK TO STEP2 METHOD BECAUSE VALUE RANGE OR SINGLE VALUE ARE ENABLED ALSO, CLEAR VALUE RANGE AND SINGLE VALUES IF YOU CHANGE CONCRET DATATYPE
-            if (this.referenced_as_menu)
-            {
-                this.AskMenuReferenceClearing(this.BackToStep2Function);
-            }
-            else
-            {
-                if (MessageBoxAnswer())
+                DatatypeIdsComboBox.Items.Add(datatype_collection.datatypes[i].id);
+                if (datatype_collection.datatypes[i].e_data_type != E_DATA_TYPE_t.E_DATA_TYPE_ARRAYT && datatype_collection.datatypes[i].e_data_type != E_DATA_TYPE_t.E_DATA_TYPE_RECORDT)
                 {
-                    this.BackToStep2Function();
-
+                    ArrayTStep2DatatypeRefId.Items.Add(datatype_collection.datatypes[i].id);
+                    RecordItemDatatypeIds.Items.Add(datatype_collection.datatypes[i].id);
                 }
             }
-        }
 
-        private void AskMenuReferenceClearing(Action function = null)
-        {
-            DialogResult answ = MessageBox.Show("This datatype has defined element in the menu collection if you continue the editing all the references will be cleared!\nDo you want to continue the editing?",
-                   "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-            if (answ == DialogResult.Yes)
+            if (_editing_Datatype)
             {
-                this.SetClearingReferencesFlag();
-                if (function != null)
-                    function();
+                DatatypeIdsComboBox.Items.Remove(editedID);
+                ArrayTStep2DatatypeRefId.Items.Remove(editedID);
+                RecordItemDatatypeIds.Items.Remove(editedID);
             }
-        }
-
-        private void AskConditionReferenceClearing(Action function)
-        {
-            DialogResult answ = MessageBox.Show("This datatype is defined as condition if you continue the editing all the references will be cleared!\nDo you want to continue the editing?",
-                       "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-            if (answ == DialogResult.Yes)
+            if (_dpo | _var)
             {
-                SetClearingReferencesFlag();
-                function();
-            }
-        }
-        private void SetClearingReferencesFlag()
-        {
-            this.clear_references = true;
-        }
-
-        private void BackToStep2Function()
-        {
-            ClearStep3(this.singleValueView, this.DatatypeValueRangeGridview,
-                         this.DTsinglevaluename, this.DatatypeValueRangeName,
-                         this.DTsinglevalue, this.DTsinglevalueboolean,
-                         this.DatatypeLowerValue, this.DatatypeUpperValue);
-            DatatypeStep3GB.Enabled = false;
-            SaveDatatypeStep3.Enabled = false;
-            if (_newDatatype.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_REF)
-                DatatypeReferenceGB.Enabled = true;
-            else
-                DatatypeAttributesLayout.Enabled = true;
-            DatatypeStep2GB.Enabled = true;
-            enableAttributes(_newDatatype.e_data_type, bitLengthBox, fixedLengthBox, countBox, encodeComboBox, subIndexAccesSupComboBox, DatatypeReferenceGB, DatatypeAttributesLayout);
-            if (_newDatatype.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_BOOLEANT)
-                ((BooleanT_t)_newDatatype.data).singlevalues.Clear();
-            else
-                if (_newDatatype.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT)
-                {
-                    ((UIntegerT_t)_newDatatype.data).singlevalues.Clear(); ((UIntegerT_t)_newDatatype.data).value_range.Clear();
-                }
+                RecordItemInfoGroupBox.Enabled = true;
+                if (_var)
+                    record_item_infos = Form1.Clone(Form1.local_var.varrecorditeminfo);
                 else
-                    if (_newDatatype.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_INTEGERT)
-                    { ((IntegerT_t)_newDatatype.data).singlevalues.Clear(); ((IntegerT_t)_newDatatype.data).value_range.Clear(); }
-                    else
-                        if (_newDatatype.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_FLOAT32T)
-                        { ((Float32T_t)_newDatatype.data).singlevalues.Clear(); ((Float32T_t)_newDatatype.data).value_range.Clear(); }
-            DatatypeSingleValue.Enabled = false;
-            DatatypeVRGB.Enabled = false;
-            DTsinglevalueboolean.Visible = false;
-            DTsinglevalue.Visible = true;
-            ResetErrorRTB();
-        }
-
-        private void enableAttributesArrayT(E_DATA_TYPE_t e_data_type, TextBox b, TextBox f, ComboBox e, GroupBox r, TableLayoutPanel t)
-        {
-            switch (e_data_type)
-            {
-                case E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
-                    t.Enabled = true;
-                    b.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_INTEGERT:
-                    t.Enabled = true;
-                    b.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_STRINGT:
-                    t.Enabled = true;
-                    f.Enabled = true;
-                    e.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_OCTETSTRINGT:
-                    t.Enabled = true;
-                    f.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_REF:
-                    r.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_TIMET:
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_FLOAT32T:
-                    break;
-
-
-            }
-        }
-
-        private void enableAttributes(E_DATA_TYPE_t e_data_type, TextBox b, TextBox f, TextBox c, ComboBox e, ComboBox s, GroupBox r, TableLayoutPanel t)
-        {
-            switch (e_data_type)
-            {
-                case E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT:
-                    t.Enabled = true;
-                    b.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_INTEGERT:
-                    t.Enabled = true;
-                    b.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_STRINGT:
-                    t.Enabled = true;
-                    f.Enabled = true;
-                    e.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_OCTETSTRINGT:
-                    t.Enabled = true;
-                    f.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_ARRAYT:
-                    t.Enabled = true;
-                    c.Enabled = true;
-                    s.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_RECORDT:
-                    t.Enabled = true;
-                    s.Enabled = true;
-                    b.Enabled = true;
-                    break;
-                case E_DATA_TYPE_t.E_DATA_TYPE_REF:
-                    r.Enabled = true;
-                    break;
-
-
-
-
-
-
-
-
-
-
-
-            }
-        }
-
-        private void ClearStep3(DataGridView SingleValueView, DataGridView ValueRangeView, TextBox sv_name, TextBox vr_name, TextBox single_value,
-                                ComboBox boolean_single_value, TextBox loverV, TextBox upperV)
-        {
-            SingleValueView.Rows.Clear();
-            ValueRangeView.Rows.Clear();
-            sv_name.ResetText();
-            vr_name.ResetText();
-            single_value.ResetText();
-            loverV.ResetText();
-            upperV.ResetText();
-            boolean_single_value.SelectedItem = null;
-            boolean_single_value.Visible = false;
-
-        }
-        //SAVING, closing form function
-
-        private void SaveDatatypeStep3_Click(object sender, EventArgs e)
-        {
-            if (this._recordT)
-            {
-                if (this.AddedRecordItemGridView.Rows.Count > 0)
-                {
-                    if (this._editing_Datatype)
-                    {
-                        Form1._create_datatype = this._newDatatype;
-                        if (this.clear_references)
-                            mainform.clear_datatype_references = true;
-                    }
-                    if (this._make_variable_datatype)
-                    {
-                        Form1.local_var.data = this._newDatatype;
-                        Form1.local_var.varrecorditeminfo = this.record_item_infos;
-                        if (this.clear_references)
-                            mainform.clear_variable_references = true;
-                    }
-                    if (this._make_dpo_datatype)
-                    {
-                        Form1.direct_parameter_overlay.data = this._newDatatype;
-                        Form1.direct_parameter_overlay.recorditeminfo = this.record_item_infos;
-                    }
-                    if (this._make_pd_datatype_IN)
-                    {
-                        Form1.proces_data.processdatain = new Process_Data_inout_t();
-                        Form1.proces_data.processdatain.datatype = this._newDatatype;
-                        if (this.clear_references)
-                            mainform.clear_processdata_references = true;
-                    }
-                    if (this._make_pd_datatype_OUT)
-                    {
-                        Form1.proces_data.processdataout = new Process_Data_inout_t();
-                        Form1.proces_data.processdataout.datatype = this._newDatatype;
-                        if (this.clear_references)
-                            mainform.clear_processdata_references = true;
-                    }
-                    this.e_FORM_IS_CLOSED = FORM_CLOSED.WITH_SAVING;
-                    this.Close();
-                }
-                else
-                    WriteError("If you define datatype RecordT there must be at least one added record item! You can create record item with the 'new item' button.");
-            }
-            else
-            {
-                if (this._editing_Datatype)
-                {
-                    Form1._create_datatype = this._newDatatype;
-                    if (this.clear_references)
-                        mainform.clear_datatype_references = true;
-
-                }
-                if (this._make_variable_datatype)
-                {
-                    Form1.local_var.data = this._newDatatype;
-                    Form1.local_var.varrecorditeminfo = this.record_item_infos;
-                    if (this.clear_references)
-                        mainform.clear_variable_references = true;
-                }
-                if (this._make_dpo_datatype)
-                {
-                    Form1.direct_parameter_overlay.data = this._newDatatype;
-                    Form1.direct_parameter_overlay.recorditeminfo = this.record_item_infos;
-                }
-                if (this._make_pd_datatype_IN)
-                {
-                    Form1.proces_data.processdatain = new Process_Data_inout_t();
-                    Form1.proces_data.processdatain.datatype = this._newDatatype;
-                }
-                if (this._make_pd_datatype_OUT)
-                {
-                    Form1.proces_data.processdataout = new Process_Data_inout_t();
-                    Form1.proces_data.processdataout.datatype = this._newDatatype;
-                }
-                this.e_FORM_IS_CLOSED = FORM_CLOSED.WITH_SAVING;
-                this.Close();
+                    record_item_infos = Form1.Clone(Form1.direct_parameter_overlay.recorditeminfo);
+                for (int i = 0; i < record_item_infos.items.Count; i++)
+                    RecordItemInfoGridView.Rows.Add(record_item_infos.items[i].subindex, record_item_infos.items[i].defaultValue, record_item_infos.items[i].modifiesOtherVariables, record_item_infos.items[i].excludedFromDataStorage);
             }
 
+            SaveTabPages();
+            EditDatatype();
+            SaveDatatypeStep3.Enabled = true;
+            if (_newDatatype.e_data_type == E_DATA_TYPE_t.E_DATA_TYPE_RECORDT)
+                _recordT = true;
+            SaveDatatypeStep3.Text = "Save";
         }
-        #region STRING_LIST
-        //THIS FUNCTION RETURN THE STRING WITHOU SPECIAL CHARACTERS
-        public static string RemoveSpecialCharacters(string str)
-        {
-            var sb = new System.Text.StringBuilder();
-            foreach (char c in str)
-            {
-                if ((c >= '0' && c <= '9') || (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || c == '_')
-                {
-                    sb.Append(c);
-                }
-            }
-            return sb.ToString();
-        }
+
         #endregion
 
+        private void button2_Click(object sender, EventArgs e)
+        {
+            Form1.saveFlag = false;
+            this.Close();
+        }
+
+        #region DatatypeStep
+        private void WriteError(string text)
+        {
+            DatatypeErrorRTB.ResetText();
+            DatatypeErrorRTB.ForeColor = Color.Red;
+            DatatypeErrorRTB.AppendText(text);
+        }
+
+        private void ApplyStep1Function()
+        {
+            DatatypeStep2GB.Enabled = true;
+            datatypesgridview.Enabled = false;
+            DatatypeStep1GB.Enabled = false;
+        }
+
+        private void ResetErrorRTB()
+        {
+            DatatypeErrorRTB.ResetText();
+            DatatypeErrorRTB.Text = "Error log";
+        }
+
+        private void ApplyDatatypeStep1_Click(object sender, EventArgs e)
+        {
+            
+            ResetErrorRTB();
+            //RETURN IF THE ROW IS NOT SELECTED
+            if (datatypesgridview.SelectedRows.Count == 0)
+            {
+                MessageBox.Show("Error: There must be selected datatype. You can select it by clicking in the datatype!", "Error!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            bool ok = true;
+
+            if (referenced_as_condition)
+            {
+                ok = AskConditionReferenceClearing(ok);
+            }
+            if(_make_dpo_datatype)
+            {
+                ok = CheckIfTheDatatypeIsRecordT(ok);
+                
+            }
+
+            if (!ok) return;
+            /*Don't clear if this is a new datatype, because it might refences another datatype...*/
+            string tmp_id = null;
+            if (_newDatatype != null)
+            {
+                if (_newDatatype.id != null)
+                    tmp_id = _newDatatype.id;
+            }
+
+            _newDatatype = new Datatype_t();
+            if (tmp_id != null)
+                _newDatatype.id = tmp_id;
+
+                xsitypeBox.Text = datatypesgridview.SelectedRows[0].Cells[0].Value.ToString();
+
+                switch (datatypesgridview.SelectedRows[0].Cells[0].Value.ToString())
+                {
+                    case "BooleanT":
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_TYPE_BOOLEANT;
+                        _newDatatype.data = new BooleanT_t();
+                        ApplyStep1Function();
+                        break;
+                    //UINTEGER T
+                    case "UIntegerT":
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_TYPE_UINTEGERT;
+                        _newDatatype.data = new UIntegerT_t();
+                        ApplyStep1Function();
+                        DatatypeAttributesLayout.Enabled = true;
+                        bitLengthBox.Enabled = true;
+                        
+                        break;
+                    //INTEGER T
+                    case "IntegerT":
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_TYPE_INTEGERT;
+                        _newDatatype.data = new IntegerT_t();
+                        ApplyStep1Function();
+                        DatatypeAttributesLayout.Enabled = true;
+                        bitLengthBox.Enabled = true;
+                        break;
+                    //FLOAT32 T
+                    case "Float32T":
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_TYPE_FLOAT32T;
+                        _newDatatype.data = new Float32T_t();
+                        ApplyStep1Function();
+                        break;
+
+                    //STRING T
+                    case "StringT":
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_TYPE_STRINGT;
+                        _newDatatype.data = new StringT_t();
+                        ApplyStep1Function();
+                        DatatypeAttributesLayout.Enabled = true;
+                        fixedLengthBox.Enabled = true;
+                        encodeComboBox.Enabled = true;
+                        break;
+
+                    //OCTET STRING
+
+                    case "OctetStringT":
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_TYPE_OCTETSTRINGT;
+                        _newDatatype.data = new OctetStringT_t();
+                        ApplyStep1Function();
+                        DatatypeAttributesLayout.Enabled = true;
+                        fixedLengthBox.Enabled = true;
+                        break;
+
+                    //TIME T
+
+                    case "TimeT":
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_TYPE_TIMET;
+                        _newDatatype.data = new TimeT_t();
+                        ApplyStep1Function();
+                        break;
+
+                    //TIME SPAN T
+
+                    case "TimeSpanT":
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_TYPE_TIMESPANT;
+                        _newDatatype.data = new TimeSpanT_t();
+                        ApplyStep1Function();
+                        break;
+
+                    //ARRAY T
+                    case "ArrayT":
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_TYPE_ARRAYT;
+                        _newDatatype.data = new ArrayT_t();
+                        ApplyStep1Function();
+                        DatatypeAttributesLayout.Enabled = true;
+                        subIndexAccesSupComboBox.Enabled = true;
+                        countBox.Enabled = true;
+                        break;
+
+                    //RECORD T
+                    case "RecordT":
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_TYPE_RECORDT;
+                        _newDatatype.data = new RecordT_t();
+                        ApplyStep1Function();
+                        DatatypeAttributesLayout.Enabled = true;
+                        bitLengthBox.Enabled = true;
+                        subIndexAccesSupComboBox.Enabled = true;
+                        break;
+
+                    //PROCESSDATA IN T
+                    case "ProcessDataInUnionT":
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_Type_PROCESSDATAIN;
+                        _newDatatype.data = new ProcessDataInOutUnion_t();
+                        ApplyStep1Function();
+                        break;
+
+                    //PROCESSDATA OUT T
+                    case "ProcessDataOutUnionT":
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_Type_PROCESSDATAOUT;
+                        _newDatatype.data = new ProcessDataInOutUnion_t();
+                        ApplyStep1Function();
+                        break;
+
+                    //DATATYPE REF
+
+                    case "DatatypeRefT":
+                        if (_editing_Datatype)
+                        {
+                            WriteError("In the datatype collection do not define reference!");
+                            return;
+                        }
+                        _newDatatype.e_data_type = E_DATA_TYPE_t.E_DATA_TYPE_REF;
+                        _newDatatype.data = new DatatypeRef_t();
+                        ApplyStep1Function();
+                        DatatypeReferenceGB.Enabled = true;
+                        DatatypeIdsComboBox.Items.Clear();
+                        for (int i = 0; i < datatype_collection.datatypes.Count; i++)
+                        {
+                            DatatypeIdsComboBox.Items.Add(datatype_collection.datatypes[i].id);
+                        }
+                        if(_editing_Datatype && editedID != null)
+                            DatatypeIdsComboBox.Items.Remove(editedID);
+                        break;
+                }
+        }
+
+
+        /// <summary>
+        /// If it is true clear all the reference of the type otherwise okay
+        /// </summary>
+        private bool AskConditionReferenceClearing(bool ok)
+        {
+            if (datatypesgridview.SelectedRows[0].Cells[0].Value.ToString() != "BooleanT" &&
+                    datatypesgridview.SelectedRows[0].Cells[0].Value.ToString() != "UIntegerT" &&
+                    datatypesgridview.SelectedRows[0].Cells[0].Value.ToString() != "IntegerT" &&
+                    datatypesgridview.SelectedRows[0].Cells[0].Value.ToString() != "DatatypeRefT"
+                    )
+            {
+                DialogResult ask = MessageBox.Show("This datatype is used as condition element, the type must be BooleanT, UIntegerT, IntegerT or datatype reference with this three datatype! " +
+                                                   "If you continue the editing all the reference for this datatype will be cleared!\nDo you want to continue?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                if (ask == DialogResult.Yes)
+                {
+                    SetClearingReferencesFlag();
+                }
+                else { ok = false; }
+            }
+            return ok;
+        }
+
+        /// <summary>
+        /// If it is with the RecordT workflow then the datatype name shall be RecordT or in case of datatypereference can be everything
+        /// </summary>
+        private bool CheckIfTheDatatypeIsRecordT(bool ok)
+        {
+            if (datatypesgridview.SelectedRows[0].Cells[0].Value.ToString() != "RecordT" && datatypesgridview.SelectedRows[0].Cells[0].Value.ToString() != "DatatypeRefT")
+            {
+                MessageBox.Show("The data type shall be a record with a minimum length of 1 bit and a maximum length of 128 bits. The last octet of this record is mapped to the last octet of the direct parameter page 2.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ok = false;
+            }
+            return ok;
+        }
+        #endregion
     }
 }
