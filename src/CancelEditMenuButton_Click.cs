@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using IODD_Generator.Classes;
 
 namespace IODD_Generator
 {

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using IODD_Generator.Graph.Frontend;
-using Profile_Browser.Comparer;
 
 namespace IODD_Generator
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using IODD_Generator.Classes;
 
 namespace IODD_Generator
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Globalization;
-using IODD_Generator.Datatype_components;
 
 
 namespace IODD_Generator

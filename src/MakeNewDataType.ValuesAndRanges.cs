@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 using System.Drawing.Drawing2D;
-using BitmapImageConverter;
 using System.Globalization;
 
 namespace IODD_Generator
