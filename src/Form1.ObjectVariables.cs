@@ -410,7 +410,7 @@ namespace IODD_Generator
 
         private void DeletMenuElement_Click(object sender, EventArgs e)
         {
-            userInterface.MenuCollection.RemoveAt(AddedReferences.SelectedRows[0].Index);
+            DeletReference_Click(sender, e);
         }
 
 

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace IODD_Generator
@@ -199,6 +200,7 @@ namespace IODD_Generator
             using (Stream openFileStream = File.Open(serializationFile, FileMode.Open))
             {
                 BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new ProjectBinder();
                 saveObjectVariables = (ObjectVariables)formatter.Deserialize(openFileStream);
             }
 
@@ -775,5 +777,24 @@ namespace IODD_Generator
             return sb.ToString();
         }
 
+    }
+
+    // A project file holds only the project's own types, their lists and images: no other type is made from it
+    sealed class ProjectBinder : SerializationBinder
+    {
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = Type.GetType(typeName + ", " + assemblyName);
+            if (type == null || !IsProjectType(type))
+                throw new SerializationException("The project file holds the type " + typeName + ", which is no part of a project!");
+            return type;
+        }
+
+        private static bool IsProjectType(Type type)
+        {
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+                return IsProjectType(type.GetGenericArguments()[0]);
+            return type.Assembly == typeof(ObjectVariables).Assembly || type == typeof(string) || type == typeof(Bitmap);
+        }
     }
 }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Xunit;
 
@@ -205,6 +207,25 @@ namespace IODD_Generator.Tests
             RunProgram(new[] { project }, form => shown = FormDriver.Get<TabControl>(form, "tabControl1").Visible ? FormDriver.Get<TabControl>(form, "tabControl1").SelectedTab : null, Answer(null, null, messages));
             Assert.Single(messages);
             Assert.Equal("start", shown.Name);
+
+            // a project file that holds an object of another type: refused before the object is made
+            using (var stream = File.Create(project))
+                new BinaryFormatter().Serialize(stream, new NoProjectObject());
+            messages.Clear();
+            shown = null;
+            RunProgram(new[] { project }, form => shown = FormDriver.Get<TabControl>(form, "tabControl1").Visible ? FormDriver.Get<TabControl>(form, "tabControl1").SelectedTab : null, Answer(null, null, messages));
+            Assert.False(NoProjectObject.made);
+            Assert.Contains("NoProjectObject, which is no part of a project", Assert.Single(messages));
+            Assert.Equal("start", shown.Name);
+        }
+
+        [Serializable]
+        class NoProjectObject
+        {
+            public static bool made;
+
+            [OnDeserialized]
+            void Made(StreamingContext context) { made = true; }
         }
 
         [Fact]

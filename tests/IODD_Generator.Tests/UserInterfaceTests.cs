@@ -131,7 +131,7 @@ namespace IODD_Generator.Tests
                 SelectMenu(form, "M_Spare");
                 FormDriver.Click(form, "DeletMenu");
 
-                // the second menu edited: it gets a name
+                // the second menu edited: it gets a name; two references added are deleted again
                 SelectMenu(form, "M_Top");
                 FormDriver.Click(form, "EditMenuButton");
                 Type(form, "MenuName", "Top");
@@ -139,6 +139,11 @@ namespace IODD_Generator.Tests
                 references.ClearSelection();
                 references.Rows[1].Selected = true;
                 FormDriver.Click(form, "DeletReference");
+                AddVariableReference(form, "V_Speed");
+                references.ClearSelection();
+                references.Rows[1].Selected = true;
+                FormDriver.Call(form, "DeletMenuElement_Click", null, System.EventArgs.Empty);
+                Assert.Equal(new[] { "M_Main", "M_Top" }, UserInterface(form).MenuCollection.ConvertAll(m => m.id));
                 FormDriver.Click(form, "SaveMenu");
 
                 foreach (var role in new[] { "IdentificationMenu", "MRMSidentification", "SRMSidentification" })
